@@ -1,0 +1,252 @@
+using System;
+
+namespace Calrito.Dts
+{
+	/// <summary>
+	/// Read-only wrapper over one native database object. Each member makes a fresh native call on
+	/// every access and nothing is cached, so repeated reads cost one call each.
+	/// </summary>
+	internal class DtsDbProtocolParameterSetImpl : artifex.MappedObject, DtsDbProtocolParameterSet
+	{
+	
+		public DtsDbProtocolParameterSetImpl(IntPtr handle)
+		{
+		Handle = handle;
+		// Registering ties this wrapper to its handle in the object mapper. Dispose removes that
+		// entry again, so the registration lasts from construction until the first Dispose or
+		// finalization.
+		DTS_ObjectMapper.registerObject(Handle, this);
+		}
+		public void Dispose()
+		{
+		Dispose(true);
+		// After an explicit Dispose, the finalizer would only repeat the zero check, so it is
+		// suppressed.
+		GC.SuppressFinalize(this);
+		}
+		protected virtual void Dispose(bool disposing)
+		{
+		// The zero check makes Dispose idempotent. A second call, or the finalizer after an
+		// explicit Dispose, finds Handle already zero and does nothing.
+		if (Handle!= IntPtr.Zero)
+		{
+		// Unregister before clearing Handle. Once it is zero, the key the wrapper was registered
+		// under is no longer at hand.
+		DTS_ObjectMapper.unregisterObject(Handle);
+		Handle = IntPtr.Zero;
+		}
+		}
+		~DtsDbProtocolParameterSetImpl()
+		{
+		// The disposing flag is not consulted, so the finalizer path does exactly the same
+		// unregistering as an explicit Dispose.
+		Dispose(false);
+		}
+		protected IntPtr m_dtsHandle = IntPtr.Zero;
+		/// <summary>
+		/// Handle is publicly settable. Assigning a value does not register it with the mapper, and
+		/// Dispose unregisters whatever value Handle holds at that moment.
+		/// </summary>
+		public IntPtr Handle { get { return m_dtsHandle; }
+		set { m_dtsHandle = value; }
+		}
+		public MCD.MCDDbRequest DbRequest			{ get {
+			ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbRequest(Handle, out m_handle);
+			// A nonzero return is an error handle from the engine and is raised as an exception.
+			// The out value is not used in that case.
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			// Every object getter follows this pattern. The "as" cast yields null instead of
+			// throwing when the created object is not of the declared wrapper type.
+			return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbRequest; } }
+		public MCD.MCDDbResponses DbResponses			{ get {
+			ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponses(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbResponses; } }
+		public MCD.MCDDbFunctionalClasses DbFunctionalClasses			{ get {
+			ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbFunctionalClasses(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbFunctionalClasses; } }
+		public String Semantic			{ get {
+			String_Struct m_handle = new String_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getSemantic(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle.makeString(); } }
+		public MCD.MCDTransmissionMode TransmissionMode			{ get {
+			MCD.MCDTransmissionMode m_handle = new MCD.MCDTransmissionMode();
+			IntPtr __retVal;
+			// Enum, Boolean and integer results come back by value through the out parameter, so
+			// no mapped object is created for them.
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getTransmissionMode(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle; } }
+		public Boolean IsApiExecutable			{ get {
+			Boolean m_handle = new Boolean();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_isApiExecutable(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle; } }
+		public Boolean IsNoOperation			{ get {
+			Boolean m_handle = new Boolean();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_isNoOperation(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle; } }
+		public DtsComPrimitiveType ComPrimitiveType			{ get {
+			DtsComPrimitiveType m_handle = new DtsComPrimitiveType();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getComPrimitiveType(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle; } }
+		public MCD.MCDValue ID			{ get {
+			ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getID(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsValue; } }
+		public Boolean SupportsPDUInformation ()
+		{
+		Boolean m_handle = new Boolean();
+		IntPtr __retVal;
+		__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_supportsPDUInformation(Handle, out m_handle);
+		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+		return m_handle; }
+		public MCD.MCDDbResponses GetDbResponsesByType (MCD.MCDResponseType type)
+		{
+		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+		IntPtr __retVal;
+		// The type is passed to the engine unchecked. Any rejection arrives through the error
+		// return, not as an argument exception.
+		__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponsesByType(Handle, type, out m_handle);
+		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+		return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbResponses; }
+		public DtsDbProtocolParameters DbProtocolParameters			{ get {
+			ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbProtocolParameters(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbProtocolParameters; } }
+		public MCD.MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject (MCD.MCDDbEcuStateChart chart)
+		{
+		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+		IntPtr __retVal;
+		// The chart is reduced to its native handle through an "as" cast. A chart that is not an
+		// artifex.MappedObject therefore reaches getHandle as null.
+		__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsByDbObject(Handle, DTS_ObjectMapper.getHandle(chart as artifex.MappedObject), out m_handle);
+		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+		return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbEcuStateTransitions; }
+		public MCD.MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic (String semantic)
+		{
+		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+		IntPtr __retVal;
+		// The semantic string goes to the engine unchanged, with no null or empty check in managed
+		// code.
+		__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsBySemantic(Handle, semantic, out m_handle);
+		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+		return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbEcuStateTransitions; }
+		public MCD.MCDDbEcuStates GetDbPreConditionStatesByDbObject (MCD.MCDDbEcuStateChart chart)
+		{
+		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+		IntPtr __retVal;
+		__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbPreConditionStatesByDbObject(Handle, DTS_ObjectMapper.getHandle(chart as artifex.MappedObject), out m_handle);
+		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+		return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbEcuStates; }
+		public MCD.MCDDbEcuStates GetDbPreConditionStatesBySemantic (String semantic)
+		{
+		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+		IntPtr __retVal;
+		__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbPreConditionStatesBySemantic(Handle, semantic, out m_handle);
+		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+		return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbEcuStates; }
+		/// <summary>
+		/// HasDID is not consulted before this call, so any refusal comes only through the engine's
+		/// error return.
+		/// </summary>
+		public MCD.MCDValue DID			{ get {
+			ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDID(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsValue; } }
+		public Boolean HasDID			{ get {
+			Boolean m_handle = new Boolean();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_hasDID(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle; } }
+		public String InternalShortName			{ get {
+			String_Struct m_handle = new String_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getInternalShortName(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle.makeString(); } }
+		public String LongNameID			{ get {
+			String_Struct m_handle = new String_Struct();
+			IntPtr __retVal;
+			// These getters call the generic DtsDbObject, DtsNamedObject and DtsObject entry
+			// points with this object's handle.
+			__retVal = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle.makeString(); } }
+		public String DescriptionID			{ get {
+			String_Struct m_handle = new String_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle.makeString(); } }
+		public String UniqueObjectIdentifier			{ get {
+			String_Struct m_handle = new String_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle.makeString(); } }
+		public String DatabaseFile			{ get {
+			String_Struct m_handle = new String_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle.makeString(); } }
+		public String Description			{ get {
+			String_Struct m_handle = new String_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle.makeString(); } }
+		public String ShortName			{ get {
+			String_Struct m_handle = new String_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle.makeString(); } }
+		public String LongName			{ get {
+			String_Struct m_handle = new String_Struct();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle.makeString(); } }
+		public UInt32 StringID			{ get {
+			UInt32 m_handle = new UInt32();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle; } }
+		public MCD.MCDObjectType ObjectType			{ get {
+			MCD.MCDObjectType m_handle = new MCD.MCDObjectType();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle; } }
+		public UInt32 ObjectID			{ get {
+			UInt32 m_handle = new UInt32();
+			IntPtr __retVal;
+			__retVal = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out m_handle);
+			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
+			return m_handle; } }
+	}
+}
