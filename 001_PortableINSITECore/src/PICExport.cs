@@ -11,7 +11,7 @@ namespace PortableINSITECore
     internal static class PICExport
     {
         [DllImport("libPortableINSITECoreR.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
-        internal static extern SafeHandle GetInstance();
+        internal static extern PICHandle GetInstance();
         [DllImport("libPortableINSITECoreR.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
         internal static extern void Initialize(SafeHandle ptr, string request);
         [DllImport("libPortableINSITECoreR.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
