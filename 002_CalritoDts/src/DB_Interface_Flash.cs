@@ -52,8 +52,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbFlashDataBlocks : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        DtsDbFlashDataBlock GetItemByIndex(uint index);
-        DtsDbFlashDataBlock GetItemByName(String name);
+        MCDDbFlashDataBlock GetItemByIndex(uint index);
+        MCDDbFlashDataBlock GetItemByName(String name);
     }
 
     [ComVisible(true)]

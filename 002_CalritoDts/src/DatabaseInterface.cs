@@ -382,7 +382,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbService : DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbConnectorObject
+    public interface DtsDbService : MCDDbService, DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbConnectorObject
     {
     }
 
@@ -421,7 +421,7 @@ namespace Calrito.Dts
     /// its bases.
     /// </summary>
     [ComVisible(true)]
-    public interface DtsDbVariantIdenitificationAndSelection : DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable
+    public interface DtsDbVariantIdentificationAndSelection : DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable
     {
     }
 
@@ -723,7 +723,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbProject : DtsDbObject, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsNamedObject, DtsObject
+    public interface DtsDbProject : MCDDbProject, DtsDbObject, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsNamedObject, DtsObject
     {
         String Version
         {
@@ -934,7 +934,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbEcuVariants : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbEcuVariants : MCDDbEcuVariants, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
     }
 

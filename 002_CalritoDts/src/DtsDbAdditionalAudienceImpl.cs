@@ -158,9 +158,9 @@ namespace Calrito.Dts {
         public MCDObjectType ObjectType {
             get { 
                 MCDObjectType result;
-                // MCD_Config is only an initial value for the out parameter. It is never returned,
+                // eMCDDBCONFIGURATIONDATA is only an initial value for the out parameter. It is never returned,
                 // because a failed call throws.
-                result = MCDObjectType.MCD_Config;
+                result = MCDObjectType.eMCDDBCONFIGURATIONDATA;
                 IntPtr errorHandle = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
                 if (errorHandle != IntPtr.Zero) {
                     throw DTS_ObjectMapper.createException( errorHandle );

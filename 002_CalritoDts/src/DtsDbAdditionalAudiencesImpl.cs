@@ -116,7 +116,7 @@ namespace Calrito.Dts {
         public MCDObjectType ObjectType {
             get { 
                 MCDObjectType result;
-                result = MCDObjectType.MCD_Config;
+                result = MCDObjectType.eMCDDBCONFIGURATIONDATA;
                 IntPtr errorHandle = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
                 if (errorHandle != IntPtr.Zero) {
                     throw DTS_ObjectMapper.createException( errorHandle );

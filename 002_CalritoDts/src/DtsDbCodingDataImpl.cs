@@ -185,8 +185,8 @@ namespace Calrito.Dts {
         public MCDObjectType ObjectType {
             get { 
                 MCDObjectType result;
-                // MCD_Config only initialises the out variable and is not a fallback result.
-                result = MCDObjectType.MCD_Config;
+                // eMCDDBCONFIGURATIONDATA only initialises the out variable and is not a fallback result.
+                result = MCDObjectType.eMCDDBCONFIGURATIONDATA;
                 IntPtr errorHandle = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
                 if (errorHandle != IntPtr.Zero) {
                     throw DTS_ObjectMapper.createException( errorHandle );

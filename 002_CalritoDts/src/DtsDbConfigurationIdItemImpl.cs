@@ -120,7 +120,7 @@ namespace Calrito.Dts
             {
                 // INT32 is only an initial value. On failure the getter throws before returning
                 // anything.
-                MCDDataType valueResult = MCDDataType.INT32;
+                MCDDataType valueResult = MCDDataType.eA_INT32;
                 IntPtr csniResult = CSWrap.CSNIDTS_DtsDbConfigurationItem_getDataType(Handle,
                 out valueResult);
 
@@ -390,9 +390,9 @@ namespace Calrito.Dts
         {
             get
             {
-                // DATABASE is only an initial value and is never returned on failure, because the
+                // eMCDDBOBJECT is only an initial value and is never returned on failure, because the
                 // getter throws first.
-                MCDObjectType valueResult = MCDObjectType.DATABASE;
+                MCDObjectType valueResult = MCDObjectType.eMCDDBOBJECT;
                 IntPtr csniResult = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle,
                 out valueResult);
 

@@ -143,7 +143,7 @@ namespace Calrito.Dts
         {
             get
             {
-                MCDObjectType valueResult = MCDObjectType.DATABASE;
+                MCDObjectType valueResult = MCDObjectType.eMCDDBOBJECT;
                 IntPtr csniResult = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle,
                 out valueResult);
 

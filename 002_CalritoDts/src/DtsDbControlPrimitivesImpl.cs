@@ -148,9 +148,9 @@ namespace Calrito.Dts
         {
             get
             {
-                // DATABASE is only an initial value. On failure the getter throws before returning
+                // eMCDDBOBJECT is only an initial value. On failure the getter throws before returning
                 // it.
-                MCDObjectType valueResult = MCDObjectType.DATABASE;
+                MCDObjectType valueResult = MCDObjectType.eMCDDBOBJECT;
                 IntPtr csniResult = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle,
                 out valueResult);
 

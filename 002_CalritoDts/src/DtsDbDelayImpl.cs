@@ -1,7 +1,7 @@
 using merror = System.IntPtr;
 namespace Calrito.Dts
 {
-	internal class DtsDbDelayImpl : MappedObject
+	internal partial class DtsDbDelayImpl : MappedObject
 	, DtsDbDelay
 	{
 		#region constructor, destructor, disposable

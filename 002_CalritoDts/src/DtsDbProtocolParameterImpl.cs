@@ -8,7 +8,7 @@ namespace Calrito.Dts
     /// CSWrap call. A non-zero returned pointer is treated as an error object and turned into an
     /// exception by DTS_ObjectMapper. Out values are returned only when that pointer is zero.
     /// </summary>
-    internal class DtsDbProtocolParameterImpl : MappedObject, DtsDbProtocolParameter
+    internal partial class DtsDbProtocolParameterImpl : MappedObject, DtsDbProtocolParameter
     {
         //! The handle of the Dts object.
         protected System.IntPtr m_dtsHandle = System.IntPtr.Zero;

@@ -6,7 +6,7 @@ namespace Calrito.Dts
 	/// Read-only wrapper over one native database object. Each member makes a fresh native call on
 	/// every access and nothing is cached, so repeated reads cost one call each.
 	/// </summary>
-	internal class DtsDbProtocolParameterSetImpl : artifex.MappedObject, DtsDbProtocolParameterSet
+	internal class DtsDbProtocolParameterSetImpl : MappedObject, DtsDbProtocolParameterSet
 	{
 	
 		public DtsDbProtocolParameterSetImpl(IntPtr handle)
@@ -50,7 +50,7 @@ namespace Calrito.Dts
 		public IntPtr Handle { get { return m_dtsHandle; }
 		set { m_dtsHandle = value; }
 		}
-		public MCD.MCDDbRequest DbRequest			{ get {
+		public MCDDbRequest DbRequest			{ get {
 			ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
 			IntPtr __retVal;
 			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbRequest(Handle, out m_handle);
@@ -60,13 +60,13 @@ namespace Calrito.Dts
 			// Every object getter follows this pattern. The "as" cast yields null instead of
 			// throwing when the created object is not of the declared wrapper type.
 			return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbRequest; } }
-		public MCD.MCDDbResponses DbResponses			{ get {
+		public MCDDbResponses DbResponses			{ get {
 			ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
 			IntPtr __retVal;
 			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponses(Handle, out m_handle);
 			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
 			return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbResponses; } }
-		public MCD.MCDDbFunctionalClasses DbFunctionalClasses			{ get {
+		public MCDDbFunctionalClasses DbFunctionalClasses			{ get {
 			ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
 			IntPtr __retVal;
 			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbFunctionalClasses(Handle, out m_handle);
@@ -78,8 +78,8 @@ namespace Calrito.Dts
 			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getSemantic(Handle, out m_handle);
 			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
 			return m_handle.makeString(); } }
-		public MCD.MCDTransmissionMode TransmissionMode			{ get {
-			MCD.MCDTransmissionMode m_handle = new MCD.MCDTransmissionMode();
+		public MCDTransmissionMode TransmissionMode			{ get {
+			MCDTransmissionMode m_handle = new MCDTransmissionMode();
 			IntPtr __retVal;
 			// Enum, Boolean and integer results come back by value through the out parameter, so
 			// no mapped object is created for them.
@@ -104,7 +104,7 @@ namespace Calrito.Dts
 			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getComPrimitiveType(Handle, out m_handle);
 			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
 			return m_handle; } }
-		public MCD.MCDValue ID			{ get {
+		public MCDValue ID			{ get {
 			ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
 			IntPtr __retVal;
 			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getID(Handle, out m_handle);
@@ -117,7 +117,7 @@ namespace Calrito.Dts
 		__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_supportsPDUInformation(Handle, out m_handle);
 		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
 		return m_handle; }
-		public MCD.MCDDbResponses GetDbResponsesByType (MCD.MCDResponseType type)
+		public MCDDbResponses GetDbResponsesByType (MCDResponseType type)
 		{
 		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
 		IntPtr __retVal;
@@ -132,16 +132,16 @@ namespace Calrito.Dts
 			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbProtocolParameters(Handle, out m_handle);
 			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
 			return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbProtocolParameters; } }
-		public MCD.MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject (MCD.MCDDbEcuStateChart chart)
+		public MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject (MCDDbEcuStateChart chart)
 		{
 		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
 		IntPtr __retVal;
-		// The chart is reduced to its native handle through an "as" cast. A chart that is not an
-		// artifex.MappedObject therefore reaches getHandle as null.
-		__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsByDbObject(Handle, DTS_ObjectMapper.getHandle(chart as artifex.MappedObject), out m_handle);
+		// The chart is reduced to its native handle through an "as" cast. A chart that is not a
+		// MappedObject therefore reaches getHandle as null.
+		__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsByDbObject(Handle, DTS_ObjectMapper.getHandle(chart as MappedObject), out m_handle);
 		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
 		return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbEcuStateTransitions; }
-		public MCD.MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic (String semantic)
+		public MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic (String semantic)
 		{
 		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
 		IntPtr __retVal;
@@ -150,14 +150,14 @@ namespace Calrito.Dts
 		__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsBySemantic(Handle, semantic, out m_handle);
 		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
 		return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbEcuStateTransitions; }
-		public MCD.MCDDbEcuStates GetDbPreConditionStatesByDbObject (MCD.MCDDbEcuStateChart chart)
+		public MCDDbEcuStates GetDbPreConditionStatesByDbObject (MCDDbEcuStateChart chart)
 		{
 		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
 		IntPtr __retVal;
-		__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbPreConditionStatesByDbObject(Handle, DTS_ObjectMapper.getHandle(chart as artifex.MappedObject), out m_handle);
+		__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbPreConditionStatesByDbObject(Handle, DTS_ObjectMapper.getHandle(chart as MappedObject), out m_handle);
 		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
 		return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbEcuStates; }
-		public MCD.MCDDbEcuStates GetDbPreConditionStatesBySemantic (String semantic)
+		public MCDDbEcuStates GetDbPreConditionStatesBySemantic (String semantic)
 		{
 		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
 		IntPtr __retVal;
@@ -168,7 +168,7 @@ namespace Calrito.Dts
 		/// HasDID is not consulted before this call, so any refusal comes only through the engine's
 		/// error return.
 		/// </summary>
-		public MCD.MCDValue DID			{ get {
+		public MCDValue DID			{ get {
 			ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
 			IntPtr __retVal;
 			__retVal = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDID(Handle, out m_handle);
@@ -236,8 +236,8 @@ namespace Calrito.Dts
 			__retVal = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out m_handle);
 			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
 			return m_handle; } }
-		public MCD.MCDObjectType ObjectType			{ get {
-			MCD.MCDObjectType m_handle = new MCD.MCDObjectType();
+		public MCDObjectType ObjectType			{ get {
+			MCDObjectType m_handle = new MCDObjectType();
 			IntPtr __retVal;
 			__retVal = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out m_handle);
 			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);

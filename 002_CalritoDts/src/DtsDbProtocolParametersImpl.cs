@@ -7,7 +7,7 @@ namespace Calrito.Dts
 	/// Indexed, named collection wrapper. Count and every item are fetched from the engine on each
 	/// access.
 	/// </summary>
-	internal class DtsDbProtocolParametersImpl : artifex.MappedObject, DtsDbProtocolParameters
+	internal class DtsDbProtocolParametersImpl : MappedObject, DtsDbProtocolParameters
 	{
 	
 		public DtsDbProtocolParametersImpl(IntPtr handle)
@@ -67,15 +67,15 @@ namespace Calrito.Dts
 			__retVal = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out m_handle);
 			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
 			return m_handle; } }
-		public MCD.MCDObject GetObjectItemByIndex (UInt32 index)
+		public MCDObject GetObjectItemByIndex (UInt32 index)
 		{
 		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
 		IntPtr __retVal;
 		__retVal = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out m_handle);
 		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
 		return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsObject; }
-		public MCD.MCDObjectType ObjectType			{ get {
-			MCD.MCDObjectType m_handle = new MCD.MCDObjectType();
+		public MCDObjectType ObjectType			{ get {
+			MCDObjectType m_handle = new MCDObjectType();
 			IntPtr __retVal;
 			__retVal = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out m_handle);
 			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);

@@ -6,7 +6,7 @@ using System;
 
 namespace Calrito.Dts {
    // The Concrete Implementation 
-   class DtsDbRequestImpl : MappedObject, DtsDbRequest {
+   partial class DtsDbRequestImpl : MappedObject, DtsDbRequest {
       /// <summary>
       /// Wraps one native request through an opaque handle. Request data comes from DtsDbRequest
       /// entry points. Names and identifiers come from the shared db object, named object and

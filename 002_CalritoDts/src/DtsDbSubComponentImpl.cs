@@ -6,7 +6,7 @@ namespace Calrito.Dts
 	/// Wraps one native sub-component handle and uses the same register and unregister lifecycle as
 	/// the other wrappers in this namespace.
 	/// </summary>
-	internal class DtsDbSubComponentImpl : MappedObject, DtsDbSubComponent
+	internal partial class DtsDbSubComponentImpl : MappedObject, DtsDbSubComponent
 	{
 		protected IntPtr m_dtsHandle = IntPtr.Zero;
 

@@ -7,7 +7,7 @@ namespace Calrito.Dts
 /// Wraps one native variant-coding domain handle. Each property is a live native query and nothing
 /// is cached. A non-zero result pointer is thrown as an exception before the out value is used.
 /// </summary>
-internal class DtsDbVariantCodingDomainImpl : MappedObject, Calrito.Dts.DtsDbVariantCodingDomain
+internal partial class DtsDbVariantCodingDomainImpl : MappedObject, Calrito.Dts.DtsDbVariantCodingDomain
 {
 	public DtsDbVariantCodingDomainImpl(IntPtr handle)
 	{

@@ -7,7 +7,7 @@ namespace Calrito.Dts
 /// Wraps one native variant-coding fragment: its bit and byte position, bit length, read and write
 /// security levels, meanings and parameter meta information.
 /// </summary>
-internal class DtsDbVariantCodingFragmentImpl : MappedObject, Calrito.Dts.DtsDbVariantCodingFragment
+internal partial class DtsDbVariantCodingFragmentImpl : MappedObject, Calrito.Dts.DtsDbVariantCodingFragment
 {
 	public DtsDbVariantCodingFragmentImpl(IntPtr handle)
 	{

@@ -1,6 +1,5 @@
 using System;
 
-using MCD.DTS;
 
 namespace Calrito.Dts
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 
-using MCD.API;
 
 namespace Calrito.Dts
 {

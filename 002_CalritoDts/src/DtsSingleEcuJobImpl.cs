@@ -59,7 +59,7 @@ namespace Calrito.Dts
 		}
 		public MCDResult CreateResult(MCDResultType resultType, MCDErrorCodes code, string codeDescription, UInt16 vendorCode, string vendorCodeDescription, MCDSeverity severity)
 		{
-			CSWrap.ObjectInfo_Struct result;
+			ObjectInfo_Struct result;
 			// Every native call returns a non-zero error object on failure, which becomes an
 			// exception. The out value is used only after success.
 			IntPtr error = CSWrap.CSNIDTS_DtsJob_createResult(Handle, resultType, code, codeDescription, vendorCode, vendorCodeDescription, severity, out result);
@@ -88,7 +88,7 @@ namespace Calrito.Dts
 		{
 			get
 			{
-				CSWrap.String_Struct result;
+				String_Struct result;
 				IntPtr error = CSWrap.CSNIDTS_DtsJob_getJobInfo(Handle, out result);
 				if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
 				return result.makeString();
@@ -96,7 +96,7 @@ namespace Calrito.Dts
 		}
 		public MCDResults CreateResultCollection()
 		{
-			CSWrap.ObjectInfo_Struct result;
+			ObjectInfo_Struct result;
 			IntPtr error = CSWrap.CSNIDTS_DtsJob_createResultCollection(Handle, out result);
 			if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
 			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResults;
@@ -167,7 +167,7 @@ namespace Calrito.Dts
 		/// </summary>
 		public MCDResults FetchResults(int numReq)
 		{
-			CSWrap.ObjectInfo_Struct result;
+			ObjectInfo_Struct result;
 			IntPtr error = CSWrap.CSNIDTS_DtsDataPrimitive_fetchResults(Handle, numReq, out result);
 			if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
 			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResults;
@@ -176,7 +176,7 @@ namespace Calrito.Dts
 		{
 			get
 			{
-				CSWrap.ObjectInfo_Struct result;
+				ObjectInfo_Struct result;
 				IntPtr error = CSWrap.CSNIDTS_DtsDataPrimitive_getResultState(Handle, out result);
 				if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
 				return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResultState;
@@ -196,7 +196,7 @@ namespace Calrito.Dts
 		}
 		public MCDResult ExecuteSync()
 		{
-			CSWrap.ObjectInfo_Struct result;
+			ObjectInfo_Struct result;
 			IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSync(Handle, out result);
 			if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
 			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResult;
@@ -205,7 +205,7 @@ namespace Calrito.Dts
 		{
 			get
 			{
-				CSWrap.ObjectInfo_Struct result;
+				ObjectInfo_Struct result;
 				IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getDbObject(Handle, out result);
 				if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
 				return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbDiagComPrimitive;
@@ -215,7 +215,7 @@ namespace Calrito.Dts
 		{
 			get
 			{
-				CSWrap.ObjectInfo_Struct result;
+				ObjectInfo_Struct result;
 				IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getErrors(Handle, out result);
 				if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
 				return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsErrors;
@@ -225,7 +225,7 @@ namespace Calrito.Dts
 		{
 			get
 			{
-				CSWrap.ObjectInfo_Struct result;
+				ObjectInfo_Struct result;
 				IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getRequest(Handle, out result);
 				if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
 				return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsRequest;
@@ -243,14 +243,14 @@ namespace Calrito.Dts
 		}
 		public MCDResultState ExecuteSyncWithResultState()
 		{
-			CSWrap.ObjectInfo_Struct result;
+			ObjectInfo_Struct result;
 			IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResultState(Handle, out result);
 			if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
 			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResultState;
 		}
 		public MCDResults ExecuteSyncWithResults()
 		{
-			CSWrap.ObjectInfo_Struct result;
+			ObjectInfo_Struct result;
 			IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResults(Handle, out result);
 			if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
 			return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResults;
@@ -259,7 +259,7 @@ namespace Calrito.Dts
 		{
 			get
 			{
-				CSWrap.ObjectInfo_Struct result;
+				ObjectInfo_Struct result;
 				IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getParent(Handle, out result);
 				if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
 				return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
@@ -289,7 +289,7 @@ namespace Calrito.Dts
 		{
 			get
 			{
-				CSWrap.String_Struct result;
+				String_Struct result;
 				IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getInternalShortName(Handle, out result);
 				if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
 				return result.makeString();

@@ -1,5 +1,4 @@
 using System;
-using Calrito.Dts.Services;
 
 namespace Calrito.Dts
 {

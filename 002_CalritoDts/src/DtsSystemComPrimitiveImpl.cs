@@ -1,4 +1,3 @@
-using Calrito.Dts.Internal;
 using System;
 
 namespace Calrito.Dts
