@@ -187,6 +187,7 @@ namespace Calrito.Dts
         /// HasExternalAccessMethod is the flag to check before reading ExternalAccessMethod.
         /// </summary>
         bool HasExternalAccessMethod { get; }
+        MCDDbExternalAccessMethod DbExternalAccessMethod { get; }
     }
 
     public interface MCDDbCodeInformation : MCDObject, IDisposable

@@ -50,7 +50,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbFlashDataBlocks : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbFlashDataBlocks : MCDDbFlashDataBlocks, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
         MCDDbFlashDataBlock GetItemByIndex(uint index);
         MCDDbFlashDataBlock GetItemByName(String name);

@@ -209,6 +209,9 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbSubComponents : MCDDbSubComponents, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsNamedCollection, DtsCollection
     {
+        DtsDbSubComponent GetItemByIndex(UInt32 index);
+        DtsDbSubComponent GetItemByName(String name);
+
         String[] Semantics
         {
             get;

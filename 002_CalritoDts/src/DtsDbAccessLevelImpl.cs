@@ -6,7 +6,7 @@ namespace Calrito.Dts
     /// Wraps a database access level. It bundles access-level, database-object, named-object and
     /// object getters, all over this one handle.
     /// </summary>
-    internal class DtsDbAccessLevelImpl : MappedObject, DtsDbAccessLevel
+    internal partial class DtsDbAccessLevelImpl : MappedObject, DtsDbAccessLevel
     {
         protected System.IntPtr m_dtsHandle = System.IntPtr.Zero;
 

@@ -5,7 +5,7 @@ namespace Calrito.Dts
     /// <summary>
     /// internal implementation of the MCD_DTS_DBCONTROLPRIMITIVE_GOTO_OFFLINE interface
     /// </summary>
-    internal class DtsDbGotoOfflineImpl : MappedObject, DtsDbGotoOffline
+    internal partial class DtsDbGotoOfflineImpl : MappedObject, DtsDbGotoOffline
     {
         /// <summary>
         /// the DTS handle

@@ -5,7 +5,7 @@ namespace Calrito.Dts
     /// <summary>
     /// internal implementation of the MCD_DTS_DBCONTROLPRIMITIVE_GOTO_ONLINE interface
     /// </summary>
-    internal class DtsDbGotoOnlineImpl : MappedObject, DtsDbGotoOnline
+    internal partial class DtsDbGotoOnlineImpl : MappedObject, DtsDbGotoOnline
     {
         /// <summary>
         /// the DTS handle

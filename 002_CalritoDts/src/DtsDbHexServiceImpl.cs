@@ -7,7 +7,7 @@ namespace Calrito.Dts
     /// handle. A non-zero pointer returned from that call is a native error, which is turned into a
     /// thrown exception, so out values are only used when the call succeeds.
     /// </summary>
-    class DtsDbHexServiceImpl : MappedObject,
+    partial class DtsDbHexServiceImpl : MappedObject,
         DtsDbHexService
     {
         /// <summary>

@@ -6,7 +6,7 @@ using System;
 
 namespace Calrito.Dts {
    // The Concrete Implementation 
-   class DtsDbRawServiceImpl : MappedObject, DtsDbRawService {
+   partial class DtsDbRawServiceImpl : MappedObject, DtsDbRawService {
       /// <summary>
       /// Wraps one native database object through an opaque handle. The getters pass this handle to
       /// entry points of several levels: diag service, data primitive, diag com primitive, db

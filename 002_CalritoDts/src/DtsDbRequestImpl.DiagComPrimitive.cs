@@ -101,5 +101,31 @@ namespace Calrito.Dts
                 return result.makeString();
             }
         }
+
+        // Interface MCDDbDiagComPrimitive: DtsDbRequest extends DtsDbDiagComPrimitive, so the
+        // DtsDbDiagComPrimitive natives answer for the request.
+        public MCDDbRequest DbRequest {
+            get {
+                ObjectInfo_Struct objectInfo = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbRequest( Handle, out objectInfo);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( objectInfo.m_handle, objectInfo.m_type) as DtsDbRequest;
+            }
+        }
+        public MCDDbResponses DbResponses {
+            get {
+                ObjectInfo_Struct objectInfo = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponses( Handle, out objectInfo);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( objectInfo.m_handle, objectInfo.m_type) as DtsDbResponses;
+            }
+        }
+    
     }
 }

@@ -6,7 +6,7 @@ namespace Calrito.Dts
 	/// Managed view of one native system com primitive. Nothing is cached here, so every property
 	/// read or method call is a fresh native query through Handle.
 	/// </summary>
-	internal class DtsDbSystemComPrimitiveImpl : MappedObject, DtsDbSystemComPrimitive
+	internal partial class DtsDbSystemComPrimitiveImpl : MappedObject, DtsDbSystemComPrimitive
 	{
 		protected IntPtr m_dtsHandle = IntPtr.Zero;
 		public DtsDbSystemComPrimitiveImpl( IntPtr handle)

@@ -9,7 +9,7 @@ namespace Calrito.Dts
     /// points are grouped by base type: DtsDbDiagComPrimitive for primitive data, DtsDbObject for
     /// identifiers and the database file, DtsNamedObject for names, and DtsObject for type and ID.
     /// </summary>
-    class DtsDbVariantIdentificationAndSelectionImpl : MappedObject, DtsDbVariantIdentificationAndSelection
+    partial class DtsDbVariantIdentificationAndSelectionImpl : MappedObject, DtsDbVariantIdentificationAndSelection
     {
 
         protected IntPtr m_dtsHandle = IntPtr.Zero;

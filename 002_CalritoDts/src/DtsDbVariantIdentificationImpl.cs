@@ -12,7 +12,7 @@ namespace Calrito.Dts
     /// DB-Object VariantIdentification class.
     /// 
     /// </description>
-    internal class DtsDbVariantIdentificationImpl : MappedObject, DtsDbVariantIdentification
+    internal partial class DtsDbVariantIdentificationImpl : MappedObject, DtsDbVariantIdentification
     {
         /// <summary>
         /// Protected attribute for property Handle.

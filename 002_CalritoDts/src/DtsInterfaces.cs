@@ -135,6 +135,9 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbCompuMethod : MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
     {
+        DtsDbComputation CompuInternalToPhys { get; }
+
+        DtsDbComputation CompuPhysToInternal { get; }
     }
 
     [ComVisible(true)]
@@ -154,16 +157,16 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbConfigurationDatas : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbConfigurationDatas : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbConfigurationDatas
     {
         MCDDbConfigurationData GetItemByIndex(uint index);
         MCDDbConfigurationData GetItemByName(string name);
         List<MCDDbConfigurationData> ToList();
         MCDDbConfigurationData[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
-    public interface DtsDbConfigurationIdItem : MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbConfigurationIdItem : MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject, MCDDbConfigurationIdItem, MCDDbConfigurationItem, DtsDbConfigurationItem
     {
         uint BitLength { get; }
         UInt16 BitPos { get; }
@@ -176,7 +179,7 @@ namespace Calrito.Dts
         MCDTextTableElements TextTableElements { get; }
         bool IsComplex { get; }
         MCDDbSpecialDataGroups DbSDGs { get; }
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbConfigurationItem : MCDDbConfigurationItem, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -209,17 +212,17 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbControlPrimitives : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbControlPrimitives : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbControlPrimitives
     {
         MCDDbControlPrimitive GetItemByIndex(UInt32 index);
         MCDDbControlPrimitive GetItemByName(string name);
         MCDDbControlPrimitive GetItemByType(MCDObjectType type);
         List<MCDDbControlPrimitive> ToList();
         MCDDbControlPrimitive[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
-    public interface DtsDbDataIdItem : MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbDataIdItem : MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject, MCDDbDataIdItem, MCDDbConfigurationItem, DtsDbConfigurationItem
     {
         UInt32 BitLength { get; }
         UInt16 BitPos { get; }
@@ -232,7 +235,7 @@ namespace Calrito.Dts
         MCDTextTableElements TextTableElements { get; }
         bool IsComplex { get; }
         MCDDbSpecialDataGroups DbSDGs { get; }
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbDataObjectProp : MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -262,7 +265,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbDataRecords : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbDataRecords : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbDataRecords
     {
         MCDDbDataRecord GetItemByIndex( uint index);
         MCDDbDataRecord GetItemByName( string name);
@@ -270,7 +273,7 @@ namespace Calrito.Dts
         MCDDbDataRecord GetItemByKey( string key);
         List<MCDDbDataRecord> ToList();
         MCDDbDataRecord[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbDiagComPrimitives : MCDDbDiagComPrimitives, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
@@ -293,13 +296,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbDiagServices : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbDiagServices : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbDiagServices
     {
         MCDDbDiagService GetItemByIndex(uint index);
         MCDDbDiagService GetItemByName(string name);
         List<MCDDbDiagService> ToList();
         MCDDbDiagService[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbDiagTroubleCode : MCDDbDiagTroubleCode, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -405,13 +408,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbEcuMems : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbEcuMems : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbEcuMems
     {
         MCDDbEcuMem GetItemByIndex(uint index);
         MCDDbEcuMem GetItemByName(string name);
         List<MCDDbEcuMem> ToList();
         MCDDbEcuMem[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbEcuState : MCDDbEcuState, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -430,7 +433,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbEcuStateCharts : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbEcuStateCharts : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbEcuStateCharts
     {
         MCDDbEcuStateChart GetItemByIndex(uint index);
         MCDDbEcuStateChart GetItemByName(string name);
@@ -438,7 +441,7 @@ namespace Calrito.Dts
         string[] Semantics { get; }
         List<MCDDbEcuStateChart> ToList();
         MCDDbEcuStateChart[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbEcuStateTransition : MCDDbEcuStateTransition, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -498,13 +501,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbEnvDataDescs : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbEnvDataDescs : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbEnvDataDescs
     {
         MCDDbEnvDataDesc GetItemByIndex(UInt32 index);
         MCDDbEnvDataDesc GetItemByName(String name);
         List<MCDDbEnvDataDesc> ToList();
         MCDDbEnvDataDesc[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbExternalAccessMethod : MCDDbExternalAccessMethod, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -512,13 +515,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbFaultMemories : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbFaultMemories : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbFaultMemories
     {
         MCDDbFaultMemory GetItemByIndex( UInt32 index );
         MCDDbFaultMemory GetItemByName( String name );
         System.Collections.Generic.List<MCDDbFaultMemory> ToList();
         MCDDbFaultMemory[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbFaultMemory : MCDDbFaultMemory, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -531,22 +534,22 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbFlashChecksums : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbFlashChecksums : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbFlashChecksums
     {
         MCDDbFlashChecksum GetItemByIndex( UInt32 index );
         MCDDbFlashChecksum GetItemByName( String name );
         System.Collections.Generic.List<MCDDbFlashChecksum> ToList();
         MCDDbFlashChecksum[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
-    public interface DtsDbFlashFilters : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbFlashFilters : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbFlashFilters
     {
         MCDDbFlashFilter GetItemByIndex(uint index);
         MCDDbFlashFilter GetItemByName(string name);
         System.Collections.Generic.List<MCDDbFlashFilter> ToList();
         MCDDbFlashFilter[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbFlashIdent : MCDDbFlashIdent, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -554,13 +557,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbFlashIdents : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbFlashIdents : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbFlashIdents
     {
         MCDDbFlashIdent GetItemByIndex(uint index);
         MCDDbFlashIdent GetItemByName(string name);
         System.Collections.Generic.List<MCDDbFlashIdent> ToList();
         MCDDbFlashIdent[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbFlashSecurities : MCDDbFlashSecurities, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
@@ -587,13 +590,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbFlashSessionClasses : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbFlashSessionClasses : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbFlashSessionClasses
     {
         MCDDbFlashSessionClass GetItemByIndex(UInt32 index);
         MCDDbFlashSessionClass GetItemByName(String name);
         List<MCDDbFlashSessionClass> ToList();
         MCDDbFlashSessionClass[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbFlashSessions : MCDDbFlashSessions, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
@@ -681,6 +684,13 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbFunctionOutParameters : MCDDbFunctionOutParameters, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
+        MCDDbFunctionOutParameter GetItemByIndex(UInt32 index);
+
+        MCDDbFunctionOutParameter GetItemByName(String name);
+
+        List<MCDDbFunctionOutParameter> ToList();
+
+        MCDDbFunctionOutParameter[] ToArray();
     }
 
     [ComVisible(true)]
@@ -703,13 +713,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbFunctionalGroups : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbFunctionalGroups : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbFunctionalGroups
     {
         MCDDbFunctionalGroup GetItemByIndex(uint index);
         MCDDbFunctionalGroup GetItemByName(string name);
         List<MCDDbFunctionalGroup> ToList();
         MCDDbFunctionalGroup[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbIdentDescription : MCDDbIdentDescription, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -722,13 +732,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbInterfaceCables : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbInterfaceCables : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbInterfaceCables
     {
         MCDDbInterfaceCable GetItemByIndex(uint index);
         MCDDbInterfaceCable GetItemByName(string name);
         List<MCDDbInterfaceCable> ToList();
         MCDDbInterfaceCable[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbInterfaceConnectorPin : MCDDbInterfaceConnectorPin, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -750,14 +760,14 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbItemValues : DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsObject
+    public interface DtsDbItemValues : DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsObject, MCDDbItemValues
     {
         MCDDbItemValue GetItemByIndex(UInt32 index);
         MCDDbItemValue GetItemByKey(String key);
         MCDDbItemValue GetItemByPhysicalConstantValue(MCDValue physicalConstantValue);
         List<MCDDbItemValue> ToList();
         MCDDbItemValue[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbLocation : MCDDbLocation, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -822,18 +832,39 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbOptionItem : MCDDbOptionItem, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbOptionItem : MCDDbOptionItem, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject, DtsDbConfigurationItem
     {
+        UInt32 BitLength { get; }
+
+        UInt16 BitPos { get; }
+
+        UInt32 BytePos { get; }
+
+        MCDDataType DataType { get; }
+
+        MCDDbUnit DbUnit { get; }
+
+        MCDConstraint InternalConstraint { get; }
+
+        MCDInterval Interval { get; }
+
+        string Semantic { get; }
+
+        MCDTextTableElements TextTableElements { get; }
+
+        bool IsComplex { get; }
+
+        MCDDbSpecialDataGroups DbSDGs { get; }
     }
 
     [ComVisible(true)]
-    public interface DtsDbOptionItems : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbOptionItems : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbOptionItems
     {
         MCDDbOptionItem GetItemByIndex(UInt32 index);
         MCDDbOptionItem GetItemByName(System.String name);
         List<MCDDbOptionItem> ToList();
         MCDDbOptionItem[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbParameter : MCDDbParameter, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -855,13 +886,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbPhysicalMemories : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbPhysicalMemories : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbPhysicalMemories
     {
         MCDDbPhysicalMemory GetItemByIndex(UInt32 index);
         MCDDbPhysicalMemory GetItemByName(String name);
         List<MCDDbPhysicalMemory> ToList();
         MCDDbPhysicalMemory[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbPhysicalMemory : MCDDbPhysicalMemory, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -912,13 +943,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbProjectDescriptions : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbProjectDescriptions : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbProjectDescriptions
     {
         MCDDbProjectDescription GetItemByIndex(UInt32 index);
         MCDDbProjectDescription GetItemByName(String name);
         List<MCDDbProjectDescription> ToList();
         MCDDbProjectDescription[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbProtocolParameterSet : MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
@@ -938,9 +969,9 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbRequestParameter : MCDDbRequestParameter, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbRequestParameter : MCDDbRequestParameter, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject, DtsDbParameter
     {
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbRequestParameters : MCDDbRequestParameters, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
@@ -952,7 +983,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbResponseParameter : MCDDbResponseParameter, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbResponseParameter : MCDDbResponseParameter, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject, DtsDbParameter
     {
         uint BytePos { get; }
         byte BitPos { get; }
@@ -1002,7 +1033,7 @@ namespace Calrito.Dts
         string TableRowShortName { get; }
         MCDDbDiagTroubleCodes DbDTCs { get; }
         bool HasDefaultValue { get; }
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbResponseParameters : MCDDbResponseParameters, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
@@ -1023,13 +1054,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbServices : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbServices : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbServices
     {
         MCDDbService GetItemByIndex(uint index);
         MCDDbService GetItemByName(string name);
         List<MCDDbService> ToList();
         MCDDbService[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbSingleEcuJob : MCDDbDataPrimitive, MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
@@ -1059,9 +1090,9 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbSpecialDataGroupCaption : MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbSpecialDataGroupCaption : MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject, MCDDbSpecialDataGroupCaption
     {
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbSpecialDataGroups : MCDDbSpecialDataGroups, DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsObject
@@ -1117,7 +1148,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbSystemItem : MCDDbSystemItem, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbSystemItem : MCDDbSystemItem, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject, DtsDbConfigurationItem
     {
         UInt32 BitLength { get; }
         UInt16 BitPos { get; }
@@ -1130,16 +1161,16 @@ namespace Calrito.Dts
         MCDTextTableElements TextTableElements { get; }
         Boolean IsComplex { get; }
         MCDDbSpecialDataGroups DbSDGs { get; }
-    }
+            }
 
     [ComVisible(true)]
-    public interface DtsDbSystemItems : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbSystemItems : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbSystemItems
     {
         MCDDbSystemItem GetItemByIndex(UInt32 index);
         MCDDbSystemItem GetItemByName(String name);
         List<MCDDbSystemItem> ToList();
         MCDDbSystemItem[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbTable : MCDDbTable, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -1205,14 +1236,14 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbTableParameters : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbTableParameters : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbTableParameters
     {
         MCDDbTableParameter GetItemByIndex(uint index);
         MCDDbTableParameter GetItemByKey(MCDValue key);
         MCDDbTableParameter GetItemByName(string name);
         List<MCDDbTableParameter> ToList();
         MCDDbTableParameter[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbTableRowConnector : MCDDbTableRowConnector, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -1229,13 +1260,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbTables : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbTables : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbTables
     {
         MCDDbTable GetItemByIndex(uint index);
         MCDDbTable GetItemByName(string name);
         System.Collections.Generic.List<MCDDbTable> ToList();
         MCDDbTable[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDbUnit : MCDDbUnit, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbObject, DtsNamedObject, DtsObject
@@ -1304,13 +1335,13 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbVehicleInformations : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    public interface DtsDbVehicleInformations : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbVehicleInformations
     {
         MCDDbVehicleInformation GetItemByIndex(uint index);
         MCDDbVehicleInformation GetItemByName(string name);
         System.Collections.Generic.List<MCDDbVehicleInformation> ToList();
         MCDDbVehicleInformation[] ToArray();
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsDiagComPrimitives : MCDDiagComPrimitives, DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsObject
@@ -1320,51 +1351,11 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDynIdClearComPrimitive : MCDDynIdClearComPrimitive, DtsDataPrimitive, MCDDataPrimitive, MCDDiagComPrimitive, MCDObject, IDisposable, DtsDiagComPrimitive, DtsObject
     {
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue(string parameterName);
-        void ResetToDefaultValues();
-        MCDObject Parent { get; }
-        UInt32 UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
     public interface DtsDynIdReadComPrimitive : MCDDynIdReadComPrimitive, DtsDataPrimitive, MCDDataPrimitive, MCDDiagComPrimitive, MCDObject, IDisposable, DtsDiagComPrimitive, DtsObject
     {
-        void Cancel( );
-        MCDResult ExecuteSync( );
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue( string parameterName );
-        void ResetToDefaultValues( );
-        MCDObject Parent { get; }
-        uint UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
@@ -1396,26 +1387,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsFlashJob : MCDFlashJob, DtsDataPrimitive, MCDDataPrimitive, MCDDiagComPrimitive, MCDObject, IDisposable, DtsDiagComPrimitive, DtsObject
     {
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue( string parameterName );
-        void ResetToDefaultValues();
-        MCDObject Parent { get; }
-        uint UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
@@ -1451,77 +1422,17 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsGotoOffline : DtsControlPrimitive, MCDControlPrimitive, MCDDiagComPrimitive, MCDObject, IDisposable, DtsDiagComPrimitive, DtsObject
     {
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue(String parameterName);
-        void ResetToDefaultValues();
-        MCDObject Parent { get; }
-        uint UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
     public interface DtsGotoOnline : DtsControlPrimitive, MCDControlPrimitive, MCDDiagComPrimitive, MCDObject, IDisposable, DtsDiagComPrimitive, DtsObject
     {
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        MCDObject Parent { get; }
-        void ResetToDefaultValue(string parameterName);
-        void ResetToDefaultValues();
-        uint UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
     }
 
     [ComVisible(true)]
     public interface DtsHexService : DtsDataPrimitive, MCDDataPrimitive, MCDDiagComPrimitive, MCDObject, IDisposable, DtsDiagComPrimitive, DtsObject
     {
         UInt32 ServiceID { get; set; }
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue(String parameterName);
-        void ResetToDefaultValues();
-        MCDObject Parent { get; }
-        UInt32 UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
@@ -1532,6 +1443,7 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsInterfaceInformation : MCDObject, IDisposable, DtsObject
     {
+        DtsInterfaceLinkInformations InterfaceLinkInformations { get; }
     }
 
     [ComVisible(true)]
@@ -1712,26 +1624,6 @@ namespace Calrito.Dts
         byte Progress { get; }
         string JobInfo { get; }
         MCDResults CreateResultCollection();
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue(string parameterName);
-        void ResetToDefaultValues();
-        MCDObject Parent { get; }
-        uint UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
@@ -1840,26 +1732,6 @@ namespace Calrito.Dts
     public interface DtsProtocolParameterSet : MCDProtocolParameterSet, DtsControlPrimitive, MCDControlPrimitive, MCDDiagComPrimitive, MCDObject, IDisposable, DtsDiagComPrimitive, DtsObject
     {
         DtsProtocolParameterLevel GetParameterLevel(String shortName);
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue(String parameterName);
-        void ResetToDefaultValues();
-        MCDObject Parent { get; }
-        uint UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
@@ -1883,7 +1755,6 @@ namespace Calrito.Dts
         bool IsVariableLength { get; }
         MCDValue ValuePDUConform { set; }
         UInt16 DecimalPlaces { get; }
-        MCDValue Value { get; set; }
         String Unit { get; }
         UInt16 Radix { get; }
         MCDRangeInfo ValueRangeInfo { get; }
@@ -1911,10 +1782,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsRequestParameters : MCDRequestParameters, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDRequestParameter GetItemByIndex(uint index);
-        MCDRequestParameter GetItemByName(string name);
-        List<MCDRequestParameter> ToList();
-        MCDRequestParameter[] ToArray();
     }
 
     [ComVisible(true)]
@@ -1963,26 +1830,6 @@ namespace Calrito.Dts
         bool SuppressPositiveResponse { set; }
         bool HasSuppressPositiveResponseCapability { get; }
         MCDResponse GetResponse(MCDDbResponse pDbResponse);
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue(string parameterName);
-        void ResetToDefaultValues();
-        MCDObject Parent { get; }
-        uint UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
@@ -1993,108 +1840,28 @@ namespace Calrito.Dts
         Byte Progress { get; }
         String JobInfo { get; }
         MCDResults CreateResultCollection();
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue(string parameterName);
-        void ResetToDefaultValues();
-        MCDObject Parent { get; }
-        UInt32 UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
     public interface DtsStartCommunication : MCDStartCommunication, DtsControlPrimitive, MCDControlPrimitive, MCDDiagComPrimitive, MCDObject, IDisposable, DtsDiagComPrimitive, DtsObject
     {
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue(string parameterName);
-        void ResetToDefaultValues();
-        MCDObject Parent { get; }
-        UInt32 UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
     public interface DtsStopCommunication : MCDStopCommunication, DtsControlPrimitive, MCDControlPrimitive, MCDDiagComPrimitive, MCDObject, IDisposable, DtsDiagComPrimitive, DtsObject
     {
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue(String parameterName);
-        void ResetToDefaultValues();
-        MCDObject Parent { get; }
-        uint UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
-    public interface DtsSystemComPrimitive : MCDObject, IDisposable, DtsObject
+    public interface DtsSystemComPrimitive : MCDObject, IDisposable, DtsObject, DtsDiagComPrimitive, MCDDiagComPrimitive
     {
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue(string parameterName);
-        void ResetToDefaultValues();
         MCDResultState ExecuteSyncWithResultState();
         MCDResults ExecuteSyncWithResults();
-        MCDObject Parent { get; }
-        uint UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
         void ExecuteAsync();
         MCDResults FetchResults(int numReq);
         MCDResultState ResultState { get; }
         string InternalShortName { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
-    }
+            }
 
     [ComVisible(true)]
     public interface DtsSystemItem : MCDSystemItem, MCDNamedObject, MCDObject, IDisposable, DtsNamedObject, DtsObject
@@ -2132,51 +1899,11 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsVariantIdentification : DtsControlPrimitive, MCDControlPrimitive, MCDDiagComPrimitive, MCDObject, IDisposable, DtsDiagComPrimitive, DtsObject
     {
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue(String parameterName);
-        void ResetToDefaultValues();
-        MCDObject Parent { get; }
-        uint UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
     public interface DtsVariantIdentificationAndSelection : DtsControlPrimitive, MCDControlPrimitive, MCDDiagComPrimitive, MCDObject, IDisposable, DtsDiagComPrimitive, DtsObject
     {
-        void Cancel();
-        MCDResult ExecuteSync();
-        MCDDbDiagComPrimitive DbObject { get; }
-        MCDErrors Errors { get; }
-        MCDRequest Request { get; }
-        void ResetToDefaultValue( System.String parameterName );
-        void ResetToDefaultValues();
-        MCDObject Parent { get; }
-        UInt32 UniqueRuntimeID { get; }
-        MCDDiagComPrimitiveState State { get; }
-        event OnPrimitiveBufferOverflow PrimitiveBufferOverflow;
-        event OnPrimitiveCanceledDuringExecution PrimitiveCanceledDuringExecution;
-        event OnPrimitiveCanceledFromQueue PrimitiveCanceledFromQueue;
-        event OnPrimitiveError PrimitiveError;
-        event OnPrimitiveHasIntermediateResult PrimitiveHasIntermediateResult;
-        event OnPrimitiveHasResult PrimitiveHasResult;
-        event OnPrimitiveJobInfo PrimitiveJobInfo;
-        event OnPrimitiveProgressInfo PrimitiveProgressInfo;
-        event OnPrimitiveRepetitionStopped PrimitiveRepetitionStopped;
-        event OnPrimitiveTerminated PrimitiveTerminated;
     }
 
     [ComVisible(true)]
@@ -2193,6 +1920,79 @@ namespace Calrito.Dts
     /// <summary>How the matching parameters of a response are compared. No value is named yet.</summary>
     [ComVisible(true)]
     public enum DtsMatchingCriteria : uint
+    {
+    }
+
+    
+    [ComVisible(true)]
+    public interface DtsPhysicalInterfaceLinks : DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsObject
+    {
+        DtsPhysicalInterfaceLink GetItemByIndex(UInt32 index);
+        List<DtsPhysicalInterfaceLink> ToList();
+        DtsPhysicalInterfaceLink[] ToArray();
+    }
+
+    
+    [ComVisible(true)]
+    public interface DtsMessageFilter : MCDMessageFilter, MCDObject, IDisposable, DtsObject
+    {
+    }
+
+    
+    [ComVisible(true)]
+    public interface DtsProjectConfigs : DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsObject
+    {
+        DtsProjectConfig GetItemByIndex(UInt32 index);
+        List<DtsProjectConfig> ToList();
+        DtsProjectConfig[] ToArray();
+    }
+
+    
+    [ComVisible(true)]
+    public interface DtsProjectConfig : DtsNamedObjectConfig, DtsObject, MCDObject, IDisposable
+    {
+        DtsVehicleInformationConfigs VehicleInformationConfigs { get; }
+    }
+
+    
+    [ComVisible(true)]
+    public interface DtsConfigurationRecords : MCDConfigurationRecords, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
+    {
+    }
+
+    
+    [ComVisible(true)]
+    public interface DtsDbComponentConnector : MCDDbComponentConnector, MCDObject, IDisposable, DtsObject
+    {
+    }
+
+    
+    [ComVisible(true)]
+    public interface DtsSystem : MCDSystem, MCDObject, IDisposable, DtsObject
+    {
+    }
+
+    
+    [ComVisible(true)]
+    public interface DtsProject : MCDProject, MCDObject, IDisposable, DtsObject
+    {
+    }
+
+    
+    [ComVisible(true)]
+    public interface DtsResponses : MCDResponses, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, DtsObject
+    {
+    }
+
+    
+    [ComVisible(true)]
+    public interface DtsResponseParameters : MCDResponseParameters, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, DtsObject
+    {
+    }
+
+    
+    [ComVisible(true)]
+    public interface DtsResponseParameter : MCDResponseParameter, MCDParameter, MCDNamedObject, MCDObject, IDisposable, DtsNamedObject, DtsObject
     {
     }
 }

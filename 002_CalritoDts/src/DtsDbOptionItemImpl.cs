@@ -1,0 +1,301 @@
+using System;
+using System.Collections.Generic;
+
+namespace Calrito.Dts
+{
+    internal class DtsDbOptionItemImpl : MappedObject, DtsDbOptionItem
+    {
+        // constructor
+        public DtsDbOptionItemImpl( IntPtr handle)
+        {
+            Handle = handle;
+            DTS_ObjectMapper.registerObject( Handle, this);
+        }
+
+        // interface IDispose
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        protected virtual void Dispose (bool disposing)
+        {
+            if (Handle != IntPtr.Zero)
+            {
+                DTS_ObjectMapper.unregisterObject(Handle);
+                Handle = IntPtr.Zero;
+            }
+        }
+        ~DtsDbOptionItemImpl ()
+        {
+            Dispose(false);
+        }
+
+        // member handle
+        protected IntPtr m_dtsHandle = IntPtr.Zero;
+        public IntPtr Handle 
+        { 
+            get 
+            { 
+                return m_dtsHandle; 
+            } 
+            
+            set 
+            { 
+                m_dtsHandle = value; 
+            } 
+        }
+
+        // Interface MCDDbOptionItem
+        public MCDDbItemValues DbItemValues { 
+            get {
+                ObjectInfo_Struct result = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbOptionItem_getDbItemValues( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( result.m_handle, result.m_type) as DtsDbItemValues;
+            }
+        }
+
+        // Interface DtsDbOptionItem (the configuration item members)
+        public UInt32 BitLength { 
+            get {
+                UInt32 result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbConfigurationItem_getBitLength( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+        public UInt16 BitPos { 
+            get {
+                UInt16 result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbConfigurationItem_getBitPos( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+        public UInt32 BytePos { 
+            get {
+                UInt32 result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbConfigurationItem_getBytePos( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+        public MCDDataType DataType { 
+            get {
+                MCDDataType result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbConfigurationItem_getDataType( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+        public MCDDbUnit DbUnit { 
+            get {
+                ObjectInfo_Struct result = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbConfigurationItem_getDbUnit( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( result.m_handle, result.m_type) as DtsDbUnit;
+            }
+        }
+        public MCDConstraint InternalConstraint { 
+            get {
+                ObjectInfo_Struct result = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbConfigurationItem_getInternalConstraint( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( result.m_handle, result.m_type) as DtsConstraint;
+            }
+        }
+        public MCDInterval Interval { 
+            get {
+                ObjectInfo_Struct result = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbConfigurationItem_getInterval( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( result.m_handle, result.m_type) as DtsInterval;
+            }
+        }
+        public string Semantic { 
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbConfigurationItem_getSemantic( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public MCDTextTableElements TextTableElements { 
+            get {
+                ObjectInfo_Struct result = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbConfigurationItem_getTextTableElements( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( result.m_handle, result.m_type) as DtsTextTableElements;
+            }
+        }
+        public bool IsComplex { 
+            get {
+                bool result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbConfigurationItem_isComplex( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+        public MCDDbSpecialDataGroups DbSDGs { 
+            get {
+                ObjectInfo_Struct result = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbConfigurationItem_getDbSDGs( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( result.m_handle, result.m_type) as DtsDbSpecialDataGroups;
+            }
+        }
+
+        // Interface MCDDbObject
+        public string LongNameID { 
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getLongNameID( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public string DescriptionID { 
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public string UniqueObjectIdentifier { 
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public string DatabaseFile { 
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        // Interface MCDNamedObject
+        public string ShortName { 
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getShortName( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public string LongName { 
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getLongName( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public string Description { 
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getDescription( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public uint StringID { 
+            get {
+                uint result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getStringID( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+
+        // Interface MCDObject
+        public MCDObjectType ObjectType { 
+            get {
+                MCDObjectType result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsObject_getObjectType( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+        public uint ObjectID { 
+            get {
+                uint result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsObject_getObjectID( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+    }
+}

@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+
+namespace Calrito.Dts
+{
+    internal class DtsDbResponseImpl : MappedObject, DtsDbResponse
+    {
+        // constructor
+        public DtsDbResponseImpl( IntPtr handle)
+        {
+            Handle = handle;
+            DTS_ObjectMapper.registerObject( Handle, this);
+        }
+
+        // interface IDispose
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        protected virtual void Dispose (bool disposing)
+        {
+            if (Handle != IntPtr.Zero)
+            {
+                DTS_ObjectMapper.unregisterObject(Handle);
+                Handle = IntPtr.Zero;
+            }
+        }
+        ~DtsDbResponseImpl ()
+        {
+            Dispose(false);
+        }
+
+        // member handle
+        protected IntPtr m_dtsHandle = IntPtr.Zero;
+        public IntPtr Handle
+        {
+            get
+            {
+                return m_dtsHandle;
+            }
+
+            set
+            {
+                m_dtsHandle = value;
+            }
+        }
+
+        // Interface MCDDbResponse
+        public MCDDbResponseParameters DbResponseParameters {
+            get {
+                ObjectInfo_Struct objectInfo = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbResponse_getDbResponseParameters( Handle, out objectInfo);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( objectInfo.m_handle, objectInfo.m_type) as DtsDbResponseParameters;
+            }
+        }
+        public MCDResponseType ResponseType {
+            get {
+                MCDResponseType result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbResponse_getResponseType( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+        public MCDDbSpecialDataGroups DbSDGs {
+            get {
+                ObjectInfo_Struct objectInfo = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbResponse_getDbSDGs( Handle, out objectInfo);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( objectInfo.m_handle, objectInfo.m_type) as DtsDbSpecialDataGroups;
+            }
+        }
+
+        // Interface DtsDbResponse
+        public MCDValue ID {
+            get {
+                ObjectInfo_Struct objectInfo = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbResponse_getID( Handle, out objectInfo);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( objectInfo.m_handle, objectInfo.m_type) as MCDValue;
+            }
+        }
+        public bool IsNegativeResponse {
+            get {
+                bool result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbResponse_isNegativeResponse( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+
+        // Interface MCDDbObject
+        public string LongNameID {
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getLongNameID( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public string DescriptionID {
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public string UniqueObjectIdentifier {
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public string DatabaseFile {
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        // Interface MCDNamedObject
+        public string ShortName {
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getShortName( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public string LongName {
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getLongName( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public string Description {
+            get {
+                String_Struct result = new String_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getDescription( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result.makeString();
+            }
+        }
+        public uint StringID {
+            get {
+                uint result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getStringID( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+
+        // Interface MCDObject
+        public MCDObjectType ObjectType {
+            get {
+                MCDObjectType result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsObject_getObjectType( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+        public uint ObjectID {
+            get {
+                uint result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsObject_getObjectID( Handle, out result);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return result;
+            }
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+
+namespace Calrito.Dts
+{
+    internal class DtsInterfaceImpl : MappedObject, DtsInterface
+    {
+        // constructor
+        public DtsInterfaceImpl( IntPtr handle)
+        {
+            Handle = handle;
+            DTS_ObjectMapper.registerObject( Handle, this);
+        }
+
+        // interface IDispose
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this); 
+        }
+        protected virtual void Dispose (bool disposing)
+        {
+        	if (Handle != IntPtr.Zero)
+        	{
+                DTS_ObjectMapper.unregisterObject(Handle);
+                Handle = IntPtr.Zero;
+        	}	
+        }
+        ~DtsInterfaceImpl ()
+        {
+        	Dispose(false);
+        }
+
+        // member handle
+        protected IntPtr m_dtsHandle = IntPtr.Zero;
+        public IntPtr Handle 
+        { 
+            get 
+            { 
+                return m_dtsHandle; 
+            } 
+            
+            set 
+            { 
+                m_dtsHandle = value; 
+            } 
+        }
+
+        // Interface MCDInterface
+        public DtsInterfaceResources InterfaceResources { 
+            get {
+                ObjectInfo_Struct objectInfo = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsInterface_getInterfaceResources( Handle, out objectInfo);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( objectInfo.m_handle, objectInfo.m_type) as DtsInterfaceResources;
+            }
+        }
+        public DtsPhysicalInterfaceLinks PhysicalInterfaceLinks { 
+            get {
+                ObjectInfo_Struct objectInfo = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsInterface_getPhysicalInterfaceLinks( Handle, out objectInfo);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( objectInfo.m_handle, objectInfo.m_type) as DtsPhysicalInterfaceLinks;
+            }
+        }
+
+        // Interface MCDObject
+        public MCDObjectType ObjectType { 
+            get {
+                MCDObjectType objType;
+                IntPtr ret = CSWrap.CSNIDTS_DtsObject_getObjectType( Handle, out objType);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return objType;
+            }
+        }
+        public uint ObjectID { 
+            get {
+                uint objID;
+                IntPtr ret = CSWrap.CSNIDTS_DtsObject_getObjectID( Handle, out objID);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return objID;
+            }
+        }
+    }
+}

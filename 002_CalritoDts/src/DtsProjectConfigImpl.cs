@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+
+namespace Calrito.Dts
+{
+    internal class DtsProjectConfigImpl : MappedObject, DtsProjectConfig
+    {
+        // constructor
+        public DtsProjectConfigImpl( IntPtr handle)
+        {
+            Handle = handle;
+            DTS_ObjectMapper.registerObject( Handle, this);
+        }
+
+        // interface IDispose
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this); 
+        }
+        protected virtual void Dispose (bool disposing)
+        {
+        	if (Handle != IntPtr.Zero)
+        	{
+                DTS_ObjectMapper.unregisterObject(Handle);
+                Handle = IntPtr.Zero;
+        	}	
+        }
+        ~DtsProjectConfigImpl ()
+        {
+        	Dispose(false);
+        }
+
+        // member handle
+        protected IntPtr m_dtsHandle = IntPtr.Zero;
+        public IntPtr Handle 
+        { 
+            get 
+            { 
+                return m_dtsHandle; 
+            } 
+            
+            set 
+            { 
+                m_dtsHandle = value; 
+            } 
+        }
+
+        // Interface DtsProjectConfig
+        public DtsVehicleInformationConfigs VehicleInformationConfigs { 
+            get {
+                ObjectInfo_Struct objectInfo = new ObjectInfo_Struct();
+                IntPtr ret = CSWrap.CSNIDTS_DtsProjectConfig_getVehicleInformationConfigs( Handle, out objectInfo);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return DTS_ObjectMapper.createObject( objectInfo.m_handle, objectInfo.m_type) as DtsVehicleInformationConfigs;
+            }
+        }
+
+        // Interface MCDObject
+        public MCDObjectType ObjectType { 
+            get {
+                MCDObjectType objType;
+                IntPtr ret = CSWrap.CSNIDTS_DtsObject_getObjectType( Handle, out objType);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return objType;
+            }
+        }
+        public uint ObjectID { 
+            get {
+                uint objID;
+                IntPtr ret = CSWrap.CSNIDTS_DtsObject_getObjectID( Handle, out objID);
+                if( ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException( ret);
+                }
+                return objID;
+            }
+        }
+    }
+}
