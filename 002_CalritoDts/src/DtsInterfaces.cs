@@ -102,10 +102,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbAdditionalAudiences : MCDDbAdditionalAudiences, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbAdditionalAudience GetItemByIndex(uint uIndex);
-        MCDDbAdditionalAudience GetItemByName(String name);
-        List<MCDDbAdditionalAudience> ToList();
-        MCDDbAdditionalAudience[] ToArray();
     }
 
     [ComVisible(true)]
@@ -116,10 +112,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbCodeInformations : MCDDbCodeInformations, DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsObject
     {
-        MCDDbCodeInformation GetItemByIndex(uint uIndex);
-        MCDDbCodeInformation GetItemByName(String name);
-        List<MCDDbCodeInformation> ToList();
-        MCDDbCodeInformation[] ToArray();
     }
 
     [ComVisible(true)]
@@ -159,10 +151,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbConfigurationDatas : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbConfigurationDatas
     {
-        MCDDbConfigurationData GetItemByIndex(uint index);
-        MCDDbConfigurationData GetItemByName(string name);
-        List<MCDDbConfigurationData> ToList();
-        MCDDbConfigurationData[] ToArray();
             }
 
     [ComVisible(true)]
@@ -195,10 +183,6 @@ namespace Calrito.Dts
     public interface DtsDbConfigurationRecords : MCDDbConfigurationRecords, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
         MCDDbConfigurationRecord GetItemByConfigurationID(MCDValue configurationID);
-        MCDDbConfigurationRecord GetItemByIndex(UInt32 index);
-        MCDDbConfigurationRecord GetItemByName(string name);
-        List<MCDDbConfigurationRecord> ToList();
-        MCDDbConfigurationRecord[] ToArray();
     }
 
     [ComVisible(true)]
@@ -253,10 +237,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbDataPrimitives : MCDDbDataPrimitives, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbDataPrimitive GetItemByIndex(UInt32 index);
-        MCDDbDataPrimitive GetItemByName(string name);
-        List<MCDDbDataPrimitive> ToList();
-        MCDDbDataPrimitive[] ToArray();
     }
 
     [ComVisible(true)]
@@ -267,12 +247,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbDataRecords : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbDataRecords
     {
-        MCDDbDataRecord GetItemByIndex( uint index);
-        MCDDbDataRecord GetItemByName( string name);
         MCDDbDataRecord GetItemByDataID( MCDValue dataID);
         MCDDbDataRecord GetItemByKey( string key);
-        List<MCDDbDataRecord> ToList();
-        MCDDbDataRecord[] ToArray();
             }
 
     [ComVisible(true)]
@@ -317,19 +293,11 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbDiagTroubleCodeConnectors : MCDDbDiagTroubleCodeConnectors, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbDiagTroubleCodeConnector GetItemByIndex(uint index);
-        MCDDbDiagTroubleCodeConnector GetItemByName(string name);
-        List<MCDDbDiagTroubleCodeConnector> ToList();
-        MCDDbDiagTroubleCodeConnector[] ToArray();
     }
 
     [ComVisible(true)]
     public interface DtsDbDiagTroubleCodes : MCDDbDiagTroubleCodes, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbDiagTroubleCode GetItemByIndex(uint index);
-        MCDDbDiagTroubleCode GetItemByName(string name);
-        List<MCDDbDiagTroubleCode> ToList();
-        MCDDbDiagTroubleCode[] ToArray();
     }
 
     [ComVisible(true)]
@@ -470,10 +438,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbEcuStates : MCDDbEcuStates, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbEcuState GetItemByIndex(UInt32 index);
-        MCDDbEcuState GetItemByName(string name);
-        List<MCDDbEcuState> ToList();
-        MCDDbEcuState[] ToArray();
     }
 
     [ComVisible(true)]
@@ -489,10 +453,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbEnvDataConnectors : MCDDbEnvDataConnectors, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbEnvDataConnector GetItemByIndex(UInt32 index);
-        MCDDbEnvDataConnector GetItemByName(String name);
-        List<MCDDbEnvDataConnector> ToList();
-        MCDDbEnvDataConnector[] ToArray();
     }
 
     [ComVisible(true)]
@@ -568,10 +528,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbFlashSecurities : MCDDbFlashSecurities, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbFlashSecurity GetItemByIndex(uint index);
-        MCDDbFlashSecurity GetItemByName(string name);
-        List<MCDDbFlashSecurity> ToList();
-        MCDDbFlashSecurity[] ToArray();
     }
 
     [ComVisible(true)]
@@ -592,21 +548,13 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbFlashSessionClasses : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbFlashSessionClasses
     {
-        MCDDbFlashSessionClass GetItemByIndex(UInt32 index);
-        MCDDbFlashSessionClass GetItemByName(String name);
-        List<MCDDbFlashSessionClass> ToList();
-        MCDDbFlashSessionClass[] ToArray();
             }
 
     [ComVisible(true)]
     public interface DtsDbFlashSessions : MCDDbFlashSessions, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbFlashSession GetItemByIndex(uint index);
-        MCDDbFlashSession GetItemByName(string name);
         MCDDbFlashSession GetDbFlashSessionByFlashKey(string flashkey);
         uint GetFlashKeyPriority(string flashkey);
-        List<MCDDbFlashSession> ToList();
-        MCDDbFlashSession[] ToArray();
     }
 
     [ComVisible(true)]
@@ -617,10 +565,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbFunctionDiagComConnectors : MCDDbFunctionDiagComConnectors, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbFunctionDiagComConnector GetItemByIndex(uint index);
-        MCDDbFunctionDiagComConnector GetItemByName(string name);
-        List<MCDDbFunctionDiagComConnector> ToList();
-        MCDDbFunctionDiagComConnector[] ToArray();
     }
 
     [ComVisible(true)]
@@ -638,8 +582,6 @@ namespace Calrito.Dts
     {
         MCDDbLocations GetDbLocationsForItemByIndex( UInt32 index);
         MCDDbLocations GetDbLocationsForItemByName( String name);
-        MCDDbFunctionInParameter GetItemByIndex( UInt32 index, MCDDbLocation locationContext);
-        MCDDbFunctionInParameter GetItemByName( String name, MCDDbLocation locationContext);
     }
 
     [ComVisible(true)]
@@ -670,10 +612,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbFunctionNodes : MCDDbFunctionNodes, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbFunctionNode GetItemByIndex(UInt32 index);
-        MCDDbFunctionNode GetItemByName(string name);
-        List<MCDDbFunctionNode> ToList();
-        MCDDbFunctionNode[] ToArray();
     }
 
     [ComVisible(true)]
@@ -701,10 +639,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbFunctionalClasses : MCDDbFunctionalClasses, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbFunctionalClass GetItemByIndex(uint index);
-        MCDDbFunctionalClass GetItemByName(string name);
-        List<MCDDbFunctionalClass> ToList();
-        MCDDbFunctionalClass[] ToArray();
     }
 
     [ComVisible(true)]
@@ -748,10 +682,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbInterfaceConnectorPins : MCDDbInterfaceConnectorPins, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbInterfaceConnectorPin GetItemByIndex(UInt32 index);
-        MCDDbInterfaceConnectorPin GetItemByName(String name);
-        List<MCDDbInterfaceConnectorPin> ToList();
-        MCDDbInterfaceConnectorPin[] ToArray();
     }
 
     [ComVisible(true)]
@@ -762,11 +692,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbItemValues : DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsObject, MCDDbItemValues
     {
-        MCDDbItemValue GetItemByIndex(UInt32 index);
         MCDDbItemValue GetItemByKey(String key);
         MCDDbItemValue GetItemByPhysicalConstantValue(MCDValue physicalConstantValue);
-        List<MCDDbItemValue> ToList();
-        MCDDbItemValue[] ToArray();
             }
 
     [ComVisible(true)]
@@ -860,10 +787,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbOptionItems : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbOptionItems
     {
-        MCDDbOptionItem GetItemByIndex(UInt32 index);
-        MCDDbOptionItem GetItemByName(System.String name);
-        List<MCDDbOptionItem> ToList();
-        MCDDbOptionItem[] ToArray();
             }
 
     [ComVisible(true)]
@@ -907,10 +830,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbPhysicalSegments : MCDDbPhysicalSegments, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbPhysicalSegment GetItemByIndex(UInt32 index);
-        MCDDbPhysicalSegment GetItemByName(String name);
-        List<MCDDbPhysicalSegment> ToList();
-        MCDDbPhysicalSegment[] ToArray();
     }
 
     [ComVisible(true)]
@@ -921,10 +840,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbPhysicalVehicleLinkOrInterfaces : MCDDbPhysicalVehicleLinkOrInterfaces, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbPhysicalVehicleLinkOrInterface GetItemByIndex(uint index);
-        MCDDbPhysicalVehicleLinkOrInterface GetItemByName(string name);
-        List<MCDDbPhysicalVehicleLinkOrInterface> ToList();
-        MCDDbPhysicalVehicleLinkOrInterface[] ToArray();
     }
 
     [ComVisible(true)]
@@ -1141,10 +1056,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbSubComponentParamConnectors : MCDDbSubComponentParamConnectors, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbSubComponentParamConnector GetItemByIndex(UInt32 index);
-        MCDDbSubComponentParamConnector GetItemByName(string name);
-        List<MCDDbSubComponentParamConnector> ToList();
-        MCDDbSubComponentParamConnector[] ToArray();
     }
 
     [ComVisible(true)]
@@ -1166,10 +1077,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbSystemItems : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection, MCDDbSystemItems
     {
-        MCDDbSystemItem GetItemByIndex(UInt32 index);
-        MCDDbSystemItem GetItemByName(String name);
-        List<MCDDbSystemItem> ToList();
-        MCDDbSystemItem[] ToArray();
             }
 
     [ComVisible(true)]
@@ -1314,10 +1221,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbVehicleConnectorPins : MCDDbVehicleConnectorPins, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
-        MCDDbVehicleConnectorPin GetItemByIndex(UInt32 index);
-        MCDDbVehicleConnectorPin GetItemByName(String name);
-        List<MCDDbVehicleConnectorPin> ToList();
-        MCDDbVehicleConnectorPin[] ToArray();
     }
 
     [ComVisible(true)]
@@ -1802,7 +1705,6 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsResults : MCDResults, DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsObject
     {
-        MCDResult GetItemByIndex(uint index);
         MCDResult Add(MCDError pError, MCDResultType type);
         MCDResult AddWithContent(MCDResult pResult);
         System.Collections.Generic.List<MCDResult> ToList();

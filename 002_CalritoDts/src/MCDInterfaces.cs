@@ -44,6 +44,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbAdditionalAudiences : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbAdditionalAudience GetItemByIndex(uint uIndex);
+        MCDDbAdditionalAudience GetItemByName(String name);
+        List<MCDDbAdditionalAudience> ToList();
+        MCDDbAdditionalAudience[] ToArray();
     }
 
     [ComVisible(true)]
@@ -64,6 +68,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbCodeInformations : MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbCodeInformation GetItemByIndex(uint uIndex);
+        MCDDbCodeInformation GetItemByName(String name);
+        List<MCDDbCodeInformation> ToList();
+        MCDDbCodeInformation[] ToArray();
     }
 
     [ComVisible(true)]
@@ -93,6 +101,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbConfigurationRecords : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbConfigurationRecord GetItemByIndex(UInt32 index);
+        MCDDbConfigurationRecord GetItemByName(string name);
+        List<MCDDbConfigurationRecord> ToList();
+        MCDDbConfigurationRecord[] ToArray();
     }
 
     [ComVisible(true)]
@@ -108,6 +120,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbDataPrimitives : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbDataPrimitive GetItemByIndex(UInt32 index);
+        MCDDbDataPrimitive GetItemByName(string name);
+        List<MCDDbDataPrimitive> ToList();
+        MCDDbDataPrimitive[] ToArray();
     }
 
     [ComVisible(true)]
@@ -145,11 +161,19 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbDiagTroubleCodeConnectors : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbDiagTroubleCodeConnector GetItemByIndex(uint index);
+        MCDDbDiagTroubleCodeConnector GetItemByName(string name);
+        List<MCDDbDiagTroubleCodeConnector> ToList();
+        MCDDbDiagTroubleCodeConnector[] ToArray();
     }
 
     [ComVisible(true)]
     public interface MCDDbDiagTroubleCodes : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbDiagTroubleCode GetItemByIndex(uint index);
+        MCDDbDiagTroubleCode GetItemByName(string name);
+        List<MCDDbDiagTroubleCode> ToList();
+        MCDDbDiagTroubleCode[] ToArray();
     }
 
     [ComVisible(true)]
@@ -192,6 +216,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbEcuStates : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbEcuState GetItemByIndex(UInt32 index);
+        MCDDbEcuState GetItemByName(string name);
+        List<MCDDbEcuState> ToList();
+        MCDDbEcuState[] ToArray();
     }
 
     [ComVisible(true)]
@@ -212,6 +240,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbEnvDataConnectors : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbEnvDataConnector GetItemByIndex(UInt32 index);
+        MCDDbEnvDataConnector GetItemByName(String name);
+        List<MCDDbEnvDataConnector> ToList();
+        MCDDbEnvDataConnector[] ToArray();
     }
 
     [ComVisible(true)]
@@ -235,6 +267,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbFlashSecurities : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbFlashSecurity GetItemByIndex(uint index);
+        MCDDbFlashSecurity GetItemByName(string name);
+        List<MCDDbFlashSecurity> ToList();
+        MCDDbFlashSecurity[] ToArray();
     }
 
     [ComVisible(true)]
@@ -260,16 +296,26 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbFlashSessions : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbFlashSession GetItemByIndex(uint index);
+        MCDDbFlashSession GetItemByName(string name);
+        List<MCDDbFlashSession> ToList();
+        MCDDbFlashSession[] ToArray();
     }
 
     [ComVisible(true)]
     public interface MCDDbFunctionDiagComConnectors : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbFunctionDiagComConnector GetItemByIndex(uint index);
+        MCDDbFunctionDiagComConnector GetItemByName(string name);
+        List<MCDDbFunctionDiagComConnector> ToList();
+        MCDDbFunctionDiagComConnector[] ToArray();
     }
 
     [ComVisible(true)]
     public interface MCDDbFunctionInParameters : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbFunctionInParameter GetItemByIndex(UInt32 index, MCDDbLocation locationContext);
+        MCDDbFunctionInParameter GetItemByName(String name, MCDDbLocation locationContext);
     }
 
     [ComVisible(true)]
@@ -280,6 +326,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbFunctionNodes : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbFunctionNode GetItemByIndex(UInt32 index);
+        MCDDbFunctionNode GetItemByName(string name);
+        List<MCDDbFunctionNode> ToList();
+        MCDDbFunctionNode[] ToArray();
     }
 
     [ComVisible(true)]
@@ -291,11 +341,19 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbFunctionalClasses : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbFunctionalClass GetItemByIndex(uint index);
+        MCDDbFunctionalClass GetItemByName(string name);
+        List<MCDDbFunctionalClass> ToList();
+        MCDDbFunctionalClass[] ToArray();
     }
 
     [ComVisible(true)]
     public interface MCDDbInterfaceConnectorPins : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbInterfaceConnectorPin GetItemByIndex(UInt32 index);
+        MCDDbInterfaceConnectorPin GetItemByName(String name);
+        List<MCDDbInterfaceConnectorPin> ToList();
+        MCDDbInterfaceConnectorPin[] ToArray();
     }
 
     [ComVisible(true)]
@@ -437,11 +495,19 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbPhysicalSegments : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbPhysicalSegment GetItemByIndex(UInt32 index);
+        MCDDbPhysicalSegment GetItemByName(String name);
+        List<MCDDbPhysicalSegment> ToList();
+        MCDDbPhysicalSegment[] ToArray();
     }
 
     [ComVisible(true)]
     public interface MCDDbPhysicalVehicleLinkOrInterfaces : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbPhysicalVehicleLinkOrInterface GetItemByIndex(uint index);
+        MCDDbPhysicalVehicleLinkOrInterface GetItemByName(string name);
+        List<MCDDbPhysicalVehicleLinkOrInterface> ToList();
+        MCDDbPhysicalVehicleLinkOrInterface[] ToArray();
     }
 
     [ComVisible(true)]
@@ -520,6 +586,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbSubComponentParamConnectors : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbSubComponentParamConnector GetItemByIndex(UInt32 index);
+        MCDDbSubComponentParamConnector GetItemByName(string name);
+        List<MCDDbSubComponentParamConnector> ToList();
+        MCDDbSubComponentParamConnector[] ToArray();
     }
 
     [ComVisible(true)]
@@ -567,6 +637,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbVehicleConnectorPins : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbVehicleConnectorPin GetItemByIndex(UInt32 index);
+        MCDDbVehicleConnectorPin GetItemByName(String name);
+        List<MCDDbVehicleConnectorPin> ToList();
+        MCDDbVehicleConnectorPin[] ToArray();
     }
 
     [ComVisible(true)]
@@ -722,6 +796,7 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDResults : MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDResult GetItemByIndex(uint index);
     }
 
     [ComVisible(true)]
@@ -929,6 +1004,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbConfigurationDatas : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbConfigurationData GetItemByIndex(uint index);
+        MCDDbConfigurationData GetItemByName(string name);
+        List<MCDDbConfigurationData> ToList();
+        MCDDbConfigurationData[] ToArray();
     }
 
     
@@ -947,6 +1026,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbDataRecords : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbDataRecord GetItemByIndex(uint index);
+        MCDDbDataRecord GetItemByName(string name);
+        List<MCDDbDataRecord> ToList();
+        MCDDbDataRecord[] ToArray();
     }
 
     
@@ -977,24 +1060,39 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbFlashSessionClasses : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbFlashSessionClass GetItemByIndex(UInt32 index);
+        MCDDbFlashSessionClass GetItemByName(String name);
+        List<MCDDbFlashSessionClass> ToList();
+        MCDDbFlashSessionClass[] ToArray();
     }
 
     
     [ComVisible(true)]
     public interface MCDDbItemValues : MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbItemValue GetItemByIndex(UInt32 index);
+        List<MCDDbItemValue> ToList();
+        MCDDbItemValue[] ToArray();
     }
 
     
     [ComVisible(true)]
     public interface MCDDbOptionItems : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbOptionItem GetItemByIndex(UInt32 index);
+        MCDDbOptionItem GetItemByName(string name);
+        List<MCDDbOptionItem> ToList();
+        MCDDbOptionItem[] ToArray();
     }
 
     
     [ComVisible(true)]
     public interface MCDDbSystemItems : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbSystemItem GetItemByIndex(UInt32 index);
+        MCDDbSystemItem GetItemByName(String name);
+        List<MCDDbSystemItem> ToList();
+        MCDDbSystemItem[] ToArray();
     }
 
     

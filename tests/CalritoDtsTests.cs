@@ -1,0 +1,233 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using Calrito.Dts;
+
+// The runtime is one per process, so every test that uses it is in this collection and runs alone.
+[CollectionDefinition("runtime", DisableParallelization = true)]
+public class RuntimeCollection { }
+
+/// <summary>Writes a small project file for the runtime and selects its project.</summary>
+public sealed class Runtime : IDisposable
+{
+    const string ProjectFile = @"
+system: eMCDSYSTEM
+  SystemProperties = list eMCDSYSTEMPROPERTIES @language
+  InterfaceInformations = list eMCDINTERFACEINFORMATIONS @vci
+  ProjectConfigs = list eMCDPROJECTCONFIGS @config
+  DbProjectDescriptions = list eMCDDBPROJECTDESCRIPTIONS @description
+language: eMCDSYSTEMPROPERTY Language
+  Name = Language
+  Value = value eA_ASCIISTRING de-DE
+vci: eMCDINTERFACEINFORMATION VCI
+  InterfaceLinkInformations = list eMCDINTERFACELINKINFORMATIONS @can
+can: eMCDINTERFACELINKINFORMATION CAN
+config: eMCDPROJECTCONFIG Truck
+  VehicleInformationConfigs = list eMCDVEHICLEINFORMATIONCONFIGS
+description: eMCDDBPROJECTDESCRIPTION Truck
+  DbProject = @truck
+truck: eMCDDBPROJECT Truck
+  DbVehicleInformations = list eMCDDBVEHICLEINFORMATIONS @vi
+vi: eMCDDBVEHICLEINFORMATION Truck_VI
+  DbLogicalLinks = list eMCDDBLOGICALLINKS @ll
+ll: eMCDDBLOGICALLINK LL_Gearbox
+  DbLocation = @gearbox
+gearbox: eMCDDBLOCATION Gearbox
+  DbDiagComPrimitives = list eMCDDBDIAGCOMPRIMITIVES @shift @stall
+  DbServices = list eMCDDBSERVICES @shift @stall
+shift: eMCDDBSERVICE Shift
+  DbRequest = @shift_request
+  DbResponses = list eMCDDBRESPONSES @shift_response
+shift_request: eMCDDBREQUEST Shift_Request
+  DbRequestParameters = list eMCDDBREQUESTPARAMETERS @gear
+gear: eMCDDBREQUESTPARAMETER Gear
+  DataType = eA_UINT32
+  DefaultValue = value eA_UINT32 1
+  Min = 1
+  Max = 12
+shift_response: eMCDDBRESPONSE Shift_Response
+  DbResponseParameters = list eMCDDBRESPONSEPARAMETERS @ratio
+ratio: eMCDDBRESPONSEPARAMETER Ratio
+  Source = Gear
+  Factor = 2
+  Offset = 1
+  DataType = eA_UINT32
+stall: eMCDDBSERVICE Stall
+  Fail = eCOM_COMMUNICATION_NO_RESPONSE
+  DbRequest = @stall_request
+  DbResponses = list eMCDDBRESPONSES
+stall_request: eMCDDBREQUEST Stall_Request
+  DbRequestParameters = list eMCDDBREQUESTPARAMETERS
+";
+
+    [DllImport("libc", EntryPoint = "setenv")]
+    static extern int setenv(string name, string value, int overwrite);
+
+    readonly string file = Path.Combine(Path.GetTempPath(), "calrito-" + Guid.NewGuid() + ".project");
+    public MCDSystem System { get; }
+    public MCDProject Project { get; }
+
+    public Runtime()
+    {
+        File.WriteAllText(file, ProjectFile);
+        // The runtime reads the process environment, which Environment.SetEnvironmentVariable leaves alone here.
+        setenv("CSWRAP_PROJECT_FILE", file, 1);
+        System = Statics.getSystem();
+        Project = System.SelectProjectByName("Truck");
+    }
+
+    public MCDLogicalLink OpenLink()
+    {
+        MCDLogicalLink link = Project.CreateLogicalLinkByName("LL_Gearbox");
+        link.Open();
+        return link;
+    }
+
+    public static MCDDiagComPrimitive Shift(MCDLogicalLink link, uint gear)
+    {
+        MCDDiagComPrimitive shift = link.CreateDiagComPrimitiveByName("Shift");
+        MCDValue value = Statics.createValue();
+        value.Uint32 = gear;
+        shift.Request.RequestParameters.GetItemByName("Gear").Value = value;
+        return shift;
+    }
+
+    public static uint Ratio(MCDResult result) =>
+        result.Responses.GetItemByIndex(0).ResponseParameters.GetItemByName("Ratio").Value.Uint32;
+
+    public void Dispose()
+    {
+        System.DeselectProject();
+        File.Delete(file);
+    }
+}
+
+[Collection("runtime")]
+public class CalritoDtsJobs
+{
+    [Fact]
+    public void SelectProjectAndBrowseDatabase()
+    {
+        using var runtime = new Runtime();
+        Assert.Equal(new[] { "Truck" }, runtime.System.DbProjectDescriptions.Names);
+        MCDDbLogicalLink link = runtime.Project.DbProject.DbVehicleInformations.GetItemByIndex(0).DbLogicalLinks.GetItemByName("LL_Gearbox");
+        MCDDbService shift = link.DbLocation.DbServices.GetItemByName("Shift");
+        Assert.Equal(new[] { "Gear" }, shift.DbRequest.DbRequestParameters.Names);
+        Assert.Equal(new[] { "Ratio" }, shift.DbResponses.GetItemByIndex(0).DbResponseParameters.Names);
+    }
+
+    [Fact]
+    public void ReadConfiguration()
+    {
+        using var runtime = new Runtime();
+        DtsSystemProperty language = runtime.System.SystemProperties.GetItemByIndex(0);
+        Assert.Equal("Language", language.Name);
+        Assert.Equal("de-DE", language.Value.Asciistring);
+        Assert.Equal(1u, runtime.System.InterfaceInformations.GetItemByIndex(0).InterfaceLinkInformations.Count);
+        Assert.Equal(1u, runtime.System.ProjectConfigs.Count);
+    }
+
+    [Fact]
+    public void RunServiceAndReadItsResponse()
+    {
+        using var runtime = new Runtime();
+        Assert.Equal(2u * 7 + 1, Runtime.Ratio(Runtime.Shift(runtime.OpenLink(), 7).ExecuteSync()));
+    }
+
+    [Fact]
+    public void FailingCallsGiveTypedExceptionsWithTheirCode()
+    {
+        using var runtime = new Runtime();
+        MCDLogicalLink link = runtime.OpenLink();
+        var missing = Assert.ThrowsAny<MCDParameterizationException>(() => link.CreateDiagComPrimitiveByName("Reverse"));
+        Assert.Equal(MCDErrorCodes.ePAR_ITEM_NOT_FOUND, missing.Error.Code);
+        var silent = Assert.ThrowsAny<MCDCommunicationException>(() => link.CreateDiagComPrimitiveByName("Stall").ExecuteSync());
+        Assert.Equal(MCDErrorCodes.eCOM_COMMUNICATION_NO_RESPONSE, silent.Error.Code);
+        var outOfRange = Assert.ThrowsAny<MCDParameterizationException>(() => Runtime.Shift(link, 13).ExecuteSync());
+        Assert.Equal(MCDErrorCodes.ePAR_VALUE_OUT_OF_RANGE, outOfRange.Error.Code);
+    }
+
+    [Fact]
+    public void ValuesAreSetAndReadBack()
+    {
+        MCDValue value = Statics.createValue();
+        value.Asciistring = "Gänge";
+        Assert.Equal("Gänge", value.Asciistring);
+        Assert.Equal(MCDDataType.eA_ASCIISTRING, value.DataType);
+        value.Int32 = -12;
+        Assert.Equal(-12, value.Int32);
+        Assert.Equal("-12", value.ValueAsString);
+    }
+}
+
+[Collection("runtime")]
+public class CalritoDtsRules
+{
+    [Fact]
+    public void MapperHandsOutTheSameWrapperWhileItsHandleIsLive()
+    {
+        using var runtime = new Runtime();
+        Assert.Same(runtime.System, Statics.getSystem());
+        Assert.Same(runtime.System.DbProjectDescriptions, runtime.System.DbProjectDescriptions);
+    }
+
+    [Fact]
+    public void CollectionsRejectAnIndexOutOfRangeAndAnUnknownName()
+    {
+        using var runtime = new Runtime();
+        MCDDbProjectDescriptions descriptions = runtime.System.DbProjectDescriptions;
+        Assert.Equal(MCDErrorCodes.ePAR_INDEX_OUT_OF_RANGE, Assert.ThrowsAny<MCDParameterizationException>(() => descriptions.GetItemByIndex(1)).Error.Code);
+        Assert.Equal(MCDErrorCodes.ePAR_ITEM_NOT_FOUND, Assert.ThrowsAny<MCDParameterizationException>(() => descriptions.GetItemByName("Bus")).Error.Code);
+    }
+}
+
+[Collection("runtime")]
+public class CalritoDtsEvents
+{
+    static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+
+    [Fact]
+    public void ExecuteAsyncReportsResultThenTermination()
+    {
+        using var runtime = new Runtime();
+        MCDDiagComPrimitive shift = Runtime.Shift(runtime.OpenLink(), 3);
+        object resultSender = null;
+        uint ratio = 0;
+        using var terminated = new ManualResetEventSlim();
+        shift.PrimitiveHasResult += (sender, e) => { resultSender = sender; ratio = Runtime.Ratio(e.Resultstate.Results.GetItemByIndex(0)); };
+        shift.PrimitiveTerminated += (sender, e) => { if (sender == shift && e.Resultstate.ExecutionState == MCDExecutionState.eALL_POSITIVE) terminated.Set(); };
+        ((DtsDiagComPrimitive)shift).ExecuteAsync();
+        Assert.True(terminated.Wait(Wait));
+        Assert.Same(shift, resultSender);
+        Assert.Equal(7u, ratio);
+    }
+
+    [Fact]
+    public void FailingExecutionReportsPrimitiveError()
+    {
+        using var runtime = new Runtime();
+        MCDDiagComPrimitive stall = runtime.OpenLink().CreateDiagComPrimitiveByName("Stall");
+        MCDErrorCodes code = MCDErrorCodes.eNO_ERROR;
+        using var failed = new ManualResetEventSlim();
+        stall.PrimitiveError += (sender, e) => { code = e.Error.Code; failed.Set(); };
+        ((DtsDiagComPrimitive)stall).ExecuteAsync();
+        Assert.True(failed.Wait(Wait));
+        Assert.Equal(MCDErrorCodes.eCOM_COMMUNICATION_NO_RESPONSE, code);
+    }
+
+    [Fact]
+    public void RemovingTheLastHandlerStopsTheEvents()
+    {
+        using var runtime = new Runtime();
+        MCDDiagComPrimitive shift = Runtime.Shift(runtime.OpenLink(), 2);
+        int events = 0;
+        OnPrimitiveTerminated count = (sender, e) => Interlocked.Increment(ref events);
+        shift.PrimitiveTerminated += count;
+        shift.PrimitiveTerminated -= count;
+        ((DtsDiagComPrimitive)shift).ExecuteAsync();
+        Assert.True(SpinWait.SpinUntil(() => shift.State != MCDDiagComPrimitiveState.ePENDING, Wait));
+        Thread.Sleep(200);
+        Assert.Equal(0, events);
+    }
+}
