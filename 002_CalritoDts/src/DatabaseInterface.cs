@@ -204,6 +204,7 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbSubComponent : MCDDbResponse, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbResponse, DtsNamedObject, DtsObject
     {
+        MCDDbSubComponentParamConnectors DbSubComponentParamConnectors { get; }
     }
 
     [ComVisible(true)]
@@ -847,6 +848,11 @@ namespace Calrito.Dts
     public interface DtsDbVariantCodingDomain : DtsDbVariantCodingString, DtsDbObject, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsNamedObject
     {
         DtsDbVariantCodingFragments DbVariantCodingFragments
+        {
+            get;
+        }
+
+        DtsDbVariantCodingStrings DefaultStrings
         {
             get;
         }

@@ -1596,39 +1596,8 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsProtocolParameter : MCDNamedObject, MCDObject, IDisposable, DtsNamedObject, DtsObject
+    public interface DtsProtocolParameter : DtsRequestParameter, MCDRequestParameter, MCDNamedObject, MCDObject, IDisposable, DtsNamedObject, DtsObject
     {
-        MCDRequestParameters Parameters { get; }
-        MCDValue CreateValue();
-        void AddParameters(uint count);
-        MCDValue ValueUnchecked { set; }
-        MCDRequestParameter LengthKey { get; }
-        bool IsVariableLength { get; }
-        MCDValue ValuePDUConform { set; }
-        ushort DecimalPlaces { get; }
-        MCDValue Value { get; set; }
-        string Unit { get; }
-        ushort Radix { get; }
-        MCDRangeInfo ValueRangeInfo { get; }
-        MCDDataType Type { get; }
-        MCDDbParameter DbObject { get; }
-        MCDDataType CodedType { get; }
-        MCDValue CodedValue { get; set; }
-        string ValueTextID { get; }
-        string LongNameID { get; }
-        string UnitTextID { get; }
-        MCDParameterType MCDParameterType { get; }
-        MCDDataType DataType { get; }
-        MCDScaleConstraint PhysicalScaleConstraint { get; }
-        MCDScaleConstraint InternalScaleConstraint { get; }
-        byte BitPos { get; }
-        uint ByteLength { get; }
-        uint BytePos { get; }
-        MCDValue CreateDtsValue();
-        void AddDtsParameters(uint count);
-        MCDParameter DtsLengthKey { get; }
-        bool IsDtsVariableLength { get; }
-        MCDNamedCollection DtsParameters { get; }
     }
 
     [ComVisible(true)]

@@ -225,6 +225,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbEcuVariants : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbEcuVariant GetItemByIndex(UInt32 index);
+        MCDDbEcuVariant GetItemByName(String name);
     }
 
     [ComVisible(true)]
