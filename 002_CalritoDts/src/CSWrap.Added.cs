@@ -46,6 +46,12 @@ namespace Calrito.Dts
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbAccessLevel_getDbExternalAccessMethod(IntPtr handle, out ObjectInfo_Struct result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbCodeInformation_getCodeFile(IntPtr handle, out String_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbCodeInformation_getEntryPoint(IntPtr handle, out String_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbCodeInformation_getSyntax(IntPtr handle, out String_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbComponentConnector_getDbDiagObjectConnector(IntPtr handle, IntPtr locationContext, out ObjectInfo_Struct result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbComponentConnector_getDbEcuBaseVariant(IntPtr handle, out ObjectInfo_Struct result);
@@ -74,6 +80,12 @@ namespace Calrito.Dts
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbDelay_getTimeDelay(IntPtr handle, out UInt32 result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbDiagTroubleCode_getDisplayTroubleCode(IntPtr handle, out String_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbDiagTroubleCode_getTroubleCode(IntPtr handle, out uint result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbDiagTroubleCode_getTroubleText(IntPtr handle, out String_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbEcuStateTransition_getDbEcuStateTransitionActions(IntPtr handle, out ObjectInfo_Struct result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbFlashDataBlock_getDbFilters(IntPtr handle, out ObjectInfo_Struct result);
@@ -90,9 +102,23 @@ namespace Calrito.Dts
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbFlashSession_getDbExpectedIdents(IntPtr handle, out ObjectInfo_Struct result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbFunctionNodeGroup_getDbDisabledAdditionalAudiences(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbFunctionNodeGroup_getDbEnabledAdditionalAudiences(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbFunctionNodeGroup_getDbFunctionNodeGroups(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbFunctionNodeGroup_getDbFunctionNodes(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbFunctionOutParameters_getItemByIndex(IntPtr handle, UInt32 index, out ObjectInfo_Struct result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbFunctionOutParameters_getItemByName(IntPtr handle, [MarshalAs(UnmanagedType.LPUTF8Str)] String name, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbIdentDescription_getDbDataPrimitive(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbIdentDescription_getDbDataPrimitiveByLocation(IntPtr handle, IntPtr pDtsDbLocation, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbIdentDescription_getDbResponseParameter(IntPtr handle, out ObjectInfo_Struct result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbLocation_getDbControlPrimitives(IntPtr handle, out ObjectInfo_Struct result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
@@ -146,7 +172,19 @@ namespace Calrito.Dts
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbLogicalLink_viaGateway(IntPtr handle, [MarshalAs(UnmanagedType.U1)] out Boolean result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbMatchingParameter_getDbDiagComPrimitive(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbMatchingParameter_getDbResponseParameter(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbMatchingParameter_getExpectedValue(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbOptionItem_getDbItemValues(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbPreconditionDefinition_getDbDiagComPrimitive(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbPreconditionDefinition_getDbRequestParameter(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDbPreconditionDefinition_getValue(IntPtr handle, out ObjectInfo_Struct result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbProject_getAuthor(IntPtr handle, out String_Struct result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
@@ -245,6 +283,14 @@ namespace Calrito.Dts
         internal static extern IntPtr CSNIDTS_DtsInterface_getPhysicalInterfaceLinks(IntPtr handle, out ObjectInfo_Struct result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsInterfaceInformation_getInterfaceLinkInformations(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsInterval_getLowerLimit(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsInterval_getLowerLimitIntervalType(IntPtr handle, out MCDLimitType result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsInterval_getUpperLimit(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsInterval_getUpperLimitIntervalType(IntPtr handle, out MCDLimitType result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsLogicalLink_close(IntPtr handle);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]

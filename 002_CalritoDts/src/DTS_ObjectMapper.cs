@@ -74,6 +74,7 @@ namespace Calrito.Dts
             switch (type)
             {
                 case MCDObjectType.eMCDACCESSKEYS: return new DtsAccessKeysImpl(handle);
+                case MCDObjectType.eMCDAUDIENCE: return new DtsAudienceImpl(handle);
                 case MCDObjectType.eMCDCANFILTERENTRIES: return new DtsCanFilterEntriesImpl(handle);
                 case MCDObjectType.eMCDCANFILTERENTRY: return new DtsCanFilterEntryImpl(handle);
                 case MCDObjectType.eMCDCANFILTER: return new DtsCanFilterImpl(handle);
@@ -89,11 +90,13 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDDBACCESSLEVEL: return new DtsDbAccessLevelImpl(handle);
                 case MCDObjectType.eMCDDBADDITIONALAUDIENCE: return new DtsDbAdditionalAudienceImpl(handle);
                 case MCDObjectType.eMCDDBADDITIONALAUDIENCES: return new DtsDbAdditionalAudiencesImpl(handle);
+                case MCDObjectType.eMCDDBCODEINFORMATION: return new DtsDbCodeInformationImpl(handle);
                 case MCDObjectType.eMCDDBCODEINFORMATIONS: return new DtsDbCodeInformationsImpl(handle);
                 case MCDObjectType.eMCDDBCODINGDATA: return new DtsDbCodingDataImpl(handle);
                 case MCDObjectType.eMCDDBCOMPONENTCONNECTOR: return new DtsDbComponentConnectorImpl(handle);
                 case MCDObjectType.eMCDDBCOMPONENTCONNECTORS: return new DtsDbComponentConnectorsImpl(handle);
                 case MCDObjectType.eMCDDBCOMPUMETHOD: return new DtsDbCompuMethodImpl(handle);
+                case MCDObjectType.eMCDDBCOMPUSCALE: return new DtsDbCompuScaleImpl(handle);
                 case MCDObjectType.eMCDDBCOMPUSCALES: return new DtsDbCompuScalesImpl(handle);
                 case MCDObjectType.eMCDDBCOMPUTATION: return new DtsDbComputationImpl(handle);
                 case MCDObjectType.eMCDDBCONFIGURATIONDATA: return new DtsDbConfigurationDataImpl(handle);
@@ -113,6 +116,7 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDDBDIAGSERVICES: return new DtsDbDiagServicesImpl(handle);
                 case MCDObjectType.eMCDDBDIAGTROUBLECODECONNECTOR: return new DtsDbDiagTroubleCodeConnectorImpl(handle);
                 case MCDObjectType.eMCDDBDIAGTROUBLECODECONNECTORS: return new DtsDbDiagTroubleCodeConnectorsImpl(handle);
+                case MCDObjectType.eMCDDBDIAGTROUBLECODE: return new DtsDbDiagTroubleCodeImpl(handle);
                 case MCDObjectType.eMCDDBDIAGTROUBLECODES: return new DtsDbDiagTroubleCodesImpl(handle);
                 case MCDObjectType.eMCDDBDIAGVARIABLE: return new DtsDbDiagVariableImpl(handle);
                 case MCDObjectType.eMCDDBDIAGVARIABLES: return new DtsDbDiagVariablesImpl(handle);
@@ -163,6 +167,7 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDDBFUNCTIONDICTIONARY: return new DtsDbFunctionDictionaryImpl(handle);
                 case MCDObjectType.eMCDDBFUNCTIONINPARAMETER: return new DtsDbFunctionInParameterImpl(handle);
                 case MCDObjectType.eMCDDBFUNCTIONINPARAMETERS: return new DtsDbFunctionInParametersImpl(handle);
+                case MCDObjectType.eMCDDBFUNCTIONNODEGROUP: return new DtsDbFunctionNodeGroupImpl(handle);
                 case MCDObjectType.eMCDDBFUNCTIONNODEGROUPS: return new DtsDbFunctionNodeGroupsImpl(handle);
                 case MCDObjectType.eMCDDBFUNCTIONNODE: return new DtsDbFunctionNodeImpl(handle);
                 case MCDObjectType.eMCDDBFUNCTIONNODES: return new DtsDbFunctionNodesImpl(handle);
@@ -175,6 +180,7 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDDBGOTOOFFLINE: return new DtsDbGotoOfflineImpl(handle);
                 case MCDObjectType.eMCDDBGOTOONLINE: return new DtsDbGotoOnlineImpl(handle);
                 case MCDObjectType.eMCDDBHEXSERVICE: return new DtsDbHexServiceImpl(handle);
+                case MCDObjectType.eMCDDBIDENTDESCRIPTION: return new DtsDbIdentDescriptionImpl(handle);
                 case MCDObjectType.eMCDDBINTERFACECABLE: return new DtsDbInterfaceCableImpl(handle);
                 case MCDObjectType.eMCDDBINTERFACECABLES: return new DtsDbInterfaceCablesImpl(handle);
                 case MCDObjectType.eMCDDBINTERFACECONNECTORPIN: return new DtsDbInterfaceConnectorPinImpl(handle);
@@ -186,6 +192,7 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDDBLOCATIONS: return new DtsDbLocationsImpl(handle);
                 case MCDObjectType.eMCDDBLOGICALLINK: return new DtsDbLogicalLinkImpl(handle);
                 case MCDObjectType.eMCDDBLOGICALLINKS: return new DtsDbLogicalLinksImpl(handle);
+                case MCDObjectType.eMCDDBMATCHINGPARAMETER: return new DtsDbMatchingParameterImpl(handle);
                 case MCDObjectType.eMCDDBMATCHINGPARAMETERS: return new DtsDbMatchingParametersImpl(handle);
                 case MCDObjectType.eMCDDBMATCHINGPATTERN: return new DtsDbMatchingPatternImpl(handle);
                 case MCDObjectType.eMCDDBMATCHINGPATTERNS: return new DtsDbMatchingPatternsImpl(handle);
@@ -196,6 +203,7 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDDBOPTIONITEMS: return new DtsDbOptionItemsImpl(handle);
                 case MCDObjectType.eMCDDBPARAMETER: return new DtsDbParameterImpl(handle);
                 case MCDObjectType.eMCDDBPARAMETERS: return new DtsDbParametersImpl(handle);
+                case MCDObjectType.eMCDDBPHYSICALDIMENSION: return new DtsDbPhysicalDimensionImpl(handle);
                 case MCDObjectType.eMCDDBPHYSICALMEMORIES: return new DtsDbPhysicalMemoriesImpl(handle);
                 case MCDObjectType.eMCDDBPHYSICALMEMORY: return new DtsDbPhysicalMemoryImpl(handle);
                 case MCDObjectType.eMCDDBPHYSICALSEGMENT: return new DtsDbPhysicalSegmentImpl(handle);
@@ -203,6 +211,7 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDDBPHYSICALVEHICLELINK: return new DtsDbPhysicalVehicleLinkImpl(handle);
                 case MCDObjectType.eMCDDBPHYSICALVEHICLELINKORINTERFACE: return new DtsDbPhysicalVehicleLinkOrInterfaceImpl(handle);
                 case MCDObjectType.eMCDDBPHYSICALVEHICLELINKORINTERFACES: return new DtsDbPhysicalVehicleLinkOrInterfacesImpl(handle);
+                case MCDObjectType.eMCDDBPRECONDITIONDEFINITION: return new DtsDbPreconditionDefinitionImpl(handle);
                 case MCDObjectType.eMCDDBPRECONDITIONDEFINITIONS: return new DtsDbPreconditionDefinitionsImpl(handle);
                 case MCDObjectType.eMCDDBPROJECTDESCRIPTION: return new DtsDbProjectDescriptionImpl(handle);
                 case MCDObjectType.eMCDDBPROJECTDESCRIPTIONS: return new DtsDbProjectDescriptionsImpl(handle);
@@ -266,6 +275,7 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDFILELOCATION: return new DtsFileLocationImpl(handle);
                 case MCDObjectType.eMCDFILELOCATIONS: return new DtsFileLocationsImpl(handle);
                 case MCDObjectType.eMCDFLASHJOB: return new DtsFlashJobImpl(handle);
+                case MCDObjectType.eMCDGLOBALPROTOCOLPARAMETER: return new DtsGlobalProtocolParameterImpl(handle);
                 case MCDObjectType.eMCDGLOBALPROTOCOLPARAMETERSET: return new DtsGlobalProtocolParameterSetImpl(handle);
                 case MCDObjectType.eMCDGLOBALPROTOCOLPARAMETERSETS: return new DtsGlobalProtocolParameterSetsImpl(handle);
                 case MCDObjectType.eMCDGLOBALPROTOCOLPARAMETERS: return new DtsGlobalProtocolParametersImpl(handle);
@@ -275,15 +285,21 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDINTERFACE: return new DtsInterfaceImpl(handle);
                 case MCDObjectType.eMCDINTERFACEINFORMATION: return new DtsInterfaceInformationImpl(handle);
                 case MCDObjectType.eMCDINTERFACEINFORMATIONS: return new DtsInterfaceInformationsImpl(handle);
+                case MCDObjectType.eMCDINTERFACELINKINFORMATION: return new DtsInterfaceLinkInformationImpl(handle);
                 case MCDObjectType.eMCDINTERFACELINKINFORMATIONS: return new DtsInterfaceLinkInformationsImpl(handle);
                 case MCDObjectType.eMCDINTERFACERESOURCE: return new DtsInterfaceResourceImpl(handle);
                 case MCDObjectType.eMCDINTERFACERESOURCES: return new DtsInterfaceResourcesImpl(handle);
                 case MCDObjectType.eMCDINTERFACES: return new DtsInterfacesImpl(handle);
+                case MCDObjectType.eMCDINTERVAL: return new DtsIntervalImpl(handle);
                 case MCDObjectType.eMCDINTERVALS: return new DtsIntervalsImpl(handle);
+                case MCDObjectType.eMCDLICENSEINFO: return new DtsLicenseInfoImpl(handle);
                 case MCDObjectType.eMCDLICENSEINFOS: return new DtsLicenseInfosImpl(handle);
+                case MCDObjectType.eMCDLINKMAPPING: return new DtsLinkMappingImpl(handle);
                 case MCDObjectType.eMCDLINKMAPPINGS: return new DtsLinkMappingsImpl(handle);
+                case MCDObjectType.eMCDLOGICALLINKCONFIG: return new DtsLogicalLinkConfigImpl(handle);
                 case MCDObjectType.eMCDLOGICALLINKCONFIGS: return new DtsLogicalLinkConfigsImpl(handle);
                 case MCDObjectType.eMCDLOGICALLINKEVENT: return new DtsLogicalLinkEventImpl(handle);
+                case MCDObjectType.eMCDLOGICALLINKFILTERCONFIG: return new DtsLogicalLinkFilterConfigImpl(handle);
                 case MCDObjectType.eMCDLOGICALLINKFILTERCONFIGS: return new DtsLogicalLinkFilterConfigsImpl(handle);
                 case MCDObjectType.eMCDLOGICALLINK: return new DtsLogicalLinkImpl(handle);
                 case MCDObjectType.eMCDMESSAGEFILTER: return new DtsMessageFilterImpl(handle);
@@ -293,6 +309,8 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDMULTIPLEECUJOB: return new DtsMultipleEcuJobImpl(handle);
                 case MCDObjectType.eMCDOPTIONITEM: return new DtsOptionItemImpl(handle);
                 case MCDObjectType.eMCDOPTIONITEMS: return new DtsOptionItemsImpl(handle);
+                case MCDObjectType.eMCDPARAMETERMETAINFO: return new DtsParameterMetaInfoImpl(handle);
+                case MCDObjectType.eMCDPDUAPIINFORMATION: return new DtsPduApiInformationImpl(handle);
                 case MCDObjectType.eMCDPDUAPIINFORMATIONS: return new DtsPduApiInformationsImpl(handle);
                 case MCDObjectType.eMCDPHYSICALINTERFACELINK: return new DtsPhysicalInterfaceLinkImpl(handle);
                 case MCDObjectType.eMCDPHYSICALINTERFACELINKS: return new DtsPhysicalInterfaceLinksImpl(handle);
@@ -312,6 +330,7 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDRESULT: return new DtsResultImpl(handle);
                 case MCDObjectType.eMCDRESULTSTATE: return new DtsResultStateImpl(handle);
                 case MCDObjectType.eMCDRESULTS: return new DtsResultsImpl(handle);
+                case MCDObjectType.eMCDSCALECONSTRAINT: return new DtsScaleConstraintImpl(handle);
                 case MCDObjectType.eMCDSCALECONSTRAINTS: return new DtsScaleConstraintsImpl(handle);
                 case MCDObjectType.eMCDSERVICE: return new DtsServiceImpl(handle);
                 case MCDObjectType.eMCDSINGLEECUJOB: return new DtsSingleEcuJobImpl(handle);
@@ -331,6 +350,7 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDVARIANTIDENTIFICATION: return new DtsVariantIdentificationImpl(handle);
                 case MCDObjectType.eMCDVEHICLEINFORMATIONCONFIG: return new DtsVehicleInformationConfigImpl(handle);
                 case MCDObjectType.eMCDVEHICLEINFORMATIONCONFIGS: return new DtsVehicleInformationConfigsImpl(handle);
+                case MCDObjectType.eMCDVERSION: return new DtsVersionImpl(handle);
                 default: return null;
             }
         }

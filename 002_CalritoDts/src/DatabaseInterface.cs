@@ -386,7 +386,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbService : MCDDbService, DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbConnectorObject
+    public interface DtsDbService : MCDDbService, DtsDbDiagService, DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbConnectorObject
     {
     }
 

@@ -740,7 +740,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbMultipleEcuJob : MCDDbMultipleEcuJob, MCDDbDataPrimitive, MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbMultipleEcuJob : MCDDbMultipleEcuJob, MCDDbDataPrimitive, MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject, DtsDbJob
     {
         string ParentName { get; }
         string SourceFilePath { get; }
@@ -978,7 +978,7 @@ namespace Calrito.Dts
             }
 
     [ComVisible(true)]
-    public interface DtsDbSingleEcuJob : MCDDbDataPrimitive, MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbSingleEcuJob : MCDDbDataPrimitive, MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject, DtsDbJob
     {
         MCDVersion Version { get; }
         string ParentName { get; }
@@ -1015,7 +1015,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbStartCommunication : MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbStartCommunication : MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject, DtsDbControlPrimitive
     {
         MCDDbRequest DbRequest { get; }
         MCDDbResponses DbResponses { get; }
@@ -1032,7 +1032,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbStopCommunication : MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbStopCommunication : MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject, DtsDbControlPrimitive
     {
         MCDDbRequest DbRequest { get; }
         MCDDbResponses DbResponses { get; }
@@ -1617,7 +1617,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsRequestParameter : MCDRequestParameter, MCDNamedObject, MCDObject, IDisposable, DtsNamedObject, DtsObject
+    public interface DtsRequestParameter : MCDRequestParameter, MCDNamedObject, MCDObject, IDisposable, DtsNamedObject, DtsObject, DtsParameter
     {
         MCDRequestParameters Parameters { get; }
         MCDValue CreateValue();
@@ -1863,7 +1863,7 @@ namespace Calrito.Dts
 
     
     [ComVisible(true)]
-    public interface DtsResponseParameter : MCDResponseParameter, MCDParameter, MCDNamedObject, MCDObject, IDisposable, DtsNamedObject, DtsObject
+    public interface DtsResponseParameter : MCDResponseParameter, MCDParameter, MCDNamedObject, MCDObject, IDisposable, DtsNamedObject, DtsObject, DtsParameter
     {
     }
 }

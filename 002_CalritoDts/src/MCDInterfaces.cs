@@ -156,6 +156,9 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbDiagTroubleCode : MCDDbObject, MCDNamedObject, MCDObject, IDisposable
     {
+        uint TroubleCode { get; }
+        string DisplayTroubleCode { get; }
+        string TroubleText { get; }
     }
 
     [ComVisible(true)]

@@ -36,7 +36,11 @@ foreach (MCDDbTable table in location.DbTables)
 }
 foreach (MCDDbFaultMemory faultMemory in location.DbFaultMemories)
 {
-    Console.WriteLine($"  fault memory {faultMemory.ShortName}: {faultMemory.GetDbDiagTroubleCodes(0, 10).Count} trouble codes");
+    Console.WriteLine($"  fault memory {faultMemory.ShortName}");
+    foreach (MCDDbDiagTroubleCode code in faultMemory.GetDbDiagTroubleCodes(0, 10).ToArray())
+    {
+        Console.WriteLine($"    {code.DisplayTroubleCode} (0x{code.TroubleCode:X4}): {code.TroubleText}");
+    }
 }
 
 // The system configuration.

@@ -1,0 +1,220 @@
+using System;
+
+namespace Calrito.Dts
+{
+    internal class DtsDbIdentDescriptionImpl : MappedObject, DtsDbIdentDescription
+    {
+        // constructor
+        public DtsDbIdentDescriptionImpl( IntPtr handle)
+        {
+            Handle = handle;
+            DTS_ObjectMapper.registerObject( Handle, this);
+        }
+
+        // interface IDispose
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        protected virtual void Dispose (bool disposing)
+        {
+            if (Handle != IntPtr.Zero)
+            {
+                DTS_ObjectMapper.unregisterObject(Handle);
+                Handle = IntPtr.Zero;
+            }
+        }
+        ~DtsDbIdentDescriptionImpl ()
+        {
+            Dispose(false);
+        }
+
+        // member handle
+        protected IntPtr m_dtsHandle = IntPtr.Zero;
+        public IntPtr Handle
+        {
+            get { return m_dtsHandle; }
+            set { m_dtsHandle = value; }
+        }
+
+        public MCDDbDataPrimitive DbDataPrimitive
+        {
+            get
+            {
+                ObjectInfo_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbIdentDescription_getDbDataPrimitive(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as MCDDbDataPrimitive;
+            }
+        }
+
+        public MCDDbResponseParameter DbResponseParameter
+        {
+            get
+            {
+                ObjectInfo_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbIdentDescription_getDbResponseParameter(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as MCDDbResponseParameter;
+            }
+        }
+
+        public MCDDbDataPrimitive GetDbDataPrimitiveByLocation(MCDDbLocation pDtsDbLocation)
+        {
+            ObjectInfo_Struct result;
+            IntPtr ret = CSWrap.CSNIDTS_DtsDbIdentDescription_getDbDataPrimitiveByLocation(Handle, DTS_ObjectMapper.getHandle(pDtsDbLocation as MappedObject), out result);
+            if (ret != IntPtr.Zero)
+            {
+                throw DTS_ObjectMapper.createException(ret);
+            }
+            return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as MCDDbDataPrimitive;
+        }
+
+        public MCDObjectType ObjectType
+        {
+            get
+            {
+                MCDObjectType result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result;
+            }
+        }
+
+        public string LongNameID
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public string DescriptionID
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public string UniqueObjectIdentifier
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public string Description
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public string ShortName
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public string LongName
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public String DatabaseFile
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public uint StringID
+        {
+            get
+            {
+                uint result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result;
+            }
+        }
+
+        public uint ObjectID
+        {
+            get
+            {
+                uint result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result;
+            }
+        }
+    }
+}

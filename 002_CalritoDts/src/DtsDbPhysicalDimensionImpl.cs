@@ -1,0 +1,181 @@
+using System;
+
+namespace Calrito.Dts
+{
+    internal class DtsDbPhysicalDimensionImpl : MappedObject, DtsDbPhysicalDimension
+    {
+        // constructor
+        public DtsDbPhysicalDimensionImpl( IntPtr handle)
+        {
+            Handle = handle;
+            DTS_ObjectMapper.registerObject( Handle, this);
+        }
+
+        // interface IDispose
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        protected virtual void Dispose (bool disposing)
+        {
+            if (Handle != IntPtr.Zero)
+            {
+                DTS_ObjectMapper.unregisterObject(Handle);
+                Handle = IntPtr.Zero;
+            }
+        }
+        ~DtsDbPhysicalDimensionImpl ()
+        {
+            Dispose(false);
+        }
+
+        // member handle
+        protected IntPtr m_dtsHandle = IntPtr.Zero;
+        public IntPtr Handle
+        {
+            get { return m_dtsHandle; }
+            set { m_dtsHandle = value; }
+        }
+
+        public string LongNameID
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public string DescriptionID
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public string UniqueObjectIdentifier
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public string Description
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public string ShortName
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public string LongName
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public MCDObjectType ObjectType
+        {
+            get
+            {
+                MCDObjectType result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result;
+            }
+        }
+
+        public String DatabaseFile
+        {
+            get
+            {
+                String_Struct result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result.makeString();
+            }
+        }
+
+        public uint StringID
+        {
+            get
+            {
+                uint result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result;
+            }
+        }
+
+        public uint ObjectID
+        {
+            get
+            {
+                uint result;
+                IntPtr ret = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result);
+                if (ret != IntPtr.Zero)
+                {
+                    throw DTS_ObjectMapper.createException(ret);
+                }
+                return result;
+            }
+        }
+    }
+}
