@@ -726,8 +726,7 @@ F(b, DtsValue_setBoolean)
 F(S, DtsValue_getValueAsString)
 F(CB, setEventCallback)
 
-/* Entry points the library declares beyond natives.tsv (CSWrap.Added.cs, CSWrap.Database.cs,
-   CSWrap.DatabaseConfiguration.cs, CSWrap.Runtime.cs): all generic */
+/* Entry points the library declares beyond natives.tsv (CSWrap.Added.cs): all generic */
 F(O, DtsDbConfigurationRecord_getDbConfigurationIdItem)
 F(O, DtsDbConfigurationRecord_getDbDataIdItem)
 F(O, DtsDbConfigurationRecord_getDbDataRecords)
