@@ -413,9 +413,17 @@ namespace Calrito.Dts
         /// </summary>
         private static void onEvent(IntPtr eventHandle)
         {
-            DtsComPrimitiveEvent ev = createObject(eventHandle, MCDObjectType.eMCDCOMPRIMITIVEEVENT) as DtsComPrimitiveEvent;
+            MCDObjectType type;
+            if (CSWrap.CSNIDTS_DtsObject_getObjectType(eventHandle, out type) != IntPtr.Zero)
+            {
+                return;
+            }
+            // Link events are wrapped too (DtsLogicalLinkEventImpl), but only primitives raise events.
+            MappedObject wrapped = createObject(eventHandle, type);
+            DtsComPrimitiveEvent ev = wrapped as DtsComPrimitiveEvent;
             if (ev == null)
             {
+                (wrapped as IDisposable)?.Dispose();
                 return;
             }
             try
