@@ -34,9 +34,14 @@ vi: eMCDDBVEHICLEINFORMATION Truck_VI
 ll: eMCDDBLOGICALLINK LL_Gearbox
   DbLocation = @gearbox
 gearbox: eMCDDBLOCATION Gearbox
-  DbDiagComPrimitives = list eMCDDBDIAGCOMPRIMITIVES @shift @stall
+  DbDiagComPrimitives = list eMCDDBDIAGCOMPRIMITIVES @shift @stall @define @raw @flash
   DbServices = list eMCDDBSERVICES @shift @stall
+  DbDiagServices = list eMCDDBDIAGSERVICES @define
+  DbControlPrimitives = list eMCDDBCONTROLPRIMITIVES @identify
 shift: eMCDDBSERVICE Shift
+  Semantic = ROUTINE
+  RelatedDataPrimitives = list eMCDDBDATAPRIMITIVES @stall
+  DbProtocolParameters = list eMCDDBPROTOCOLPARAMETERS @p2
   DbRequest = @shift_request
   DbResponses = list eMCDDBRESPONSES @shift_response
 shift_request: eMCDDBREQUEST Shift_Request
@@ -59,6 +64,13 @@ stall: eMCDDBSERVICE Stall
   DbResponses = list eMCDDBRESPONSES
 stall_request: eMCDDBREQUEST Stall_Request
   DbRequestParameters = list eMCDDBREQUESTPARAMETERS
+p2: eMCDDBPROTOCOLPARAMETER CP_P2Max
+  ByteLength = 2
+  Unit = ms
+define: eMCDDBDYNIDDEFINECOMPRIMITIVE DefineDynId
+raw: eMCDDBRAWSERVICE Raw
+flash: eMCDDBFLASHJOB Flash
+identify: eMCDDBVARIANTIDENTIFICATION Identify
 ";
 
     [DllImport("libc", EntryPoint = "setenv")]
@@ -158,6 +170,51 @@ public class CalritoDtsJobs
         value.Int32 = -12;
         Assert.Equal(-12, value.Int32);
         Assert.Equal("-12", value.ValueAsString);
+    }
+}
+
+[Collection("runtime")]
+public class CalritoDtsWrappers
+{
+    static MCDDbLocation Gearbox(Runtime runtime) =>
+        runtime.Project.DbProject.DbVehicleInformations.GetItemByIndex(0).DbLogicalLinks.GetItemByName("LL_Gearbox").DbLocation;
+
+    [Fact]
+    public void DbCollectionsHandOutEveryKindOfPrimitive()
+    {
+        using var runtime = new Runtime();
+        MCDDbLocation gearbox = Gearbox(runtime);
+        MCDDbService shift = gearbox.DbServices.GetItemByName("Shift");
+        Assert.IsAssignableFrom<DtsDbService>(shift.GetRelatedDataPrimitives("any").GetItemByIndex(0));
+        Assert.IsAssignableFrom<DtsDbDynIdDefineComPrimitive>(gearbox.DbDiagServices.GetItemByName("DefineDynId"));
+        Assert.IsAssignableFrom<DtsDbVariantIdentification>(gearbox.DbControlPrimitives.GetItemByIndex(0));
+        Assert.IsAssignableFrom<DtsDbJob>(gearbox.DbDiagComPrimitives.GetItemByName("Flash"));
+    }
+
+    [Fact]
+    public void DynIdDefinitionAndRawServiceRunByName()
+    {
+        using var runtime = new Runtime();
+        MCDLogicalLink link = runtime.OpenLink();
+        var define = Assert.IsAssignableFrom<MCDDynIdDefineComPrimitive>(link.CreateDiagComPrimitiveByName("DefineDynId"));
+        define.DynIdParams = new[] { "Gear", "Ratio" };
+        define.DefinitionMode = "ByIdentifier";
+        Assert.Equal(MCDExecutionState.eALL_POSITIVE, ((DtsDiagComPrimitive)define).ExecuteSyncWithResultState().ExecutionState);
+        Assert.Equal("ByIdentifier", define.DefinitionMode);
+        MCDDiagComPrimitive raw = link.CreateDiagComPrimitiveByName("Raw");
+        Assert.Equal(MCDExecutionState.eALL_POSITIVE, ((DtsDiagComPrimitive)raw).ExecuteSyncWithResultState().ExecutionState);
+        Assert.Same(Gearbox(runtime).DbDiagComPrimitives.GetItemByName("Raw"), raw.DbObject);
+    }
+
+    [Fact]
+    public void DbPrimitiveAndProtocolParameterMembersAreDeclared()
+    {
+        using var runtime = new Runtime();
+        var shift = (DtsDbDiagComPrimitive)Gearbox(runtime).DbServices.GetItemByName("Shift");
+        Assert.Equal("ROUTINE", shift.Semantic);
+        DtsDbProtocolParameter p2 = shift.DbProtocolParameters.GetItemByName("CP_P2Max");
+        Assert.Equal(2u, p2.ByteLength);
+        Assert.Equal("ms", p2.Unit);
     }
 }
 

@@ -266,6 +266,16 @@ namespace Calrito.Dts
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsDbVariantCodingString_hasPartVersion(IntPtr handle, [MarshalAs(UnmanagedType.U1)] out Boolean result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDynIdDefineComPrimitive_getDefinitionMode(IntPtr handle, out String_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDynIdDefineComPrimitive_getDynId(IntPtr handle, out ObjectInfo_Struct result);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDynIdDefineComPrimitive_setDefinitionMode(IntPtr handle, [MarshalAs(UnmanagedType.LPUTF8Str)] String value);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDynIdDefineComPrimitive_setDynId(IntPtr handle, IntPtr valueHandle);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern IntPtr CSNIDTS_DtsDynIdDefineComPrimitive_setDynIdParams(IntPtr handle, IntPtr[] dynIdParams, UInt32 count);
+        [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsError_getCode(IntPtr handle, out MCDErrorCodes result);
         [DllImport(Dll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern IntPtr CSNIDTS_DtsError_getCodeDescription(IntPtr handle, out String_Struct result);

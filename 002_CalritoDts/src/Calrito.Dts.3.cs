@@ -25,6 +25,8 @@ namespace Calrito.Dts
     /// </summary>
     public interface DtsSystemProperties : DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsObject
     {
+        System.Collections.Generic.List<DtsSystemProperty> ToList();
+        DtsSystemProperty[] ToArray();
         DtsSystemProperty CreateItem();
         /// <summary>
         /// Index is a uint, so a negative index cannot be passed; an index at or above Count is
@@ -58,6 +60,8 @@ namespace Calrito.Dts
 
     public interface DtsVehicleInformationConfigs : DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsObject
     {
+        System.Collections.Generic.List<DtsVehicleInformationConfig> ToList();
+        DtsVehicleInformationConfig[] ToArray();
         DtsVehicleInformationConfig GetItemByIndex(uint index);
         void RemoveItem(DtsVehicleInformationConfig vehicleInfoConfig);
     }

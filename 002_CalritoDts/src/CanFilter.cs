@@ -49,6 +49,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsCanFilterEntries : DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsObject
     {
+        System.Collections.Generic.List<DtsCanFilterEntry> ToList();
+        DtsCanFilterEntry[] ToArray();
         DtsCanFilterEntry GetItemByIndex(UInt32 index);
 
         DtsCanFilterEntry CreateItem();

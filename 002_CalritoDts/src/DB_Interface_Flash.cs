@@ -52,6 +52,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbFlashDataBlocks : MCDDbFlashDataBlocks, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
+        System.Collections.Generic.List<MCDDbFlashDataBlock> ToList();
+        MCDDbFlashDataBlock[] ToArray();
         MCDDbFlashDataBlock GetItemByIndex(uint index);
         MCDDbFlashDataBlock GetItemByName(String name);
     }

@@ -9,6 +9,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbFlashContainers : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
+        System.Collections.Generic.List<DtsDbFlashContainer> ToList();
+        DtsDbFlashContainer[] ToArray();
         new DtsDbFlashContainer GetItemByIndex(UInt32 index);
         new DtsDbFlashContainer GetItemByName(String name);
 

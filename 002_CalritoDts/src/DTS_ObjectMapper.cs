@@ -154,6 +154,7 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDDBFLASHFILTERS: return new DtsDbFlashFiltersImpl(handle);
                 case MCDObjectType.eMCDDBFLASHIDENT: return new DtsDbFlashIdentImpl(handle);
                 case MCDObjectType.eMCDDBFLASHIDENTS: return new DtsDbFlashIdentsImpl(handle);
+                case MCDObjectType.eMCDDBFLASHJOB: return new DtsDbFlashJobImpl(handle);
                 case MCDObjectType.eMCDDBFLASHSECURITIES: return new DtsDbFlashSecuritiesImpl(handle);
                 case MCDObjectType.eMCDDBFLASHSECURITY: return new DtsDbFlashSecurityImpl(handle);
                 case MCDObjectType.eMCDDBFLASHSEGMENT: return new DtsDbFlashSegmentImpl(handle);
@@ -270,6 +271,7 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDDIAGCOMPRIMITIVES: return new DtsDiagComPrimitivesImpl(handle);
                 case MCDObjectType.eMCDDYNIDCLEARCOMPRIMITIVE: return new DtsDynIdClearComPrimitiveImpl(handle);
                 case MCDObjectType.eMCDDYNIDREADCOMPRIMITIVE: return new DtsDynIdReadComPrimitiveImpl(handle);
+                case MCDObjectType.eMCDDYNIDDEFINECOMPRIMITIVE: return new DtsDynIdDefineComPrimitiveImpl(handle);
                 case MCDObjectType.eMCDERROR: return new DtsErrorImpl(handle);
                 case MCDObjectType.eMCDERRORS: return new DtsErrorsImpl(handle);
                 case MCDObjectType.eMCDFILELOCATION: return new DtsFileLocationImpl(handle);
@@ -319,6 +321,7 @@ namespace Calrito.Dts
                 case MCDObjectType.eMCDPROJECT: return new DtsProjectImpl(handle);
                 case MCDObjectType.eMCDPROTOCOLPARAMETER: return new DtsProtocolParameterImpl(handle);
                 case MCDObjectType.eMCDPROTOCOLPARAMETERSET: return new DtsProtocolParameterSetImpl(handle);
+                case MCDObjectType.eMCDRAWSERVICE: return new DtsRawServiceImpl(handle);
                 case MCDObjectType.eMCDREADDIAGCOMPRIMITIVES: return new DtsReadDiagComPrimitivesImpl(handle);
                 case MCDObjectType.eMCDREQUEST: return new DtsRequestImpl(handle);
                 case MCDObjectType.eMCDREQUESTPARAMETER: return new DtsRequestParameterImpl(handle);

@@ -82,8 +82,51 @@ namespace Calrito.Dts
     /// calculated, or converted between these.
     /// </summary>
     [ComVisible(true)]
-    public interface DtsDbProtocolParameter : DtsDbObject
+    public interface DtsDbProtocolParameter : DtsDbObject, MCDDbParameter
     {
+        UInt32 MaxNumberOfItems { get; }
+        UInt32 BytePos { get; }
+        Byte BitPos { get; }
+        UInt32 ByteLength { get; }
+        UInt16 DecimalPlaces { get; }
+        UInt16 MaxLength { get; }
+        UInt16 MinLength { get; }
+        MCDDataType ParameterType { get; }
+        UInt16 Radix { get; }
+        String Unit { get; }
+        UInt32 DisplayLevel { get; }
+        MCDInterval Interval { get; }
+        DtsParameterMetaInfo ParameterMetaInformation { get; }
+        Boolean IsConstant { get; }
+        MCDConstraint InternalConstraint { get; }
+        String UnitTextID { get; }
+        UInt32 BitLength { get; }
+        MCDDbParameter DbTableKeyParam { get; }
+        MCDDbParameters DbTableStructParams { get; }
+        MCDValues Keys { get; }
+        MCDDbParameters GetStructureByKey(MCDValue key);
+        MCDTextTableElements TextTableElements { get; }
+        MCDParameterType MCDParameterType { get; }
+        MCDValue GetInternalFromPhysicalValue(MCDValue pValue);
+        MCDValue GetInternalValueFromPDUFragment(MCDValue pValue);
+        MCDValue GetPDUFragmentFromInternalValue(MCDValue pValue);
+        MCDValue GetPhysicalFromInternalValue(MCDValue pValue);
+        MCDValue CodedDefaultValue { get; }
+        MCDIntervals ValidInternalIntervals { get; }
+        MCDIntervals ValidPhysicalIntervals { get; }
+        MCDConstraint PhysicalConstraint { get; }
+        MCDDbSpecialDataGroups DbSDGs { get; }
+        UInt32 ODXBytePos { get; }
+        MCDDbParameter LengthKey { get; }
+        Boolean IsVariableLength { get; }
+        Boolean HasPhysicalConstraint { get; }
+        Boolean HasDbUnit { get; }
+        MCDDataType CodedParameterType { get; }
+        DtsDbDataObjectProp DbDataObjectProp { get; }
+        UInt32 DtsMaxNumberOfItems { get; }
+        String TableRowShortName { get; }
+        MCDDbDiagTroubleCodes DbDTCs { get; }
+        Boolean HasDefaultValue { get; }
         MCDDbDiagVarSource DbDiagVarSource
         {
             get;
@@ -137,6 +180,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbProtocolParameters : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
+        System.Collections.Generic.List<DtsDbProtocolParameter> ToList();
+        DtsDbProtocolParameter[] ToArray();
         new DtsDbProtocolParameter GetItemByIndex(UInt32 index);
         new DtsDbProtocolParameter GetItemByName(String name);
     }
@@ -148,6 +193,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbRequest : MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDiagComPrimitive, DtsDbConnectorObject, DtsDbObject, DtsNamedObject, DtsObject
     {
+        MCDValue DefaultPDU { get; }
+        UInt16 PDUMinLength { get; }
+        UInt16 PDUMaxLength { get; }
+        MCDDbSpecialDataGroups DbSDGs { get; }
     }
 
     [ComVisible(true)]
@@ -204,12 +253,19 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbSubComponent : MCDDbResponse, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbResponse, DtsNamedObject, DtsObject
     {
+        MCDDbDiagTroubleCodeConnectors DbDiagTroubleCodeConnectors { get; }
+        MCDDbEnvDataConnectors DbEnvDataConnectors { get; }
+        MCDDbMatchingPatterns DbSubComponentPatterns { get; }
+        MCDDbTableRowConnectors DbTableRowConnectors { get; }
+        String Semantic { get; }
         MCDDbSubComponentParamConnectors DbSubComponentParamConnectors { get; }
     }
 
     [ComVisible(true)]
     public interface DtsDbSubComponents : MCDDbSubComponents, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsNamedCollection, DtsCollection
     {
+        System.Collections.Generic.List<DtsDbSubComponent> ToList();
+        DtsDbSubComponent[] ToArray();
         DtsDbSubComponent GetItemByIndex(UInt32 index);
         DtsDbSubComponent GetItemByName(String name);
 
@@ -257,6 +313,17 @@ namespace Calrito.Dts
         {
            get;
         }
+
+        MCDDbFunctionalClasses DbFunctionalClasses { get; }
+        String Semantic { get; }
+        MCDTransmissionMode TransmissionMode { get; }
+        Boolean IsApiExecutable { get; }
+        Boolean IsNoOperation { get; }
+        MCDDbResponses GetDbResponsesByType(MCDResponseType type);
+        MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject(MCDDbEcuStateChart chart);
+        MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic(String semantic);
+        MCDDbEcuStates GetDbPreConditionStatesByDbObject(MCDDbEcuStateChart chart);
+        MCDDbEcuStates GetDbPreConditionStatesBySemantic(String semantic);
     }
 
     [ComVisible(true)]
@@ -267,6 +334,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbSystemComPrimitives : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
+        System.Collections.Generic.List<DtsDbSystemComPrimitive> ToList();
+        DtsDbSystemComPrimitive[] ToArray();
         new DtsDbSystemComPrimitive GetItemByIndex(UInt32 index);
         new DtsDbSystemComPrimitive GetItemByName(String name);
     }
@@ -386,12 +455,12 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbService : MCDDbService, DtsDbDiagService, DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbConnectorObject
+    public interface DtsDbService : MCDDbService, DtsDbDiagService, DtsDbDataPrimitive, DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbConnectorObject
     {
     }
 
     [ComVisible(true)]
-    public interface DtsDbVariantIdentification : DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbConnectorObject
+    public interface DtsDbVariantIdentification : DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbConnectorObject, DtsDbControlPrimitive
     {
     }
 
@@ -406,12 +475,12 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbHexService : DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbConnectorObject
+    public interface DtsDbHexService : DtsDbDiagService, DtsDbDataPrimitive, DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbConnectorObject
     {
     }
 
     [ComVisible(true)]
-    public interface DtsDbRawService : DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbConnectorObject
+    public interface DtsDbRawService : DtsDbDiagService, DtsDbDataPrimitive, DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbConnectorObject
     {
     }
 
@@ -425,7 +494,7 @@ namespace Calrito.Dts
     /// its bases.
     /// </summary>
     [ComVisible(true)]
-    public interface DtsDbVariantIdentificationAndSelection : DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable
+    public interface DtsDbVariantIdentificationAndSelection : DtsDbRequest, MCDDbRequest, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbControlPrimitive
     {
     }
 
@@ -662,6 +731,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbFlashSegments : MCDDbFlashSegments, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsNamedCollection, DtsCollection
     {
+        MCDDbFlashSegment GetItemByIndex(UInt32 index);
+        MCDDbFlashSegment GetItemByName(String name);
+        System.Collections.Generic.List<MCDDbFlashSegment> ToList();
+        MCDDbFlashSegment[] ToArray();
         MCDDbFlashSegment AddItem(UInt32 uStartAddress, UInt32 uSize);
 
         void ReleaseFCT();
@@ -775,6 +848,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbODXFiles : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
+        System.Collections.Generic.List<DtsDbODXFile> ToList();
+        DtsDbODXFile[] ToArray();
         new DtsDbODXFile GetItemByIndex(UInt32 index);
     }
 
@@ -785,6 +860,15 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbVariantCodingFragment : DtsDbVariantCodingString, DtsDbObject, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsNamedObject
     {
+        DtsParameterMetaInfo ParameterMetaInformation { get; }
+        Boolean HasBitPosition { get; }
+        UInt32 BitPosition { get; }
+        UInt32 BytePosition { get; }
+        UInt32 BitLength { get; }
+        UInt32 ReadSecurityLevel { get; }
+        UInt32 WriteSecurityLevel { get; }
+        String GetTextTableSupplementKey(UInt32 index);
+        DtsDbVariantCodingStrings GetFragmentMeanings(Boolean bIsInternal);
         Byte[] CodedConst
         {
             get;
@@ -794,6 +878,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbVariantCodingFragments : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
+        System.Collections.Generic.List<DtsDbVariantCodingFragment> ToList();
+        DtsDbVariantCodingFragment[] ToArray();
         new DtsDbVariantCodingFragment GetItemByIndex(UInt32 index);
 
         new DtsDbVariantCodingFragment GetItemByName(String name);
@@ -836,6 +922,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbVariantCodingStrings : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
+        System.Collections.Generic.List<DtsDbVariantCodingString> ToList();
+        DtsDbVariantCodingString[] ToArray();
         new DtsDbVariantCodingString GetItemByIndex(UInt32 index);
 
         new DtsDbVariantCodingString GetItemByName(String name);
@@ -847,6 +935,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbVariantCodingDomain : DtsDbVariantCodingString, DtsDbObject, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsNamedObject
     {
+        DtsDbVariantCodingFragments Fragments { get; }
+        UInt16 GetSegmentNumberOfDomainByIndex(UInt32 index);
+        UInt16 GetSegmentNumberOfDomainByName(String name);
+        DtsDbVariantCodingStrings ExternalDefaultStrings { get; }
         DtsDbVariantCodingFragments DbVariantCodingFragments
         {
             get;
@@ -861,6 +953,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbVariantCodingDomains : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
+        System.Collections.Generic.List<DtsDbVariantCodingDomain> ToList();
+        DtsDbVariantCodingDomain[] ToArray();
         new DtsDbVariantCodingDomain GetItemByIndex(UInt32 index);
 
         new DtsDbVariantCodingDomain GetItemByName(String name);
@@ -922,7 +1016,7 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbJobs : MCDDbJobs, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
+    public interface DtsDbJobs : MCDDbJobs, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsNamedCollection, DtsCollection
     {
     }
 
@@ -945,6 +1039,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbEcuVariants : MCDDbEcuVariants, DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
+        System.Collections.Generic.List<MCDDbEcuVariant> ToList();
+        MCDDbEcuVariant[] ToArray();
     }
 
     [ComVisible(true)]
@@ -1011,6 +1107,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbDiagVariables : DtsNamedCollection, MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable, DtsCollection
     {
+        System.Collections.Generic.List<DtsDbDiagVariable> ToList();
+        DtsDbDiagVariable[] ToArray();
         DtsDbDiagVariable GetItemByIndex(UInt32 index);
         DtsDbDiagVariable GetItemByName(String name);
     }
@@ -1018,6 +1116,8 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface DtsDbCompuScales : DtsCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        System.Collections.Generic.List<DtsDbCompuScale> ToList();
+        DtsDbCompuScale[] ToArray();
         DtsDbCompuScale GetItemByIndex(UInt32 index);
     }
 

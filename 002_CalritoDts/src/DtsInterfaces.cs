@@ -301,54 +301,24 @@ namespace Calrito.Dts
     }
 
     [ComVisible(true)]
-    public interface DtsDbDynIdClearComPrimitive : MCDDbDynIdClearComPrimitive, MCDDbDataPrimitive, MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbDynIdClearComPrimitive : MCDDbDynIdClearComPrimitive, DtsDbDiagService, MCDDbDataPrimitive, MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
     {
         MCDDbRequest DbRequest { get; }
         MCDDbResponses DbResponses { get; }
-        MCDDbFunctionalClasses DbFunctionalClasses { get; }
-        string Semantic { get; }
-        MCDTransmissionMode TransmissionMode { get; }
-        bool IsApiExecutable { get; }
-        bool IsNoOperation { get; }
-        MCDDbResponses GetDbResponsesByType( MCDResponseType type );
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject( MCDDbEcuStateChart chart );
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic( string semantic );
-        MCDDbEcuStates GetDbPreConditionStatesByDbObject( MCDDbEcuStateChart chart );
-        MCDDbEcuStates GetDbPreConditionStatesBySemantic( string semantic );
     }
 
     [ComVisible(true)]
-    public interface DtsDbDynIdDefineComPrimitive : MCDDbDynIdDefineComPrimitive, MCDDbDataPrimitive, MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbDynIdDefineComPrimitive : MCDDbDynIdDefineComPrimitive, DtsDbDiagService, MCDDbDataPrimitive, MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
     {
         MCDDbRequest DbRequest { get; }
         MCDDbResponses DbResponses { get; }
-        MCDDbFunctionalClasses DbFunctionalClasses { get; }
-        string Semantic { get; }
-        MCDTransmissionMode TransmissionMode { get; }
-        bool IsApiExecutable { get; }
-        bool IsNoOperation { get; }
-        MCDDbResponses GetDbResponsesByType(MCDResponseType type);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic(string semantic);
-        MCDDbEcuStates GetDbPreConditionStatesByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStates GetDbPreConditionStatesBySemantic(string semantic);
     }
 
     [ComVisible(true)]
-    public interface DtsDbDynIdReadComPrimitive : MCDDbDynIdReadComPrimitive, MCDDbDataPrimitive, MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbDynIdReadComPrimitive : MCDDbDynIdReadComPrimitive, DtsDbDiagService, MCDDbDataPrimitive, MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDataPrimitive, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
     {
         MCDDbRequest DbRequest { get; }
         MCDDbResponses DbResponses { get; }
-        MCDDbFunctionalClasses DbFunctionalClasses { get; }
-        string Semantic { get; }
-        MCDTransmissionMode TransmissionMode { get; }
-        bool IsApiExecutable { get; }
-        bool IsNoOperation { get; }
-        MCDDbResponses GetDbResponsesByType(MCDResponseType type);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic(string semantic);
-        MCDDbEcuStates GetDbPreConditionStatesByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStates GetDbPreConditionStatesBySemantic(string semantic);
     }
 
     [ComVisible(true)]
@@ -746,16 +716,6 @@ namespace Calrito.Dts
         string SourceFilePath { get; }
         MCDDbRequest DbRequest { get; }
         MCDDbResponses DbResponses { get; }
-        MCDDbFunctionalClasses DbFunctionalClasses { get; }
-        string Semantic { get; }
-        MCDTransmissionMode TransmissionMode { get; }
-        bool IsApiExecutable { get; }
-        bool IsNoOperation { get; }
-        MCDDbResponses GetDbResponsesByType(MCDResponseType type);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic(string semantic);
-        MCDDbEcuStates GetDbPreConditionStatesByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStates GetDbPreConditionStatesBySemantic(string semantic);
     }
 
     [ComVisible(true)]
@@ -867,20 +827,10 @@ namespace Calrito.Dts
             }
 
     [ComVisible(true)]
-    public interface DtsDbProtocolParameterSet : MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject
+    public interface DtsDbProtocolParameterSet : MCDDbDiagComPrimitive, MCDDbObject, MCDNamedObject, MCDObject, IDisposable, DtsDbDiagComPrimitive, DtsDbObject, DtsNamedObject, DtsObject, DtsDbControlPrimitive
     {
         MCDDbRequest DbRequest { get; }
         MCDDbResponses DbResponses { get; }
-        MCDDbFunctionalClasses DbFunctionalClasses { get; }
-        String Semantic { get; }
-        MCDTransmissionMode TransmissionMode { get; }
-        Boolean IsApiExecutable { get; }
-        Boolean IsNoOperation { get; }
-        MCDDbResponses GetDbResponsesByType(MCDResponseType type);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic(String semantic);
-        MCDDbEcuStates GetDbPreConditionStatesByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStates GetDbPreConditionStatesBySemantic(String semantic);
     }
 
     [ComVisible(true)]
@@ -987,16 +937,6 @@ namespace Calrito.Dts
         MCDDbCodeInformations DbCodeInformations { get; }
         MCDDbRequest DbRequest { get; }
         MCDDbResponses DbResponses { get; }
-        MCDDbFunctionalClasses DbFunctionalClasses { get; }
-        string Semantic { get; }
-        MCDTransmissionMode TransmissionMode { get; }
-        bool IsApiExecutable { get; }
-        bool IsNoOperation { get; }
-        MCDDbResponses GetDbResponsesByType(MCDResponseType type);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic(string semantic);
-        MCDDbEcuStates GetDbPreConditionStatesByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStates GetDbPreConditionStatesBySemantic(string semantic);
     }
 
     [ComVisible(true)]
@@ -1019,16 +959,6 @@ namespace Calrito.Dts
     {
         MCDDbRequest DbRequest { get; }
         MCDDbResponses DbResponses { get; }
-        MCDDbFunctionalClasses DbFunctionalClasses { get; }
-        string Semantic { get; }
-        MCDTransmissionMode TransmissionMode { get; }
-        bool IsApiExecutable { get; }
-        bool IsNoOperation { get; }
-        MCDDbResponses GetDbResponsesByType(MCDResponseType type);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic(string semantic);
-        MCDDbEcuStates GetDbPreConditionStatesByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStates GetDbPreConditionStatesBySemantic(string semantic);
     }
 
     [ComVisible(true)]
@@ -1036,16 +966,6 @@ namespace Calrito.Dts
     {
         MCDDbRequest DbRequest { get; }
         MCDDbResponses DbResponses { get; }
-        MCDDbFunctionalClasses DbFunctionalClasses { get; }
-        string Semantic { get; }
-        MCDTransmissionMode TransmissionMode { get; }
-        bool IsApiExecutable { get; }
-        bool IsNoOperation { get; }
-        MCDDbResponses GetDbResponsesByType(MCDResponseType type);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic(string semantic);
-        MCDDbEcuStates GetDbPreConditionStatesByDbObject(MCDDbEcuStateChart chart);
-        MCDDbEcuStates GetDbPreConditionStatesBySemantic(string semantic);
     }
 
     [ComVisible(true)]

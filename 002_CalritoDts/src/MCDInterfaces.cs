@@ -369,6 +369,10 @@ namespace Calrito.Dts
     [ComVisible(true)]
     public interface MCDDbJobs : MCDNamedCollection, MCDCollection, MCDObject, IDisposable, System.Collections.IEnumerable
     {
+        MCDDbJob GetItemByIndex(UInt32 index);
+        MCDDbJob GetItemByName(String name);
+        List<MCDDbJob> ToList();
+        MCDDbJob[] ToArray();
     }
 
     [ComVisible(true)]

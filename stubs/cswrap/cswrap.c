@@ -1515,6 +1515,14 @@ static void fn_release(void *h)
 }
 
 /* ---- the exported functions: one per line of functions.h, by shape ---- */
+static const char *joined(const char **v, uint32_t n)    /* a string array input as one text */
+{
+    static __thread buf b;
+    b.n = 0;
+    bput(&b, "%s", "");
+    for (uint32_t i = 0; v && i < n; i++) bput(&b, "%s%s", i ? "," : "", v[i] ? v[i] : "");
+    return b.s;
+}
 #define FN(n, params, body) EXPORT void *CSNIDTS_##n params { call c = { .fn = #n, .h = h }; body; return dispatch(&c); }
 #define IN(k, field, v) (c.a[c.nin].field = (v), c.in[c.nin++] = k)
 #define Is(v) IN('s', s, v)
@@ -1541,6 +1549,7 @@ typedef ObjectInfo_Struct OI;
 #define SHAPE_D(n)     FN(n, (void *h, double *o), OUT('D', o))
 #define SHAPE_h(n)     FN(n, (void *h, void *a), Ih(a))
 #define SHAPE_s(n)     FN(n, (void *h, const char *a), Is(a))
+#define SHAPE_a(n)     FN(n, (void *h, const char **a, uint32_t k), Is(joined(a, k)))
 #define SHAPE_u(n)     FN(n, (void *h, uint32_t a), Iu(a))
 #define SHAPE_w(n)     FN(n, (void *h, uint16_t a), Iw(a))
 #define SHAPE_b(n)     FN(n, (void *h, uint8_t a), Ib(a))

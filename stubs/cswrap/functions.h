@@ -6,6 +6,7 @@
  * A shape names the parameters after the handle, one letter each, in order:
  *   in:  h handle (void *)   s string (const char *, UTF-8)   u uint32_t (also every enum)
  *        w uint16_t   b bool (uint8_t 0/1)   i int32_t   d double
+ *        a string array (const char **, then its uint32_t count; read as its items joined at commas)
  *   out: O ObjectInfo_Struct *   S String_Struct *   A StringArray_Struct *   Y ByteField_Struct *
  *        U uint32_t * (also every enum)   W uint16_t *   C uint8_t *   B bool (uint8_t *)
  *        I int32_t *   Q uint64_t *   D double *
@@ -769,6 +770,11 @@ F(S, DtsDbVariantCodingString_getPartNumber)
 F(U, DtsDbVariantCodingString_getPartVersion)
 F(uS, DtsDbVariantCodingString_getSupplementKey)
 F(B, DtsDbVariantCodingString_hasPartVersion)
+F(S, DtsDynIdDefineComPrimitive_getDefinitionMode)
+F(O, DtsDynIdDefineComPrimitive_getDynId)
+F(s, DtsDynIdDefineComPrimitive_setDefinitionMode)
+F(h, DtsDynIdDefineComPrimitive_setDynId)
+F(a, DtsDynIdDefineComPrimitive_setDynIdParams)
 F(uO, DtsErrors_getItemByIndex)
 F(O, DtsLogicalLink_getDiagComPrimitives)
 F(O, DtsRequest_createValue)
