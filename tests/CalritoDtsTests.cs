@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Calrito.Dts;
@@ -29,13 +30,24 @@ description: eMCDDBPROJECTDESCRIPTION Truck
   DbProject = @truck
 truck: eMCDDBPROJECT Truck
   DbVehicleInformations = list eMCDDBVEHICLEINFORMATIONS @vi
+  DbFlashContainers = list eMCDDBFLASHCONTAINERS @firmware
+firmware: eMCDDBFLASHCONTAINER Firmware
+  DbDataBlocks = list eMCDDBFLASHDATABLOCKS @boot
+boot: eMCDDBFLASHDATABLOCK Boot
+  DbSegments = list eMCDDBFLASHSEGMENTS @vectors @code
+vectors: eMCDDBFLASHSEGMENT Vectors
+  SourceStartAddress = 0x8000
+  UncompressedSize = value eA_UINT32 256
+code: eMCDDBFLASHSEGMENT Code
+  SourceStartAddress = 0x8100
+  UncompressedSize = value eA_UINT32 4096
 vi: eMCDDBVEHICLEINFORMATION Truck_VI
   DbLogicalLinks = list eMCDDBLOGICALLINKS @ll
 ll: eMCDDBLOGICALLINK LL_Gearbox
   DbLocation = @gearbox
 gearbox: eMCDDBLOCATION Gearbox
-  DbDiagComPrimitives = list eMCDDBDIAGCOMPRIMITIVES @shift @stall
-  DbServices = list eMCDDBSERVICES @shift @stall
+  DbDiagComPrimitives = list eMCDDBDIAGCOMPRIMITIVES @shift @stall @calibrate
+  DbServices = list eMCDDBSERVICES @shift @stall @calibrate
 shift: eMCDDBSERVICE Shift
   DbRequest = @shift_request
   DbResponses = list eMCDDBRESPONSES @shift_response
@@ -59,6 +71,10 @@ stall: eMCDDBSERVICE Stall
   DbResponses = list eMCDDBRESPONSES
 stall_request: eMCDDBREQUEST Stall_Request
   DbRequestParameters = list eMCDDBREQUESTPARAMETERS
+calibrate: eMCDDBSERVICE Calibrate
+  Duration = 600000
+  DbRequest = @stall_request
+  DbResponses = list eMCDDBRESPONSES
 ";
 
     [DllImport("libc", EntryPoint = "setenv")]
@@ -149,6 +165,37 @@ public class CalritoDtsJobs
     }
 
     [Fact]
+    public void MonitoringLinkReturnsTheFramesOfAServiceRunWhileItRuns()
+    {
+        using var runtime = new Runtime();
+        MCDLogicalLink link = runtime.OpenLink();
+        var monitor = (DtsMonitoringLink)link.CreateMonitoringLink();
+        monitor.Start();
+        Runtime.Shift(link, 4).ExecuteSync();
+        monitor.Stop();
+        Runtime.Shift(link, 5).ExecuteSync();
+        Assert.Equal(new[] { "Shift request: Gear=4", "Shift response Shift_Response: Ratio=9" }, monitor.FetchMonitoringFrames(10));
+        Assert.Empty(monitor.FetchMonitoringFrames(10));
+    }
+
+    [Fact]
+    public void FlashContainerExportedAndImportedHoldsTheSameSegments()
+    {
+        using var runtime = new Runtime();
+        DtsDbFlashContainers containers = runtime.Project.DbProject.DbFlashContainers;
+        string exported = Path.GetTempFileName(), again = Path.GetTempFileName();
+        containers.GetItemByName("Firmware").ExportContent(exported, MCDFlashDataFormat.eBINARY);
+        DtsDbFlashContainer copy = containers.AddItemByName("Copy");
+        copy.ImportContent(exported, MCDFlashDataFormat.eBINARY, false, false, false);
+        copy.ExportContent(again, MCDFlashDataFormat.eBINARY);
+        string[] segments = File.ReadAllLines(again);
+        Assert.Contains("root_1_2: eMCDDBFLASHSEGMENT Code", segments);
+        Assert.Equal(File.ReadAllLines(exported).Skip(1), segments.Skip(1));
+        File.Delete(exported);
+        File.Delete(again);
+    }
+
+    [Fact]
     public void ValuesAreSetAndReadBack()
     {
         MCDValue value = Statics.createValue();
@@ -214,6 +261,40 @@ public class CalritoDtsEvents
         ((DtsDiagComPrimitive)stall).ExecuteAsync();
         Assert.True(failed.Wait(Wait));
         Assert.Equal(MCDErrorCodes.eCOM_COMMUNICATION_NO_RESPONSE, code);
+    }
+
+    [Fact]
+    public void RepetitionReportsIntermediateResultsUntilStopped()
+    {
+        using var runtime = new Runtime();
+        var shift = (MCDDataPrimitive)Runtime.Shift(runtime.OpenLink(), 5);
+        int runs = 0;
+        using var repeated = new ManualResetEventSlim();
+        using var stopped = new ManualResetEventSlim();
+        shift.PrimitiveHasIntermediateResult += (sender, e) =>
+        {
+            if (e.Resultstate.ExecutionState == MCDExecutionState.eALL_POSITIVE && Interlocked.Increment(ref runs) == 3) repeated.Set();
+        };
+        shift.PrimitiveRepetitionStopped += (sender, e) => stopped.Set();
+        shift.RepetitionTime = 10;
+        shift.StartRepetition();
+        Assert.True(repeated.Wait(Wait));
+        shift.StopRepetition();
+        Assert.True(stopped.Wait(Wait));
+        Assert.Equal(11u, Runtime.Ratio(shift.FetchResults(1).GetItemByIndex(0)));
+    }
+
+    [Fact]
+    public void CancelEndsARunningExecution()
+    {
+        using var runtime = new Runtime();
+        MCDDiagComPrimitive calibrate = runtime.OpenLink().CreateDiagComPrimitiveByName("Calibrate");
+        using var canceled = new ManualResetEventSlim();
+        calibrate.PrimitiveCanceledDuringExecution += (sender, e) => canceled.Set();
+        ((DtsDiagComPrimitive)calibrate).ExecuteAsync();
+        calibrate.Cancel();
+        Assert.True(canceled.Wait(Wait));
+        Assert.Equal(MCDDiagComPrimitiveState.eIDLE, calibrate.State);
     }
 
     [Fact]

@@ -112,6 +112,36 @@
  *   (Error, the eMCDERROR); last ePRIMITIVE_TERMINATED (ResultState).
  * - setEventListener(h, out id) / releaseEventListener(h, id) keep listener ids (never 0); an id
  *   that isn't h's: ePAR_ITEM_NOT_FOUND.
+ * - executeAsync waits the Duration (ms) of the db primitive before it runs. startRepetition runs the
+ *   primitive on a new thread, after its Duration, every RepetitionTime ms (the primitive's, else the
+ *   db primitive's; 0: back to back) until stopRepetition, reporting ePRIMITIVE_HAS_INTERMEDIATE_RESULT
+ *   (ResultState) for each run (its result kept for fetchResults), at the end
+ *   ePRIMITIVE_REPETION_STOPPED; meanwhile State is ePENDING and RepetitionState eREPEATING.
+ *   startCyclicSend(cyclicTime, numSendCycles): the same every cyclicTime ms, ending by itself after
+ *   numSendCycles runs (0 or less: never). updateRepetitionParameters takes the RepetitionTime of now.
+ *   cancel of a primitive that runs on a thread ends it and reports ePRIMITIVE_CANCELED_DURING_EXECUTION.
+ *   stopRepetition and cancel make it eIDLE at once; on a primitive that doesn't run they do nothing.
+ * - DtsLogicalLink_createMonitoringLink: an eMCDMONITORINGLINK with MessageFilters (a collection, not
+ *   applied). Between its start and stop every execution of a primitive on its logical link records
+ *   frames: the request ("<primitive> request: Name=value, ...") and each response ("<primitive>
+ *   response <response>: Name=value, ..."), with the bytes of the request's or response's PDU (an
+ *   eMCDVALUE of hex bytes) when it has one. fetchMonitoringFrames(n) hands out the texts of up to n
+ *   frames, oldest first, fetchDtsMonitorFrames(n) their bytes one after the other; both drop them.
+ *   openFileTrace(file) creates the file; between startFileTrace and stopFileTrace each frame is
+ *   appended to it as a line (its text, then " PDU " and the bytes if any); closeFileTrace ends that.
+ * - DtsGlobalProtocolParameterSet_update makes the Value of each of its Parameters the current value
+ *   of the protocol parameter of that short name. DtsProtocolParameterSet_fetchValueFromInterface
+ *   (name), fetchValuesFromInterface: that (every) request parameter's value := the current value of
+ *   that name, else the db parameter's default.
+ * - Files are written in the project file's format, labelled root, root_1, root_1_2, ...: the object,
+ *   its texts and values, the collections it holds and their items. DtsCanFilter_save writes the filter
+ *   to its File, DtsDbFlashContainer_exportContent the container to the path given (any format).
+ *   Reading a file loads it as a project file and puts its objects of one type into a collection:
+ *   DtsCanFilter_reloadFromFile (File; eMCDCANFILTERENTRY into FilterEntries),
+ *   DtsDbFlashContainer_importContent (eMCDDBFLASHDATABLOCK, with their segments, into DbDataBlocks),
+ *   DtsDbFlashDataBlock_loadSegments (eMCDDBFLASHSEGMENT into DbSegments). DtsCanFilter_isChanged: the
+ *   filter differs from what its File holds. No File: as a missing attribute; a file that can't be
+ *   read or written: eSYSTEM_FILE_ACCESS_FAILED.
  * - DtsValue_get<T>/set<T> for T in the table `vtypes` (Asciistring, Uint32, Int32, Float64,
  *   Boolean, ...): the value's content (attribute Content) read as, or written from, that type;
  *   set<T> also sets DataType to T's code. A content that isn't a T: ePAR_INVALID_TYPE; a number
@@ -951,14 +981,15 @@ static obj *request_params(obj *p)
     obj *req = aobj(p, "Request");
     return req ? aobj(req, "RequestParameters") : NULL;
 }
-static void *sp_reset(call *c, obj *p)
+static void *sp_reset(call *c, obj *p)     /* also fetchValue(s)FromInterface: the current values */
 {
-    obj *rps = request_params(p);
-    int one = !strcmp(c->verb, "resetToDefaultValue");
+    obj *rps = request_params(p), *cur = c->verb[0] == 'f' ? aobj(live(system_id), "ProtocolParameterValues") : NULL;
+    int one = c->nin > 0;
     for (int i = 0; rps && i < rps->ni; i++) {
-        obj *rp = live(rps->it[i]), *v, *dbq;
+        obj *rp = live(rps->it[i]), *v, *dbq, *x;
         if (!rp || (one && strcmp(rp->name, c->a[0].s))) continue;
-        if ((v = aobj(rp, "Value")) && (dbq = aobj(rp, "DbObject"))) vdefault(v, dbq);
+        if ((v = aobj(rp, "Value")) && (x = ifind(cur, rp->name))) vcopy(v, x);
+        else if (v && (dbq = aobj(rp, "DbObject"))) vdefault(v, dbq);
         if (one) return NULL;
     }
     if (one) return RAISE(ePAR_ITEM_NOT_FOUND, "no request parameter '%s' in %s", c->a[0].s, desc(p));
@@ -1039,6 +1070,46 @@ static void job_info(obj *p, obj *rps)
     snum(p, "Progress", 100);
     free(b.s);
 }
+/* A frame on monitoring link m: text, bytes from the PDU of o (a request or response) if it has one. */
+static void frame(obj *m, const char *text, obj *o)
+{
+    obj *f = onew(eMCDOBJECT, text, m), *pdu = aobj(o, "PDU");
+    const char *bytes = pdu ? atext(pdu, "Content") : NULL, *path = atext(m, "TraceFile");
+    if (bytes) stext(f, "PDU", bytes);
+    iadd(m, f);
+    FILE *t = tbool(atext(m, "Tracing")) && path ? fopen(path, "a") : NULL;
+    if (t) { fprintf(t, "%s%s%s\n", text, bytes ? " PDU " : "", bytes ? bytes : ""); fclose(t); }
+}
+static void values_text(buf *b, obj *ps)      /* "Name=value, ..." of the parameters ps */
+{
+    for (int i = 0, n = 0; ps && i < ps->ni; i++) {
+        obj *x = live(ps->it[i]), *v = x ? aobj(x, "Value") : NULL;
+        if (v) bput(b, "%s%s=%s", n++ ? ", " : "", x->name, atext(v, "Content") ? atext(v, "Content") : "");
+    }
+}
+/* records the request of p and the responses of its result r (NULL: none) on the started monitoring
+   links of p's logical link */
+static void monitor(obj *p, obj *r)
+{
+    obj *ms = aobj(aobj(p, "LogicalLink"), "MonitoringLinks"), *resps = r ? aobj(r, "Responses") : NULL;
+    for (int i = 0; ms && i < ms->ni; i++) {
+        obj *m = live(ms->it[i]);
+        if (!m || !tbool(atext(m, "Running"))) continue;
+        buf b = {0};
+        bput(&b, "%s request: ", p->name);
+        values_text(&b, request_params(p));
+        frame(m, b.s, aobj(p, "Request"));
+        for (int k = 0; resps && k < resps->ni; k++) {
+            obj *resp = live(resps->it[k]);
+            if (!resp) continue;
+            b.n = 0;
+            bput(&b, "%s response %s: ", p->name, resp->name);
+            values_text(&b, aobj(resp, "ResponseParameters"));
+            frame(m, b.s, resp);
+        }
+        free(b.s);
+    }
+}
 /* Runs primitive p (checked by exec_check): NULL and *res = the result, or an error handle. */
 static void *run(obj *p, obj **res)
 {
@@ -1063,6 +1134,7 @@ static void *run(obj *p, obj **res)
     if (is_job(p)) job_info(p, rps);
     if (err) {
         result_state(p, p, eFAILED, aobj(oget(err), "Error"), NULL);
+        monitor(p, NULL);
         return err;
     }
     obj *r = onew(eMCDRESULT, p->name, p);
@@ -1094,6 +1166,7 @@ static void *run(obj *p, obj **res)
     sref(r, "Errors", aobj(rs, "Errors"));
     if (p->type == eMCDSTARTCOMMUNICATION) snum(l, "State", eCOMMUNICATION);
     if (p->type == eMCDSTOPCOMMUNICATION) snum(l, "State", eONLINE);
+    monitor(p, r);
     *res = r;
     return NULL;
 }
@@ -1130,7 +1203,7 @@ static void *sp_unlisten(call *c, obj *o)
         if (listeners[i].id == (uint64_t)c->a[0].n && listeners[i].obj == o->id) { listeners[i] = listeners[--nlisteners]; return NULL; }
     return RAISE(ePAR_ITEM_NOT_FOUND, "no event listener %lld on %s", (long long)c->a[0].n, desc(o));
 }
-typedef struct { uint32_t prim, gen; } job;
+typedef struct { uint32_t prim, gen, stop, period, left; void *(*fn)(void *); } job;
 static obj *event(obj *p, uint32_t id)
 {
     obj *e = onew(eMCDCOMPRIMITIVEEVENT, sym_name("DtsEventId", id), p);
@@ -1140,6 +1213,64 @@ static obj *event(obj *p, uint32_t id)
     sref(e, "LogicalLink", aobj(p, "LogicalLink"));
     return e;
 }
+
+/* ---- jobs on threads: asynchronous execution, repetition, cancel ---- */
+static pthread_cond_t cv = PTHREAD_COND_INITIALIZER;    /* signalled when a job is stopped */
+static job **jobs;
+static int njobs, cjobs;
+/* attribute k of primitive p, else of its db primitive, as a number (ms) */
+static uint64_t ms_attr(obj *p, const char *k)
+{
+    obj *db = aobj(p, "DbObject");
+    const char *t = atext(p, k);
+    return pnum(t ? t : db ? atext(db, k) : NULL).u;
+}
+/* Waits ms (holding the mutex between wake-ups) unless j is stopped; j's primitive, NULL when gone. */
+static obj *job_wait(job *j, uint64_t ms)
+{
+    struct timespec t;
+    clock_gettime(CLOCK_REALTIME, &t);
+    t.tv_sec += (time_t)(ms / 1000);
+    t.tv_nsec += (long)(ms % 1000) * 1000000L;
+    if (t.tv_nsec >= 1000000000L) { t.tv_sec++; t.tv_nsec -= 1000000000L; }
+    while (!j->stop && pthread_cond_timedwait(&cv, &mu, &t) != ETIMEDOUT) {}
+    obj *p = live(j->prim);
+    return p && p->gen == j->gen ? p : NULL;
+}
+static int job_stopped(job *j, obj *p, uint32_t *ev)     /* the event of j's stop, if p is listened to */
+{
+    if (!has_listener(p->id)) return 0;
+    *ev = event(p, j->stop)->id;
+    return 1;
+}
+static void job_end(job *j)
+{
+    for (int i = 0; i < njobs; i++) if (jobs[i] == j) jobs[i] = jobs[--njobs];
+    free(j);
+}
+static void *start_job(obj *p, void *(*fn)(void *), uint32_t period, uint32_t left)
+{
+    job *j = xmalloc(sizeof *j);
+    *j = (job){ p->id, p->gen, 0, period, left, fn };
+    pthread_t t;
+    pthread_attr_t at;
+    pthread_attr_init(&at);
+    pthread_attr_setdetachstate(&at, PTHREAD_CREATE_DETACHED);
+    int rc = pthread_create(&t, &at, fn, j);
+    pthread_attr_destroy(&at);
+    if (rc) { free(j); return RAISE(eSYSTEM_RESOURCE_OVERLOAD, "can't start a thread to execute '%s'", p->name); }
+    jobs = grow(jobs, &cjobs, njobs + 1, sizeof *jobs);
+    jobs[njobs++] = j;
+    snum(p, "State", ePENDING);
+    return NULL;
+}
+static void keep_result(obj *p, obj *r)     /* for fetchResults */
+{
+    obj *results = aobj(p, "Results");
+    if (!r) return;
+    if (!results) sref(p, "Results", results = ochild(eMCDRESULTS, "Results", p));
+    iadd(results, r);
+}
 static void *async_main(void *arg)
 {
     job *j = arg;
@@ -1148,14 +1279,11 @@ static void *async_main(void *arg)
     void (*cb)(void *);
     pthread_mutex_lock(&mu);
     obj *p = live(j->prim), *r = NULL;
-    if (p && p->gen == j->gen) {
+    if (p && p->gen == j->gen && (p = job_wait(j, ms_attr(p, "Duration"))) && j->stop) nev = job_stopped(j, p, ev);
+    else if (p && p->gen == j->gen) {
         void *err = run(p, &r);
         snum(p, "State", eIDLE);
-        if (r) {
-            obj *results = aobj(p, "Results");
-            if (!results) sref(p, "Results", results = ochild(eMCDRESULTS, "Results", p));
-            iadd(results, r);
-        }
+        keep_result(p, r);
         if (has_listener(p->id)) {
             obj *e;
             if (is_job(p)) {
@@ -1171,28 +1299,16 @@ static void *async_main(void *arg)
             sref(e, "ResultState", aobj(p, "ResultState"));
         }
     }
+    job_end(j);
     cb = __atomic_load_n(&event_callback, __ATOMIC_ACQUIRE);
     pthread_mutex_unlock(&mu);
     for (int i = 0; cb && i < nev; i++) cb((void *)(uintptr_t)ev[i]);
-    free(j);
     return NULL;
 }
 static void *sp_async(call *c, obj *p)
 {
     void *e = exec_check(c, p);
-    if (e) return e;
-    job *j = xmalloc(sizeof *j);
-    j->prim = p->id;
-    j->gen = p->gen;
-    pthread_t t;
-    pthread_attr_t at;
-    pthread_attr_init(&at);
-    pthread_attr_setdetachstate(&at, PTHREAD_CREATE_DETACHED);
-    int rc = pthread_create(&t, &at, async_main, j);
-    pthread_attr_destroy(&at);
-    if (rc) { free(j); return RAISE(eSYSTEM_RESOURCE_OVERLOAD, "can't start a thread to execute '%s'", p->name); }
-    snum(p, "State", ePENDING);
-    return NULL;
+    return e ? e : start_job(p, async_main, 0, 1);
 }
 static void *sp_fetch(call *c, obj *p)
 {
@@ -1205,6 +1321,179 @@ static void *sp_fetch(call *c, obj *p)
         idel(all, 0);
     }
     return put_obj(c, out);
+}
+static void idle(obj *p) { snum(p, "State", eIDLE); snum(p, "RepetitionState", eNOT_REPEATING); }
+/* a repetition: runs p after its Duration, reports the result state, waits the period, again */
+static void *rep_main(void *arg)
+{
+    job *j = arg;
+    pthread_mutex_lock(&mu);
+    for (obj *p = job_wait(j, 0); p; p = p ? job_wait(j, j->period) : NULL) {
+        uint32_t ev[2];
+        int nev = 0;
+        obj *r = NULL;
+        if ((p = job_wait(j, ms_attr(p, "Duration"))) && !j->stop) {
+            run(p, &r);
+            keep_result(p, r);
+            if (has_listener(p->id)) {
+                obj *e = event(p, ePRIMITIVE_HAS_INTERMEDIATE_RESULT);
+                sref(e, "ResultState", aobj(p, "ResultState"));
+                ev[nev++] = e->id;
+            }
+            if (j->left && !--j->left) { j->stop = ePRIMITIVE_REPETION_STOPPED; idle(p); }
+        }
+        if (p && j->stop) { nev += job_stopped(j, p, ev + nev); p = NULL; }
+        void (*cb)(void *) = __atomic_load_n(&event_callback, __ATOMIC_ACQUIRE);
+        pthread_mutex_unlock(&mu);
+        for (int i = 0; cb && i < nev; i++) cb((void *)(uintptr_t)ev[i]);
+        pthread_mutex_lock(&mu);
+    }
+    job_end(j);
+    pthread_mutex_unlock(&mu);
+    return NULL;
+}
+static void *sp_repeat(call *c, obj *p)     /* startRepetition, startCyclicSend(cyclicTime, numSendCycles) */
+{
+    void *e = exec_check(c, p);
+    int cyclic = c->nin == 2;
+    if (!e) e = start_job(p, rep_main, cyclic ? (uint32_t)c->a[0].n : (uint32_t)ms_attr(p, "RepetitionTime"),
+                          cyclic && c->a[1].n > 0 ? (uint32_t)c->a[1].n : 0);
+    if (!e) snum(p, "RepetitionState", eREPEATING);
+    return e;
+}
+static void *sp_stop(call *c, obj *p)       /* cancel, stopRepetition, updateRepetitionParameters */
+{
+    int cancel = !strcmp(c->verb, "cancel");
+    for (int i = 0; i < njobs; i++) {
+        job *j = jobs[i];
+        if (j->prim != p->id || j->stop || (!cancel && j->fn != rep_main)) continue;
+        if (c->verb[0] == 'u') { j->period = (uint32_t)ms_attr(p, "RepetitionTime"); continue; }
+        j->stop = cancel ? ePRIMITIVE_CANCELED_DURING_EXECUTION : ePRIMITIVE_REPETION_STOPPED;
+        idle(p);
+        pthread_cond_broadcast(&cv);
+    }
+    return NULL;
+}
+
+/* ---- monitoring links ---- */
+static void *sp_create_monitor(call *c, obj *l)
+{
+    obj *m = onew(eMCDMONITORINGLINK, "MonitoringLink", l), *ms = aobj(l, "MonitoringLinks");
+    sref(m, "LogicalLink", l);
+    sref(m, "MessageFilters", ochild(eMCDMESSAGEFILTERS, "MessageFilters", m));
+    if (!ms) sref(l, "MonitoringLinks", ms = ochild(eMCDCOLLECTION, "MonitoringLinks", l));
+    iadd(ms, m);
+    return put_obj(c, m);
+}
+static void *sp_monitor(call *c, obj *m)
+{
+    const char *v = c->verb;
+    if (!strcmp(v, "start") || !strcmp(v, "stop")) { stext(m, "Running", v[2] == 'a' ? "true" : "false"); return NULL; }
+    if (!strcmp(v, "openFileTrace")) {
+        FILE *f = fopen(c->a[0].s, "w");
+        if (!f) return RAISE(eSYSTEM_TRACE_FILE_OPEN_FAILED, "can't open trace file '%s': %s", c->a[0].s, strerror(errno));
+        fclose(f);
+        stext(m, "TraceFile", c->a[0].s);
+        return NULL;
+    }
+    if (!strcmp(v, "startFileTrace") && !atext(m, "TraceFile"))
+        return RAISE(eSYSTEM_TRACE_FILE_START_FAILED, "%s has no open trace file", desc(m));
+    if (!strcmp(v, "startFileTrace") || !strcmp(v, "stopFileTrace")) { stext(m, "Tracing", v[2] == 'a' ? "true" : "false"); return NULL; }
+    if (!strcmp(v, "closeFileTrace")) { adel(m, "Tracing"); adel(m, "TraceFile"); return NULL; }
+    if (strncmp(v, "fetch", 5)) return generic(c, m);
+    int n = (uint64_t)c->a[0].n < (uint64_t)m->ni ? (int)c->a[0].n : m->ni;
+    const char **s = salloc(sizeof *s * (size_t)(n + 1));
+    buf b = {0};
+    for (int i = 0; i < n; i++) {
+        obj *f = live(m->it[i]);
+        s[i] = sstr(f->name);
+        bput(&b, "%s ", atext(f, "PDU") ? atext(f, "PDU") : "");
+        ofree(f);
+    }
+    memmove(m->it, m->it + n, (size_t)(m->ni - n) * sizeof *m->it);
+    m->ni -= n;
+    void *e = NULL;
+    if (c->out == 'A') { ((StringArray_Struct *)c->o)->m_strings = s; ((StringArray_Struct *)c->o)->m_count = (uint32_t)n; }
+    else e = put_text(c, m, "PDU", b.s, NULL);
+    free(b.s);
+    return e;
+}
+
+/* ---- protocol parameters: a global set's update makes its values the current ones ---- */
+static void *sp_pp_update(call *c, obj *g)
+{
+    obj *ps = aobj(g, "Parameters"), *s = live(system_id), *cur = aobj(s, "ProtocolParameterValues");
+    if (!cur) sref(s, "ProtocolParameterValues", cur = ochild(eMCDVALUES, "ProtocolParameterValues", s));
+    for (int i = 0; ps && i < ps->ni; i++) {
+        obj *x = live(ps->it[i]), *v, *xv;
+        if (!x || !atext(x, "Value")) continue;
+        if (!(v = ifind(cur, x->name))) { v = newvalue(x->name, cur, "", NULL); iadd(cur, v); }
+        if ((xv = aobj(x, "Value"))) vcopy(v, xv);
+        else stext(v, "Content", atext(x, "Value"));
+    }
+    return NULL;
+}
+
+/* ---- files, in the project file's format ---- */
+static obj *load(const char *path);
+/* writes o labelled l, its texts and values, and the collections it holds with their items */
+static void dump(FILE *f, obj *o, const char *l)
+{
+    char sub[200];
+    int k = 0;
+    fprintf(f, "%s: %s %s\n", l, tname(o->type), o->name);
+    for (int pass = 0; pass < 2; pass++, k = 0)      /* its lines, then its items' */
+        for (int i = 0; i < o->na; i++) {
+            attr *a = &o->a[i];
+            obj *r = live(a->ref);
+            if (!pass && !a->ref) fprintf(f, "  %s = \"%s\"\n", a->key, a->text);
+            else if (!pass && r && r->type == eMCDVALUE)
+                fprintf(f, "  %s = value %s \"%s\"\n", a->key, atext(r, "DataType"), atext(r, "Content") ? atext(r, "Content") : "");
+            else if (r && r->type != eMCDVALUE && r->byattr && r->parent == o->id) {
+                if (!pass) fprintf(f, "  %s = list %s", a->key, tname(r->type));
+                for (int j = 0; j < r->ni; j++) {
+                    obj *x = live(r->it[j]);
+                    if (!x) continue;
+                    snprintf(sub, sizeof sub, "%s_%d", l, ++k);
+                    if (pass) dump(f, x, sub);
+                    else fprintf(f, " @%s", sub);
+                }
+                if (!pass) fputc('\n', f);
+            }
+        }
+}
+/* reading a file: its objects of type item become the items of o's collection key */
+static const struct { const char *fn, *key; uint32_t coll, item; } reads[] = {
+    { "DtsCanFilter_reloadFromFile", "FilterEntries", eMCDCANFILTERENTRIES, eMCDCANFILTERENTRY },
+    { "DtsDbFlashContainer_importContent", "DbDataBlocks", eMCDDBFLASHDATABLOCKS, eMCDDBFLASHDATABLOCK },
+    { "DtsDbFlashDataBlock_loadSegments", "DbSegments", eMCDDBFLASHSEGMENTS, eMCDDBFLASHSEGMENT },
+};
+static void *sp_file(call *c, obj *o)
+{
+    const char *path = c->nin ? c->a[0].s : atext(o, "File");
+    if (!path) return missing(o, "File");
+    for (size_t i = 0; i < sizeof reads / sizeof *reads; i++) {
+        if (strcmp(c->fn, reads[i].fn)) continue;
+        int first = ntab;
+        obj *sys = load(path), *to = aobj(o, reads[i].key);
+        if (atext(sys, "LoadError")) return RAISE(eSYSTEM_FILE_ACCESS_FAILED, "can't read %s", atext(sys, "LoadError"));
+        if (!to) sref(o, reads[i].key, to = ochild(reads[i].coll, reads[i].key, o));
+        to->ni = 0;
+        for (int k = first; k < ntab; k++) if (tab[k] && tab[k]->type == reads[i].item) iadd(to, tab[k]);
+        return NULL;
+    }
+    char *s = NULL, *t = NULL;
+    size_t n = 0, cap = 0;
+    FILE *f = strcmp(c->verb, "isChanged") ? fopen(path, "w") : open_memstream(&s, &n);
+    if (!f) return RAISE(eSYSTEM_FILE_ACCESS_FAILED, "can't write '%s': %s", path, strerror(errno));
+    dump(f, o, "root");
+    fclose(f);
+    if (!s) return NULL;
+    f = fopen(path, "r");      /* isChanged: o differs from what its file holds */
+    int same = f && getdelim(&t, &cap, 0, f) == (ssize_t)n && !memcmp(s, t, n);
+    if (f) fclose(f);
+    free(s); free(t);
+    return put_num(c, (num){ 1, 1, 0, !same, !same });
 }
 
 /* ---- values ---- */
@@ -1268,6 +1557,22 @@ static const struct { const char *pattern; void *(*fn)(call *, obj *); } special
     { "DtsValue_*", sp_value },
     { "setEventListener", sp_listen },
     { "releaseEventListener", sp_unlisten },
+    { "DtsDataPrimitive_startRepetition", sp_repeat },
+    { "DtsDataPrimitive_startCyclicSend", sp_repeat },
+    { "DtsDataPrimitive_stopRepetition", sp_stop },
+    { "DtsDataPrimitive_updateRepetitionParameters", sp_stop },
+    { "DtsDiagComPrimitive_cancel", sp_stop },
+    { "DtsLogicalLink_createMonitoringLink", sp_create_monitor },
+    { "DtsMonitoringLink_*", sp_monitor },
+    { "DtsProtocolParameterSet_fetchValueFromInterface", sp_reset },
+    { "DtsProtocolParameterSet_fetchValuesFromInterface", sp_reset },
+    { "DtsGlobalProtocolParameterSet_update", sp_pp_update },
+    { "DtsCanFilter_save", sp_file },
+    { "DtsCanFilter_reloadFromFile", sp_file },
+    { "DtsCanFilter_isChanged", sp_file },
+    { "DtsDbFlashContainer_exportContent", sp_file },
+    { "DtsDbFlashContainer_importContent", sp_file },
+    { "DtsDbFlashDataBlock_loadSegments", sp_file },
 };
 static void *(*special(call *c))(call *, obj *)
 {
