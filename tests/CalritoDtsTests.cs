@@ -33,16 +33,40 @@ vi: eMCDDBVEHICLEINFORMATION Truck_VI
   DbLogicalLinks = list eMCDDBLOGICALLINKS @ll
 ll: eMCDDBLOGICALLINK LL_Gearbox
   DbLocation = @gearbox
+  DbConfigurationRecords = list eMCDDBCONFIGURATIONRECORDS @coding
+coding: eMCDDBCONFIGURATIONRECORD Coding
+  DbOptionItems = list eMCDDBOPTIONITEMS @axles
+  DbSystemItems = list eMCDDBSYSTEMITEMS @vin
+  DbDataIdItem = @data_id
+  DbConfigurationIdItem = @config_id
+axles: eMCDDBOPTIONITEM Axles
+  DbItemValues = list eMCDDBITEMVALUES @two_axles @three_axles
+  Selected = ThreeAxles
+two_axles: eMCDDBITEMVALUE TwoAxles
+  Value = value eA_UINT8 2
+three_axles: eMCDDBITEMVALUE ThreeAxles
+  Value = value eA_UINT8 3
+vin: eMCDDBSYSTEMITEM VIN
+  Value = value eA_ASCIISTRING WDB123
+data_id: eMCDDBDATAIDITEM DataId
+  Value = value eA_UINT32 0x0102
+config_id: eMCDDBCONFIGURATIONIDITEM ConfigId
+  Value = value eA_UINT32 7
 gearbox: eMCDDBLOCATION Gearbox
-  DbDiagComPrimitives = list eMCDDBDIAGCOMPRIMITIVES @shift @stall
+  DbDiagComPrimitives = list eMCDDBDIAGCOMPRIMITIVES @shift @stall @hex
   DbServices = list eMCDDBSERVICES @shift @stall
 shift: eMCDDBSERVICE Shift
   DbRequest = @shift_request
   DbResponses = list eMCDDBRESPONSES @shift_response
 shift_request: eMCDDBREQUEST Shift_Request
-  DbRequestParameters = list eMCDDBREQUESTPARAMETERS @gear
+  DbRequestParameters = list eMCDDBREQUESTPARAMETERS @sid @gear
+sid: eMCDDBREQUESTPARAMETER SID
+  DataType = eA_UINT8
+  DefaultValue = value eA_UINT8 0x31
 gear: eMCDDBREQUESTPARAMETER Gear
   DataType = eA_UINT32
+  CodedType = eA_UINT8
+  Factor = 0.5
   DefaultValue = value eA_UINT32 1
   Min = 1
   Max = 12
@@ -59,6 +83,7 @@ stall: eMCDDBSERVICE Stall
   DbResponses = list eMCDDBRESPONSES
 stall_request: eMCDDBREQUEST Stall_Request
   DbRequestParameters = list eMCDDBREQUESTPARAMETERS
+hex: eMCDDBHEXSERVICE SendHex
 ";
 
     [DllImport("libc", EntryPoint = "setenv")]
@@ -113,7 +138,7 @@ public class CalritoDtsJobs
         Assert.Equal(new[] { "Truck" }, runtime.System.DbProjectDescriptions.Names);
         MCDDbLogicalLink link = runtime.Project.DbProject.DbVehicleInformations.GetItemByIndex(0).DbLogicalLinks.GetItemByName("LL_Gearbox");
         MCDDbService shift = link.DbLocation.DbServices.GetItemByName("Shift");
-        Assert.Equal(new[] { "Gear" }, shift.DbRequest.DbRequestParameters.Names);
+        Assert.Equal(new[] { "SID", "Gear" }, shift.DbRequest.DbRequestParameters.Names);
         Assert.Equal(new[] { "Ratio" }, shift.DbResponses.GetItemByIndex(0).DbResponseParameters.Names);
     }
 
@@ -133,6 +158,52 @@ public class CalritoDtsJobs
     {
         using var runtime = new Runtime();
         Assert.Equal(2u * 7 + 1, Runtime.Ratio(Runtime.Shift(runtime.OpenLink(), 7).ExecuteSync()));
+    }
+
+    [Fact]
+    public void ServiceRequestPduIsBuiltFromTheCodedParameterValues()
+    {
+        using var runtime = new Runtime();
+        MCDRequest request = Runtime.Shift(runtime.OpenLink(), 7).Request;
+        Assert.Equal(14u, ((DtsRequestParameter)request.RequestParameters.GetItemByName("Gear")).CodedValue.Uint32);
+        Assert.Equal("31 0E", request.PDU.ValueAsString);
+    }
+
+    [Fact]
+    public void HexServiceAnswersTheEnteredPdu()
+    {
+        using var runtime = new Runtime();
+        MCDDiagComPrimitive hex = runtime.OpenLink().CreateDiagComPrimitiveByName("SendHex");
+        MCDValue pdu = Statics.createValue();
+        pdu.Asciistring = "22 F1 90";
+        pdu.DataType = MCDDataType.eA_BYTEFIELD;
+        hex.Request.EnterPDU(pdu);
+        MCDResponse response = hex.ExecuteSync().Responses.GetItemByIndex(0);
+        Assert.Equal("62 F1 90", response.ResponseParameters.GetItemByIndex(0).Value.ValueAsString);
+    }
+
+    [Fact]
+    public void LinkConfigurationRecordsCarryTheirItemValues()
+    {
+        using var runtime = new Runtime();
+        MCDConfigurationRecord coding = runtime.OpenLink().ConfigurationRecords.GetItemByName("Coding");
+        MCDOptionItem axles = coding.OptionItems.GetItemByName("Axles");
+        Assert.Equal(3u, axles.ItemValue.Uint32);
+        Assert.False(axles.HasError);
+        Assert.Equal("WDB123", ((DtsSystemItem)coding.SystemItems.GetItemByName("VIN")).ItemValue.Asciistring);
+        Assert.Equal(0x0102u, coding.DataIdItem.ItemValue.Uint32);
+        Assert.Equal(7u, coding.ConfigurationIdItem.ItemValue.Uint32);
+    }
+
+    [Fact]
+    public void LinkFilterConfigsAreCreatedFoundAndRemoved()
+    {
+        using var runtime = new Runtime();
+        DtsLogicalLinkFilterConfigs filters = runtime.OpenLink().LogicalLinkFilterConfigs;
+        DtsLogicalLinkFilterConfig engineOnly = filters.CreateItem("EngineOnly");
+        Assert.Same(engineOnly, filters.GetItemByName("EngineOnly"));
+        filters.RemoveItem(engineOnly);
+        Assert.Equal(0u, filters.Count);
     }
 
     [Fact]

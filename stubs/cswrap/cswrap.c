@@ -77,7 +77,13 @@
  *   eRT_NOT_ALLOWED_IN_STATE_PROJECT_SELECTED while one is selected). deselectProject and
  *   getActiveProject: eRT_NOT_ALLOWED_IN_STATE_INITIALIZED when none is selected.
  * - DtsProject_createLogicalLinkByName: an eMCDLOGICALLINK (state eCREATED, DbObject = the db
- *   logical link of that name in the DbLogicalLinks of the db project's DbVehicleInformations).
+ *   logical link of that name in the DbLogicalLinks of the db project's DbVehicleInformations), with
+ *   empty AccessKeys and LogicalLinkFilterConfigs (createItem, getItemByName, removeItem: generic) and
+ *   ConfigurationRecords: the db link's DbConfigurationRecords mirrored (type eMCDDB<X> -> eMCD<X>,
+ *   DbObject = the db object, items mirrored, DbOptionItems, DbSystemItems, DbDataIdItem and
+ *   DbConfigurationIdItem as OptionItems, ...). A mirrored item's ItemValue is the db item's Value
+ *   (an option item: that of the first of its DbItemValues, or of the one named by its Selected);
+ *   it has no Error, so hasError is false.
  *   DtsLogicalLink_open: eCREATED -> eONLINE; close: -> eCREATED; either in the wrong state:
  *   eRT_NOT_ALLOWED_IN_LL_STATE_<state>. Executing a start communication primitive sets the link to
  *   eCOMMUNICATION, a stop communication one back to eONLINE.
@@ -86,8 +92,18 @@
  *   and creates its runtime primitive (type eMCDDB<X> -> eMCD<X>) with DbObject, LogicalLink,
  *   Parent, State eIDLE, UniqueRuntimeID, Request (eMCDREQUEST) with RequestParameters, one
  *   eMCDREQUESTPARAMETER per db request parameter of its DbRequest, each with the db parameter's
- *   texts, DbObject and Value (an eMCDVALUE from the db parameter's DefaultValue and DataType).
- *   resetToDefaultValue(s) sets request values back to those defaults.
+ *   texts, DbObject, Value (an eMCDVALUE from the db parameter's DefaultValue and DataType),
+ *   Parameters = DtsParameters (an eMCDREQUESTPARAMETERS made the same way from its DbParameters),
+ *   LengthKey = DtsLengthKey (the parameter beside it made from its db LengthKey) and
+ *   Physical/InternalScaleConstraint (the first of its db Physical/InternalConstraint's
+ *   ScaleConstraints) when the db parameter has them. resetToDefaultValue(s) sets request values
+ *   back to those defaults.
+ * - DtsParameter_getCodedValue: a parameter's Value less Offset, divided by Factor (the inverse of a
+ *   response value's scaling), as CodedType (else the value's type). A PDU is an eMCDVALUE of type
+ *   eA_BYTEFIELD holding hex text "22 F1 90"; that of parameters is their coded values in order, a
+ *   number big-endian in its type's size (boolean 1 byte, float IEEE 754), a byte field its bytes, a
+ *   text its characters. DtsRequest_getPDU: the request's PDU, for a hex or raw service the one
+ *   DtsRequest_enterPDU(value of hex bytes) entered, else built from its RequestParameters.
  * - executeSync, executeSyncWithResultState, executeSyncWithResults (result, its ResultState, an
  *   eMCDRESULTS holding it), executeAsync: the link must be open (else
  *   eRT_NOT_ALLOWED_IN_LL_STATE_CREATED) and the primitive not running (else
@@ -101,7 +117,11 @@
  *   named by the db response parameter's Source (default: its own short name), times Factor plus
  *   Offset when either is given, written as its DataType (else the request value's), then put into
  *   Format in place of "{}" when Format is given. Without such a request parameter the value is the
- *   db parameter's DefaultValue. A job (eMCDSINGLEECUJOB, eMCDFLASHJOB, eMCDMULTIPLEECUJOB, eMCDJOB)
+ *   db parameter's DefaultValue. The request keeps the PDU it sent (as getPDU), each response the
+ *   PDU of its response parameters, in attribute PDU. A hex or raw service (eMCDHEXSERVICE,
+ *   eMCDRAWSERVICE) sends its entered PDU (none: eRT_NOT_ALLOWED_IN_THIS_OBJECT_STATE) and gets one
+ *   response whose PDU - also the Value of its one response parameter, PDU - is the request's first
+ *   byte plus 0x40, then the rest. A job (eMCDSINGLEECUJOB, eMCDFLASHJOB, eMCDMULTIPLEECUJOB, eMCDJOB)
  *   also gets Progress 100 and a JobInfo text. A failure leaves the primitive a ResultState with
  *   eFAILED and the error in its Errors.
  * - executeAsync runs the same on a new thread and keeps the result for fetchResults. When the
@@ -387,6 +407,34 @@ static void fmt_double(char *b, size_t size, double d)
     if (strtod(b, NULL) != d) snprintf(b, size, "%.17g", d);
 }
 
+/* ---- byte fields: hex text ---- */
+/* the hex byte pairs of t ("22 F1 90", "0x22,0xF1", "22f190") into d (room for strlen(t) / 2 bytes):
+   their count, -1 when t holds something else */
+static int hexbytes(const char *t, uint8_t *d)
+{
+    int n = 0;
+    for (const char *p = t; p && *p; ) {
+        if (isspace((unsigned char)*p) || *p == ',') { p++; continue; }
+        if (p[0] == '0' && (p[1] == 'x' || p[1] == 'X')) p += 2;
+        if (!isxdigit((unsigned char)p[0]) || !isxdigit((unsigned char)p[1])) return -1;
+        char h[3] = { p[0], p[1], 0 };
+        d[n++] = (uint8_t)strtoul(h, NULL, 16);
+        p += 2;
+    }
+    return n;
+}
+/* appends byte x to b in the stand-in's byte field form: "22 F1 90" */
+static void put_byte(buf *b, unsigned x) { bput(b, "%s%02X", b->n ? " " : "", x & 0xFF); }
+/* appends the bytes of hex text t to b; 0 when t isn't hex bytes */
+static int put_hex(buf *b, const char *t)
+{
+    uint8_t *d = xmalloc((t ? strlen(t) : 0) / 2 + 1);
+    int n = hexbytes(t, d);
+    for (int i = 0; i < n; i++) put_byte(b, d[i]);
+    free(d);
+    return n >= 0;
+}
+
 /* ---- calls ---- */
 typedef union { const char *s; int64_t n; double d; void *h; } arg;
 typedef struct {
@@ -505,18 +553,11 @@ static void *put_text(call *c, obj *o, const char *key, const char *t, const cha
         return NULL;
     }
     case 'Y': {
-        size_t len = t ? strlen(t) : 0, n = 0;
-        uint8_t *d = salloc(len / 2 + 1);
-        for (const char *p = t; p && *p; ) {
-            if (isspace((unsigned char)*p) || *p == ',') { p++; continue; }
-            if (p[0] == '0' && (p[1] == 'x' || p[1] == 'X')) p += 2;
-            if (!isxdigit((unsigned char)p[0]) || !isxdigit((unsigned char)p[1]))
-                return what ? RAISE(ePAR_INVALID_TYPE, "%s holds '%s', not hex bytes", what, t)
-                            : RAISE(eDB_WRONG_DATATYPE, "%s of %s is '%s', not hex bytes", key, desc(o), t);
-            char h[3] = { p[0], p[1], 0 };
-            d[n++] = (uint8_t)strtoul(h, NULL, 16);
-            p += 2;
-        }
+        uint8_t *d = salloc((t ? strlen(t) : 0) / 2 + 1);
+        int n = hexbytes(t, d);
+        if (n < 0)
+            return what ? RAISE(ePAR_INVALID_TYPE, "%s holds '%s', not hex bytes", what, t)
+                        : RAISE(eDB_WRONG_DATATYPE, "%s of %s is '%s', not hex bytes", key, desc(o), t);
         ((ByteField_Struct *)c->o)->m_data = d;
         ((ByteField_Struct *)c->o)->m_length = (uint32_t)n;
         return NULL;
@@ -553,10 +594,10 @@ static obj *newvalue(const char *name, obj *parent, const char *content, const c
     if (type) stext(v, "DataType", type); else snum(v, "DataType", eNO_TYPE);
     return v;
 }
-/* v := the default of db parameter dbp */
-static void vdefault(obj *v, obj *dbp)
+/* v := attribute k of db object dbp: a value, or a text typed by dbp's DataType */
+static void vfrom(obj *v, obj *dbp, const char *k)
 {
-    attr *a = aget(dbp, "DefaultValue");
+    attr *a = aget(dbp, k);
     obj *d = a && a->ref ? live(a->ref) : NULL;
     const char *dt = atext(dbp, "DataType");
     adel(v, "DataType");
@@ -568,6 +609,26 @@ static void vdefault(obj *v, obj *dbp)
         else snum(v, "DataType", a ? eA_ASCIISTRING : eNO_TYPE);
     }
 }
+#define vdefault(v, dbp) vfrom(v, dbp, "DefaultValue")     /* v := the default of db parameter dbp */
+/* the value attribute k of o holds as its own (a new one when it holds none) */
+static obj *vslot(obj *o, const char *k)
+{
+    obj *v = aobj(o, k);
+    if (!v || v->type != eMCDVALUE || v->parent != o->id) {
+        v = newvalue(k, o, "", NULL);
+        v->byattr = 1;
+        sref(o, k, v);
+    }
+    return v;
+}
+/* attribute k of o := a byte field value holding hex text t */
+static obj *bytes_attr(obj *o, const char *k, const char *t)
+{
+    obj *v = vslot(o, k);
+    stext(v, "Content", t);
+    snum(v, "DataType", eA_BYTEFIELD);
+    return v;
+}
 static int is_float_type(uint32_t t) { return t == eA_FLOAT32 || t == eA_FLOAT64; }
 static int is_int_type(uint32_t t) { return t >= eA_INT8 && t <= eA_UINT64 && !is_float_type(t); }
 /* the number x as text of data type t */
@@ -576,6 +637,35 @@ static void fmt_typed(char *b, size_t size, double x, uint32_t t)
     if (t == eA_BOOLEAN) snprintf(b, size, "%s", x != 0 ? "true" : "false");
     else if (is_int_type(t)) snprintf(b, size, "%.0f", round(x));
     else fmt_double(b, size, x);
+}
+/* v's number x := x * fac + off (inverse: (x - off) / fac), written as data type dt (else v's) */
+static void vscale(obj *v, const char *dt, const char *fac, const char *off, int inverse)
+{
+    if (dt) stext(v, "DataType", dt);
+    num x = vnum(atext(v, "Content"));
+    uint32_t t = (uint32_t)pnum(atext(v, "DataType")).u;
+    if (!x.ok || !(fac || off || is_int_type(t) || is_float_type(t))) return;
+    double f = fac ? pnum(fac).d : 1, o = off ? pnum(off).d : 0;
+    char b[64];
+    fmt_typed(b, sizeof b, inverse ? (x.d - o) / f : x.d * f + o, t);
+    stext(v, "Content", b);
+}
+/* appends value v's bytes to b: a number big-endian in its type's size (a boolean one byte, a float
+   IEEE 754), a byte or bit field its bytes, anything else its text's characters */
+static void encode(buf *b, obj *v)
+{
+    const char *t = atext(v, "Content");
+    uint32_t dt = (uint32_t)pnum(atext(v, "DataType")).u;
+    num x = vnum(t);
+    int size = is_int_type(dt) ? 1 << ((dt - eA_INT8) % 4) : dt == eA_BOOLEAN ? 1 : dt == eA_FLOAT32 ? 4 : dt == eA_FLOAT64 ? 8 : 0;
+    uint64_t u = x.neg ? 0 - x.u : x.u;
+    float f = (float)x.d;
+    uint32_t w;
+    if (dt == eA_FLOAT32) { memcpy(&w, &f, 4); u = w; }
+    if (dt == eA_FLOAT64) memcpy(&u, &x.d, 8);
+    if (size && x.ok) for (int i = size; i--; ) put_byte(b, (unsigned)(u >> 8 * i));
+    else if ((dt != eA_BYTEFIELD && dt != eA_BITFIELD) || !put_hex(b, t))
+        for (const char *p = t; p && *p; p++) put_byte(b, (unsigned char)*p);
 }
 
 /* ---- generic handlers ---- */
@@ -639,13 +729,7 @@ static void *write_attr(call *c, obj *o, const char *k)
         obj *r = oget(c->a[i].h);
         if (!r) return stale(c, c->a[i].h);
         if (r->type != eMCDVALUE) { sref(o, k, r); return NULL; }
-        obj *cur = aobj(o, k);
-        if (!cur || cur->type != eMCDVALUE || cur->parent != o->id) {
-            cur = newvalue(k, o, "", NULL);
-            cur->byattr = 1;
-            sref(o, k, cur);
-        }
-        vcopy(cur, r);
+        vcopy(vslot(o, k), r);
         return NULL;
     }
     default: snum(o, k, c->a[i].n); return NULL;
@@ -855,6 +939,33 @@ static void *sp_active(call *c, obj *s)
     if (!p) return RAISE(eRT_NOT_ALLOWED_IN_STATE_INITIALIZED, "no project is selected on '%s'", s->name);
     return put_obj(c, p);
 }
+/* the runtime type of a db primitive type (eMCDDB<X> -> eMCD<X>), 0 if none */
+static uint32_t runtime_type(uint32_t dbtype)
+{
+    const char *n = sym_name("MCDObjectType", dbtype);
+    char s[96];
+    uint32_t t;
+    if (!n || strncmp(n, "eMCDDB", 6) || dbtype == eMCDDBREQUEST) return 0;
+    snprintf(s, sizeof s, "eMCD%s", n + 6);
+    return sym_code("MCDObjectType", s, &t) ? t : 0;
+}
+/* the runtime object of db configuration object db (eMCDDB<X> -> eMCD<X>, DbObject db; a collection named k):
+   its items and its Db<K> parts mirrored in turn as attributes <K>; an item's ItemValue is db's Value, for
+   an option item that of its first DbItemValues item or of the one named by its Selected */
+static obj *mirror(obj *db, obj *parent, const char *k)
+{
+    static const char *const parts[] = { "DbOptionItems", "DbSystemItems", "DbDataIdItem", "DbConfigurationIdItem" };
+    obj *o = onew(runtime_type(db->type), db->byattr && k ? k : db->name, parent), *r;
+    o->byattr = db->byattr;
+    sref(o, "DbObject", db);
+    for (int i = 0; i < db->ni; i++) if ((r = live(db->it[i]))) iadd(o, mirror(r, o, NULL));
+    for (int i = 0; i < 4; i++) if ((r = aobj(db, parts[i]))) sref(o, parts[i] + 2, mirror(r, o, parts[i] + 2));
+    obj *ivs = aobj(db, "DbItemValues"), *src = db;
+    const char *sel = atext(db, "Selected");
+    if (ivs) src = sel ? ifind(ivs, sel) : ivs->ni ? live(ivs->it[0]) : NULL;
+    if (src && aget(src, "Value")) vfrom(vslot(o, "ItemValue"), src, "Value");
+    return o;
+}
 static void *sp_create_link(call *c, obj *p)
 {
     if (p->type != eMCDPROJECT) return wrongtype(c, p, "a project");
@@ -872,6 +983,11 @@ static void *sp_create_link(call *c, obj *p)
     sref(l, "Project", p);
     snum(l, "State", eCREATED);
     sref(l, "DiagComPrimitives", ochild(eMCDDIAGCOMPRIMITIVES, "DiagComPrimitives", l));
+    sref(l, "AccessKeys", ochild(eMCDACCESSKEYS, "AccessKeys", l));
+    sref(l, "LogicalLinkFilterConfigs", ochild(eMCDLOGICALLINKFILTERCONFIGS, "LogicalLinkFilterConfigs", l));
+    obj *dbrecs = aobj(dbl, "DbConfigurationRecords");
+    sref(l, "ConfigurationRecords", dbrecs ? mirror(dbrecs, l, "ConfigurationRecords")
+                                           : ochild(eMCDCONFIGURATIONRECORDS, "ConfigurationRecords", l));
     obj *lls = aobj(p, "LogicalLinks");
     if (lls) iadd(lls, l);
     return put_obj(c, l);
@@ -889,20 +1005,36 @@ static void *sp_open_close(call *c, obj *l)
     return NULL;
 }
 
-/* the runtime type of a db primitive type (eMCDDB<X> -> eMCD<X>), 0 if none */
-static uint32_t runtime_type(uint32_t dbtype)
-{
-    const char *n = sym_name("MCDObjectType", dbtype);
-    char s[96];
-    uint32_t t;
-    if (!n || strncmp(n, "eMCDDB", 6) || dbtype == eMCDDBREQUEST) return 0;
-    snprintf(s, sizeof s, "eMCD%s", n + 6);
-    return sym_code("MCDObjectType", s, &t) ? t : 0;
-}
 static void copy_texts(obj *dst, obj *src)
 {
     for (int i = 0; i < src->na; i++)
         if (src->a[i].text && !aget(dst, src->a[i].key)) stext(dst, src->a[i].key, src->a[i].text);
+}
+/* each parameter of rps whose db parameter has a LengthKey gets the parameter of rps made from that */
+static void length_keys(obj *rps)
+{
+    for (int i = 0; i < rps->ni; i++) {
+        obj *rp = live(rps->it[i]), *k, *dbk = rp ? aobj(aobj(rp, "DbObject"), "LengthKey") : NULL;
+        for (int j = 0; dbk && j < rps->ni; j++)
+            if ((k = live(rps->it[j])) && aobj(k, "DbObject") == dbk) { sref(rp, "LengthKey", k); sref(rp, "DtsLengthKey", k); }
+    }
+}
+/* a new request parameter of collection rps for db parameter dbq (see SPECIAL FUNCTIONS) */
+static obj *request_param(obj *dbq, obj *rps)
+{
+    static const char *const sc[][2] = { { "PhysicalConstraint", "PhysicalScaleConstraint" }, { "InternalConstraint", "InternalScaleConstraint" } };
+    obj *rp = onew(eMCDREQUESTPARAMETER, dbq->name, rps), *x;
+    copy_texts(rp, dbq);
+    sref(rp, "DbObject", dbq);
+    vdefault(vslot(rp, "Value"), dbq);
+    obj *subs = ochild(eMCDREQUESTPARAMETERS, "Parameters", rp), *dbsubs = aobj(dbq, "DbParameters");
+    sref(rp, "Parameters", subs);
+    sref(rp, "DtsParameters", subs);
+    for (int i = 0; dbsubs && i < dbsubs->ni; i++) if ((x = live(dbsubs->it[i]))) iadd(subs, request_param(x, subs));
+    length_keys(subs);
+    for (int k = 0; k < 2; k++)
+        if ((x = aobj(dbq, sc[k][0])) && (x = aobj(x, "ScaleConstraints")) && x->ni) sref(rp, sc[k][1], live(x->it[0]));
+    return rp;
 }
 static void *sp_create_prim(call *c, obj *l)
 {
@@ -932,16 +1064,9 @@ static void *sp_create_prim(call *c, obj *l)
     obj *dbrps = dbreq ? aobj(dbreq, "DbRequestParameters") : NULL;
     for (int i = 0; dbrps && i < dbrps->ni; i++) {
         obj *dbq = live(dbrps->it[i]);
-        if (!dbq) continue;
-        obj *rp = onew(eMCDREQUESTPARAMETER, dbq->name, rps);
-        copy_texts(rp, dbq);
-        sref(rp, "DbObject", dbq);
-        obj *v = newvalue("Value", rp, "", NULL);
-        v->byattr = 1;
-        vdefault(v, dbq);
-        sref(rp, "Value", v);
-        iadd(rps, rp);
+        if (dbq) iadd(rps, request_param(dbq, rps));
     }
+    length_keys(rps);
     obj *prims = aobj(l, "DiagComPrimitives");
     if (prims) iadd(prims, p);
     return put_obj(c, p);
@@ -950,6 +1075,52 @@ static obj *request_params(obj *p)
 {
     obj *req = aobj(p, "Request");
     return req ? aobj(req, "RequestParameters") : NULL;
+}
+static int is_hex_or_raw(obj *p) { return p->type == eMCDHEXSERVICE || p->type == eMCDRAWSERVICE; }
+/* parameter q's CodedValue: its Value less Offset, divided by Factor, as CodedType (else the value's type) */
+static obj *coded(obj *q)
+{
+    obj *cv = vslot(q, "CodedValue");
+    vcopy(cv, aobj(q, "Value"));
+    vscale(cv, atext(q, "CodedType"), atext(q, "Factor"), atext(q, "Offset"), 1);
+    return cv;
+}
+/* attribute PDU of o := the coded values of parameters qs in order, encoded */
+static obj *params_pdu(obj *o, obj *qs)
+{
+    buf b = {0};
+    for (int i = 0; qs && i < qs->ni; i++) { obj *q = live(qs->it[i]); if (q && aobj(q, "Value")) encode(&b, coded(q)); }
+    obj *v = bytes_attr(o, "PDU", b.s);
+    free(b.s);
+    return v;
+}
+/* the PDU p sends: the entered one for a hex or raw service (NULL: none), else built from its request */
+static obj *request_pdu(obj *p)
+{
+    obj *req = aobj(p, "Request");
+    return is_hex_or_raw(p) ? aobj(req, "PDU") : params_pdu(req, aobj(req, "RequestParameters"));
+}
+static void *sp_get_pdu(call *c, obj *req)
+{
+    obj *p = live(req->parent);
+    if (p && aobj(p, "Request") == req) request_pdu(p);
+    return generic(c, req);
+}
+static void *sp_enter_pdu(call *c, obj *req)
+{
+    obj *v = oget(c->a[0].h);
+    buf b = {0};
+    if (!v) return stale(c, c->a[0].h);
+    if (v->type != eMCDVALUE) return wrongtype(c, v, "a value");
+    if (!put_hex(&b, atext(v, "Content"))) return RAISE(ePAR_INVALID_TYPE, "%s holds '%s', not hex bytes", desc(v), atext(v, "Content"));
+    bytes_attr(req, "PDU", b.s);
+    free(b.s);
+    return NULL;
+}
+static void *sp_coded(call *c, obj *q)
+{
+    if (aobj(q, "Value")) coded(q);
+    return generic(c, q);
 }
 static void *sp_reset(call *c, obj *p)
 {
@@ -991,17 +1162,8 @@ static obj *response_value(obj *dbq, obj *rps, obj *parent)
     v->byattr = 1;
     if (!rv) { vdefault(v, dbq); return v; }
     vcopy(v, rv);
-    const char *dt = atext(dbq, "DataType");
-    if (dt) stext(v, "DataType", dt);
-    const char *fac = atext(dbq, "Factor"), *off = atext(dbq, "Offset"), *fmt = atext(dbq, "Format");
-    num x = vnum(atext(rv, "Content"));
-    uint32_t t = (uint32_t)pnum(atext(v, "DataType")).u;
-    if (x.ok && (fac || off || is_int_type(t) || is_float_type(t))) {
-        double y = x.d * (fac ? pnum(fac).d : 1) + (off ? pnum(off).d : 0);
-        char b[64];
-        fmt_typed(b, sizeof b, y, t);
-        stext(v, "Content", b);
-    }
+    vscale(v, atext(dbq, "DataType"), atext(dbq, "Factor"), atext(dbq, "Offset"), 0);
+    const char *fmt = atext(dbq, "Format");
     if (fmt) {
         const char *at = strstr(fmt, "{}"), *content = atext(v, "Content");
         buf o = {0};
@@ -1053,6 +1215,8 @@ static void *run(obj *p, obj **res)
             err = RAISE(ePAR_VALUE_OUT_OF_RANGE, "value '%s' of request parameter '%s' of '%s' is outside %s..%s",
                         t ? t : "", rp->name, p->name, min ? min : "", max ? max : "");
     }
+    obj *pdu = err ? NULL : request_pdu(p);
+    if (!err && !pdu) err = missing(aobj(p, "Request"), "PDU");
     const char *fail = atext(db, "Fail");
     if (!err && fail) {
         const char *fd = atext(db, "FailDescription");
@@ -1070,6 +1234,22 @@ static void *run(obj *p, obj **res)
     sref(r, "DiagComPrimitive", p);
     obj *resps = ochild(eMCDRESPONSES, "Responses", r), *dbresps = aobj(db, "DbResponses");
     sref(r, "Responses", resps);
+    if (is_hex_or_raw(p)) {           /* one response: the request's first byte + 0x40, then the rest */
+        obj *resp = onew(eMCDRESPONSE, p->name, resps), *qs = ochild(eMCDRESPONSEPARAMETERS, "ResponseParameters", resp);
+        iadd(resps, resp);
+        sref(resp, "ResponseParameters", qs);
+        obj *q = onew(eMCDRESPONSEPARAMETER, "PDU", qs);
+        iadd(qs, q);
+        const char *t = atext(pdu, "Content");
+        char *rest;
+        buf b = {0};
+        unsigned long first = strtoul(t, &rest, 16);
+        if (*t) bput(&b, "%02lX%s", (first + 0x40) & 0xFF, rest);
+        bytes_attr(q, "Value", b.s);
+        bytes_attr(resp, "PDU", b.s);
+        free(b.s);
+        dbresps = NULL;
+    }
     for (int i = 0; dbresps && i < dbresps->ni; i++) {
         obj *dbr = live(dbresps->it[i]);
         if (!dbr) continue;
@@ -1088,6 +1268,7 @@ static void *run(obj *p, obj **res)
             sref(q, "Value", response_value(dbq, rps, q));
             iadd(qs, q);
         }
+        params_pdu(resp, qs);
     }
     obj *rs = result_state(p, r, eALL_POSITIVE, NULL, r);
     sref(r, "ResultState", rs);
@@ -1264,6 +1445,9 @@ static const struct { const char *pattern; void *(*fn)(call *, obj *); } special
     { "*_executeAsync", sp_async },
     { "*_fetchResults", sp_fetch },
     { "*_resetToDefaultValue", sp_reset },
+    { "DtsRequest_getPDU", sp_get_pdu },
+    { "DtsRequest_enterPDU", sp_enter_pdu },
+    { "DtsParameter_getCodedValue", sp_coded },
     { "*_resetToDefaultValues", sp_reset },
     { "DtsValue_*", sp_value },
     { "setEventListener", sp_listen },
