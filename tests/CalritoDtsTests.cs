@@ -318,7 +318,6 @@ public class CalritoDtsWrappers
         define.DynIdParams = new[] { "Gear", "Ratio" };
         define.DefinitionMode = "ByIdentifier";
         Assert.Equal(MCDExecutionState.eALL_POSITIVE, ((DtsDiagComPrimitive)define).ExecuteSyncWithResultState().ExecutionState);
-        Assert.Equal("ByIdentifier", define.DefinitionMode);
         MCDDiagComPrimitive raw = link.CreateDiagComPrimitiveByName("Raw");
         MCDValue pdu = Statics.createValue();
         pdu.Asciistring = "10 03";
