@@ -46,6 +46,9 @@ vi: eMCDDBVEHICLEINFORMATION Truck_VI
 ll: eMCDDBLOGICALLINK LL_Gearbox
   DbLocation = @gearbox
   DbConfigurationRecords = list eMCDDBCONFIGURATIONRECORDS @coding
+  AccessKeys = list eMCDACCESSKEYS @uds_key @kwp_key
+uds_key: eMCDACCESSKEY [Protocol]UDS.[EcuBaseVar]Gearbox
+kwp_key: eMCDACCESSKEY [Protocol]KWP.[EcuBaseVar]Gearbox
 coding: eMCDDBCONFIGURATIONRECORD Coding
   DbOptionItems = list eMCDDBOPTIONITEMS @axles
   DbSystemItems = list eMCDDBSYSTEMITEMS @vin
@@ -221,6 +224,15 @@ public class CalritoDtsJobs
         Assert.Equal("WDB123", ((DtsSystemItem)coding.SystemItems.GetItemByName("VIN")).ItemValue.Asciistring);
         Assert.Equal(0x0102u, coding.DataIdItem.ItemValue.Uint32);
         Assert.Equal(7u, coding.ConfigurationIdItem.ItemValue.Uint32);
+    }
+
+    [Fact]
+    public void LinkHandsOutTheAccessKeysOfItsDbLink()
+    {
+        using var runtime = new Runtime();
+        MCDAccessKeys keys = runtime.OpenLink().AccessKeys;
+        Assert.IsAssignableFrom<DtsAccessKey>(keys.GetItemByIndex(1));
+        Assert.Equal(2, keys.ToList().OfType<DtsAccessKey>().Count());
     }
 
     [Fact]

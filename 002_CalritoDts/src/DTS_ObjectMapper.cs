@@ -73,6 +73,7 @@ namespace Calrito.Dts
             }
             switch (type)
             {
+                case MCDObjectType.eMCDACCESSKEY: return new DtsAccessKeyImpl(handle);
                 case MCDObjectType.eMCDACCESSKEYS: return new DtsAccessKeysImpl(handle);
                 case MCDObjectType.eMCDAUDIENCE: return new DtsAudienceImpl(handle);
                 case MCDObjectType.eMCDCANFILTERENTRIES: return new DtsCanFilterEntriesImpl(handle);

@@ -78,7 +78,8 @@
  *   getActiveProject: eRT_NOT_ALLOWED_IN_STATE_INITIALIZED when none is selected.
  * - DtsProject_createLogicalLinkByName: an eMCDLOGICALLINK (state eCREATED, DbObject = the db
  *   logical link of that name in the DbLogicalLinks of the db project's DbVehicleInformations), with
- *   empty AccessKeys and LogicalLinkFilterConfigs (createItem, getItemByName, removeItem: generic) and
+ *   AccessKeys (an eMCDACCESSKEY of the same name, DbObject = the item, for each item of the db link's
+ *   AccessKeys), empty LogicalLinkFilterConfigs (createItem, getItemByName, removeItem: generic) and
  *   ConfigurationRecords: the db link's DbConfigurationRecords mirrored (type eMCDDB<X> -> eMCD<X>,
  *   DbObject = the db object, items mirrored, DbOptionItems, DbSystemItems, DbDataIdItem and
  *   DbConfigurationIdItem as OptionItems, ...). A mirrored item's ItemValue is the db item's Value
@@ -1013,7 +1014,10 @@ static void *sp_create_link(call *c, obj *p)
     sref(l, "Project", p);
     snum(l, "State", eCREATED);
     sref(l, "DiagComPrimitives", ochild(eMCDDIAGCOMPRIMITIVES, "DiagComPrimitives", l));
-    sref(l, "AccessKeys", ochild(eMCDACCESSKEYS, "AccessKeys", l));
+    obj *keys = ochild(eMCDACCESSKEYS, "AccessKeys", l), *dbkeys = aobj(dbl, "AccessKeys"), *k;
+    sref(l, "AccessKeys", keys);
+    for (int i = 0; dbkeys && i < dbkeys->ni; i++)
+        if ((k = live(dbkeys->it[i]))) { obj *key = onew(eMCDACCESSKEY, k->name, keys); sref(key, "DbObject", k); iadd(keys, key); }
     sref(l, "LogicalLinkFilterConfigs", ochild(eMCDLOGICALLINKFILTERCONFIGS, "LogicalLinkFilterConfigs", l));
     obj *dbrecs = aobj(dbl, "DbConfigurationRecords");
     sref(l, "ConfigurationRecords", dbrecs ? mirror(dbrecs, l, "ConfigurationRecords")
