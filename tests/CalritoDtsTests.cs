@@ -18,6 +18,7 @@ system: eMCDSYSTEM
   InterfaceInformations = list eMCDINTERFACEINFORMATIONS @vci
   ProjectConfigs = list eMCDPROJECTCONFIGS @config
   DbProjectDescriptions = list eMCDDBPROJECTDESCRIPTIONS @description
+  CanFilters = list eMCDCANFILTERS
 language: eMCDSYSTEMPROPERTY Language
   Name = Language
   Value = value eA_ASCIISTRING de-DE
@@ -69,6 +70,11 @@ gearbox: eMCDDBLOCATION Gearbox
   DbServices = list eMCDDBSERVICES @shift @stall @calibrate
   DbDiagServices = list eMCDDBDIAGSERVICES @define
   DbControlPrimitives = list eMCDDBCONTROLPRIMITIVES @identify
+  DbEcuMems = list eMCDDBECUMEMS @memory
+memory: eMCDDBECUMEM GearboxMemory
+  FlashSessions = list eMCDDBFLASHSESSIONS @update
+update: eMCDDBFLASHSESSION Update
+  DbDataBlocks = list eMCDDBFLASHDATABLOCKS @boot
 shift: eMCDDBSERVICE Shift
   Semantic = ROUTINE
   RelatedDataPrimitives = list eMCDDBDATAPRIMITIVES @stall
@@ -110,6 +116,15 @@ p2: eMCDDBPROTOCOLPARAMETER CP_P2Max
 define: eMCDDBDYNIDDEFINECOMPRIMITIVE DefineDynId
 raw: eMCDDBRAWSERVICE Raw
 flash: eMCDDBFLASHJOB Flash
+  DbRequest = @flash_request
+flash_request: eMCDDBREQUEST Flash_Request
+  DbRequestParameters = list eMCDDBREQUESTPARAMETERS @blocks
+blocks: eMCDDBREQUESTPARAMETER Blocks
+  DbParameters = list eMCDDBREQUESTPARAMETERS @address @length
+address: eMCDDBREQUESTPARAMETER Address
+  DataType = eA_UINT32
+length: eMCDDBREQUESTPARAMETER Length
+  DataType = eA_UINT32
 identify: eMCDDBVARIANTIDENTIFICATION Identify
 hex: eMCDDBHEXSERVICE SendHex
 ";
@@ -335,6 +350,53 @@ public class CalritoDtsWrappers
         DtsDbProtocolParameter p2 = shift.DbProtocolParameters.GetItemByName("CP_P2Max");
         Assert.Equal(2u, p2.ByteLength);
         Assert.Equal("ms", p2.Unit);
+    }
+
+    [Fact]
+    public void CreatedObjectsCanBeFilledAndUsed()
+    {
+        using var runtime = new Runtime();
+        string name = "Filter" + Guid.NewGuid().ToString("N"), exported = Path.GetTempFileName(), again = Path.GetTempFileName();
+        string filterFile = Path.Combine(Path.GetTempPath(), name + ".canfilter");
+        try
+        {
+            DtsCanFilter filter = runtime.System.CanFilters.CreateItem(name);
+            Assert.Equal(filterFile, filter.File);
+            filter.GetFilterEntries(0).CreateItem().Identifier = 0x7E0;
+            filter.Save();
+            Assert.False(filter.IsChanged);
+            filter.GetFilterEntries(0).GetItemByIndex(0).Identifier = 0x7E8;
+            filter.GetFilterEntries(0).CreateItem();
+            Assert.True(filter.IsChanged);
+            filter.ReloadFromFile();
+            Assert.Equal(new[] { 0x7E0u }, filter.GetFilterEntries(0).ToList().Select(entry => entry.Identifier));
+            Assert.False(filter.IsChanged);
+
+            var session = ((DtsDbEcuMem)Gearbox(runtime).DbEcuMems.GetItemByIndex(0)).FlashSessions.GetItemByIndex(0);
+            var segments = (DtsDbFlashSegments)((DtsDbFlashDataBlocks)session.DbDataBlocks).GetItemByName("Boot").DbSegments;
+            segments.AddItem(0x9000, 512);
+            DtsDbFlashContainers containers = runtime.Project.DbProject.DbFlashContainers;
+            containers.GetItemByName("Firmware").ExportContent(exported, MCDFlashDataFormat.eBINARY);
+            string[] firmware = File.ReadAllLines(exported);
+            Assert.Equal(new[] { "root_1_3: eMCDDBFLASHSEGMENT \"\"", "  SourceStartAddress = \"0x9000\"", "  UncompressedSize = value eA_UINT32 \"512\"" },
+                         firmware.Skip(firmware.Length - 3));
+            DtsDbFlashContainer added = containers.AddItemByPath(exported);
+            Assert.Equal("Firmware", added.ShortName);
+            added.ExportContent(again, MCDFlashDataFormat.eBINARY);
+            Assert.Equal(firmware, File.ReadAllLines(again));
+            var unreadable = Assert.ThrowsAny<MCDSystemException>(() => containers.AddItemByPath(filterFile + ".missing"));
+            Assert.Equal(MCDErrorCodes.eSYSTEM_FILE_ACCESS_FAILED, unreadable.Error.Code);
+
+            var blocks = (DtsRequestParameter)runtime.OpenLink().CreateDiagComPrimitiveByName("Flash").Request.RequestParameters.GetItemByName("Blocks");
+            blocks.AddParameters(2);
+            Assert.Equal(new[] { "Address", "Length", "Address", "Length", "Address", "Length" }, blocks.Parameters.Names);
+        }
+        finally
+        {
+            File.Delete(filterFile);
+            File.Delete(exported);
+            File.Delete(again);
+        }
     }
 }
 

@@ -97,7 +97,10 @@
  *   LengthKey = DtsLengthKey (the parameter beside it made from its db LengthKey) and
  *   Physical/InternalScaleConstraint (the first of its db Physical/InternalConstraint's
  *   ScaleConstraints) when the db parameter has them. resetToDefaultValue(s) sets request values
- *   back to those defaults.
+ *   back to those defaults. DtsRequestParameter_addParameters(count), DtsParameter_addDtsParameters
+ *   (count) append count more sets to a parameter's Parameters, each made from its db parameter's
+ *   DbParameters as the first (names repeat: getItemByName finds the first set's); none when the db
+ *   parameter has no DbParameters; over 100000 parameters: ePAR_VALUE_OUT_OF_RANGE.
  * - DtsParameter_getCodedValue: a parameter's Value less Offset, divided by Factor (the inverse of a
  *   response value's scaling), as CodedType (else the value's type). A PDU is an eMCDVALUE of type
  *   eA_BYTEFIELD holding hex text "22 F1 90"; that of parameters is their coded values in order, a
@@ -161,7 +164,16 @@
  *   DtsDbFlashContainer_importContent (eMCDDBFLASHDATABLOCK, with their segments, into DbDataBlocks),
  *   DtsDbFlashDataBlock_loadSegments (eMCDDBFLASHSEGMENT into DbSegments). DtsCanFilter_isChanged: the
  *   filter differs from what its File holds. No File: as a missing attribute; a file that can't be
- *   read or written: eSYSTEM_FILE_ACCESS_FAILED.
+ *   read or written: eSYSTEM_FILE_ACCESS_FAILED. An object name a header line wouldn't keep (empty,
+ *   blank at an end, starting with '"') is written in double quotes.
+ * - Made through the API: DtsCanFilters_createItem(name) gives an eMCDCANFILTER with an empty
+ *   FilterEntries (eMCDCANFILTERENTRIES) and File "<directory of the project file>/<name>.canfilter"
+ *   ('/' in the name as '_'; without a project file in the working directory), so it can be filled,
+ *   saved, checked and reloaded. DtsDbFlashContainers_addItemByPath(path) adds the first
+ *   eMCDDBFLASHCONTAINER the file holds (as exportContent writes it), with its data blocks and
+ *   segments; a file that can't be read or holds none: eSYSTEM_FILE_ACCESS_FAILED.
+ *   DtsDbFlashSegments_addItem(start, size) adds an unnamed eMCDDBFLASHSEGMENT with SourceStartAddress
+ *   (0x-hex text) and UncompressedSize (an eA_UINT32 value), as the project file gives them.
  * - DtsValue_get<T>/set<T> for T in the table `vtypes` (Asciistring, Uint32, Int32, Float64,
  *   Boolean, ...): the value's content (attribute Content) read as, or written from, that type;
  *   set<T> also sets DataType to T's code. A content that isn't a T: ePAR_INVALID_TYPE; a number
@@ -296,6 +308,7 @@ static void (*event_callback)(void *);
 static struct { uint32_t id, obj; } *listeners;
 static int nlisteners, clisteners;
 static uint32_t listener_seq;
+static struct { char *path; int found; struct stat st; } loaded;     /* the project file of the system */
 
 static void *H(obj *o) { return o ? (void *)(uintptr_t)o->id : NULL; }
 static obj *live(uint32_t id) { return id && (int64_t)id < ntab ? tab[id] : NULL; }
@@ -1040,14 +1053,25 @@ static void copy_texts(obj *dst, obj *src)
     for (int i = 0; i < src->na; i++)
         if (src->a[i].text && !aget(dst, src->a[i].key)) stext(dst, src->a[i].key, src->a[i].text);
 }
-/* each parameter of rps whose db parameter has a LengthKey gets the parameter of rps made from that */
-static void length_keys(obj *rps)
+/* each parameter of rps from index from on whose db parameter has a LengthKey gets the parameter
+   of rps from that index on made from that */
+static void length_keys(obj *rps, int from)
 {
-    for (int i = 0; i < rps->ni; i++) {
+    for (int i = from; i < rps->ni; i++) {
         obj *rp = live(rps->it[i]), *k, *dbk = rp ? aobj(aobj(rp, "DbObject"), "LengthKey") : NULL;
-        for (int j = 0; dbk && j < rps->ni; j++)
+        for (int j = from; dbk && j < rps->ni; j++)
             if ((k = live(rps->it[j])) && aobj(k, "DbObject") == dbk) { sref(rp, "LengthKey", k); sref(rp, "DtsLengthKey", k); }
     }
+}
+static obj *request_param(obj *dbq, obj *rps);
+/* appends to subs one set of parameters made from the db parameters dbsubs, their length keys
+   within the set */
+static void param_set(obj *subs, obj *dbsubs)
+{
+    int from = subs->ni;
+    obj *x;
+    for (int i = 0; dbsubs && i < dbsubs->ni; i++) if ((x = live(dbsubs->it[i]))) iadd(subs, request_param(x, subs));
+    length_keys(subs, from);
 }
 /* a new request parameter of collection rps for db parameter dbq (see SPECIAL FUNCTIONS) */
 static obj *request_param(obj *dbq, obj *rps)
@@ -1060,8 +1084,7 @@ static obj *request_param(obj *dbq, obj *rps)
     obj *subs = ochild(eMCDREQUESTPARAMETERS, "Parameters", rp), *dbsubs = aobj(dbq, "DbParameters");
     sref(rp, "Parameters", subs);
     sref(rp, "DtsParameters", subs);
-    for (int i = 0; dbsubs && i < dbsubs->ni; i++) if ((x = live(dbsubs->it[i]))) iadd(subs, request_param(x, subs));
-    length_keys(subs);
+    param_set(subs, dbsubs);
     for (int k = 0; k < 2; k++)
         if ((x = aobj(dbq, sc[k][0])) && (x = aobj(x, "ScaleConstraints")) && x->ni) sref(rp, sc[k][1], live(x->it[0]));
     return rp;
@@ -1096,10 +1119,21 @@ static void *sp_create_prim(call *c, obj *l)
         obj *dbq = live(dbrps->it[i]);
         if (dbq) iadd(rps, request_param(dbq, rps));
     }
-    length_keys(rps);
+    length_keys(rps, 0);
     obj *prims = aobj(l, "DiagComPrimitives");
     if (prims) iadd(prims, p);
     return put_obj(c, p);
+}
+/* addParameters(count), addDtsParameters(count): count more sets of q's Parameters from its db DbParameters */
+static void *sp_add_sets(call *c, obj *q)
+{
+    obj *subs = aobj(q, "Parameters"), *db = aobj(q, "DbObject"), *dbsubs = db ? aobj(db, "DbParameters") : NULL;
+    if (!subs) return missing(q, "Parameters");
+    uint64_t n = (uint32_t)c->a[0].n;
+    if (dbsubs && n * (uint64_t)dbsubs->ni > 100000)
+        return RAISE(ePAR_VALUE_OUT_OF_RANGE, "%llu sets of %d parameters are too many for %s", (unsigned long long)n, dbsubs->ni, desc(q));
+    for (uint64_t k = 0; dbsubs && dbsubs->ni && k < n; k++) param_set(subs, dbsubs);
+    return NULL;
 }
 static obj *request_params(obj *p)
 {
@@ -1622,7 +1656,9 @@ static void dump(FILE *f, obj *o, const char *l)
 {
     char sub[200];
     int k = 0;
-    fprintf(f, "%s: %s %s\n", l, tname(o->type), o->name);
+    size_t n = strlen(o->name);          /* a name the header line wouldn't keep as it is: in quotes */
+    int q = !n || isspace((unsigned char)o->name[0]) || isspace((unsigned char)o->name[n - 1]) || o->name[0] == '"';
+    fprintf(f, q ? "%s: %s \"%s\"\n" : "%s: %s %s\n", l, tname(o->type), o->name);
     for (int pass = 0; pass < 2; pass++, k = 0)      /* its lines, then its items' */
         for (int i = 0; i < o->na; i++) {
             attr *a = &o->a[i];
@@ -1675,6 +1711,47 @@ static void *sp_file(call *c, obj *o)
     if (f) fclose(f);
     free(s); free(t);
     return put_num(c, (num){ 1, 1, 0, !same, !same });
+}
+
+/* DtsDbFlashSegments_addItem(start, size): a segment with that SourceStartAddress and UncompressedSize */
+static void *sp_segment_add(call *c, obj *ss)
+{
+    obj *seg = onew(eMCDDBFLASHSEGMENT, "", ss);
+    char b[32];
+    snprintf(b, sizeof b, "0x%X", (uint32_t)c->a[0].n);
+    stext(seg, "SourceStartAddress", b);
+    obj *v = vslot(seg, "UncompressedSize");
+    snum(v, "Content", (uint32_t)c->a[1].n);
+    stext(v, "DataType", "eA_UINT32");
+    iadd(ss, seg);
+    return put_obj(c, seg);
+}
+/* DtsDbFlashContainers_addItemByPath(path): the container the file holds, with its data blocks and segments */
+static void *sp_container_add(call *c, obj *cs)
+{
+    const char *path = c->a[0].s;
+    int first = ntab;
+    obj *sys = load(path), *fc = NULL;
+    if (atext(sys, "LoadError")) return RAISE(eSYSTEM_FILE_ACCESS_FAILED, "can't read %s", atext(sys, "LoadError"));
+    for (int k = first; !fc && k < ntab; k++) if (tab[k] && tab[k]->type == eMCDDBFLASHCONTAINER) fc = tab[k];
+    if (!fc) return RAISE(eSYSTEM_FILE_ACCESS_FAILED, "'%s' holds no flash container (eMCDDBFLASHCONTAINER)", path);
+    fc->parent = cs->id;
+    iadd(cs, fc);
+    return put_obj(c, fc);
+}
+/* DtsCanFilters_createItem(name): a filter with empty FilterEntries and File <dir of the project file>/<name>.canfilter */
+static void *sp_filter_create(call *c, obj *fs)
+{
+    const char *name = c->a[0].s, *pf = loaded.path, *slash = pf ? strrchr(pf, '/') : NULL;
+    obj *f = onew(eMCDCANFILTER, name, fs);
+    sref(f, "FilterEntries", ochild(eMCDCANFILTERENTRIES, "FilterEntries", f));
+    buf b = {0};
+    bput(&b, "%.*s%s.canfilter", slash ? (int)(slash - pf + 1) : 0, pf ? pf : "", name);
+    for (char *p = b.s + (slash ? slash - pf + 1 : 0); *p; p++) if (*p == '/') *p = '_';
+    stext(f, "File", b.s);
+    free(b.s);
+    iadd(fs, f);
+    return put_obj(c, f);
 }
 
 /* ---- values ---- */
@@ -1757,6 +1834,11 @@ static const struct { const char *pattern; void *(*fn)(call *, obj *); } special
     { "DtsDbFlashContainer_exportContent", sp_file },
     { "DtsDbFlashContainer_importContent", sp_file },
     { "DtsDbFlashDataBlock_loadSegments", sp_file },
+    { "DtsRequestParameter_addParameters", sp_add_sets },
+    { "DtsParameter_addDtsParameters", sp_add_sets },
+    { "DtsDbFlashSegments_addItem", sp_segment_add },
+    { "DtsDbFlashContainers_addItemByPath", sp_container_add },
+    { "DtsCanFilters_createItem", sp_filter_create },
 };
 static void *(*special(call *c))(call *, obj *)
 {
@@ -1912,12 +1994,15 @@ static obj *load(const char *path)
         *colon = 0;
         rest = colon + 1;
         char *lab = trim(s), *tw = token(&rest), *name = trim(rest);
+        size_t nn = strlen(name);
+        int quoted = nn > 1 && name[0] == '"' && name[nn - 1] == '"';
+        if (quoted) { name[nn - 1] = 0; name++; }
         uint32_t t;
         if (!*lab || strchr(lab, ' ')) warn(i + 1, "'%s' is no label", lab);
         else if (!type_code(tw, "MCDObjectType", &t)) warn(i + 1, "'%s' is no object type", tw);
         else if (lfind(lab)) warn(i + 1, "label '%s' is used twice", lab);
         else {
-            o = onew(t, *name ? name : lab, NULL);
+            o = onew(t, *name || quoted ? name : lab, NULL);
             labels = grow(labels, &clabels, nlabels + 1, sizeof *labels);
             labels[nlabels].label = dup(lab);
             labels[nlabels++].id = o->id;
@@ -1956,8 +2041,6 @@ static obj *load(const char *path)
 }
 
 /* ---- functions without a handle ---- */
-static struct { char *path; int found; struct stat st; } loaded;
-
 static void *fn_new(const char *name)
 {
     obj *o = NULL;
