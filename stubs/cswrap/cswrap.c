@@ -100,7 +100,7 @@
  *   back to those defaults. DtsRequestParameter_addParameters(count), DtsParameter_addDtsParameters
  *   (count) append count more sets to a parameter's Parameters, each made from its db parameter's
  *   DbParameters as the first (names repeat: getItemByName finds the first set's); none when the db
- *   parameter has no DbParameters; over 100000 parameters: ePAR_VALUE_OUT_OF_RANGE.
+ *   parameter has no DbParameters.
  * - DtsParameter_getCodedValue: a parameter's Value less Offset, divided by Factor (the inverse of a
  *   response value's scaling), as CodedType (else the value's type). A PDU is an eMCDVALUE of type
  *   eA_BYTEFIELD holding hex text "22 F1 90"; that of parameters is their coded values in order, a
@@ -168,7 +168,7 @@
  *   blank at an end, starting with '"') is written in double quotes.
  * - Made through the API: DtsCanFilters_createItem(name) gives an eMCDCANFILTER with an empty
  *   FilterEntries (eMCDCANFILTERENTRIES) and File "<directory of the project file>/<name>.canfilter"
- *   ('/' in the name as '_'; without a project file in the working directory), so it can be filled,
+ *   (without a project file in the working directory), so it can be filled,
  *   saved, checked and reloaded. DtsDbFlashContainers_addItemByPath(path) adds the first
  *   eMCDDBFLASHCONTAINER the file holds (as exportContent writes it), with its data blocks and
  *   segments; a file that can't be read or holds none: eSYSTEM_FILE_ACCESS_FAILED.
@@ -1129,10 +1129,7 @@ static void *sp_add_sets(call *c, obj *q)
 {
     obj *subs = aobj(q, "Parameters"), *db = aobj(q, "DbObject"), *dbsubs = db ? aobj(db, "DbParameters") : NULL;
     if (!subs) return missing(q, "Parameters");
-    uint64_t n = (uint32_t)c->a[0].n;
-    if (dbsubs && n * (uint64_t)dbsubs->ni > 100000)
-        return RAISE(ePAR_VALUE_OUT_OF_RANGE, "%llu sets of %d parameters are too many for %s", (unsigned long long)n, dbsubs->ni, desc(q));
-    for (uint64_t k = 0; dbsubs && dbsubs->ni && k < n; k++) param_set(subs, dbsubs);
+    for (uint32_t k = 0; dbsubs && k < (uint32_t)c->a[0].n; k++) param_set(subs, dbsubs);
     return NULL;
 }
 static obj *request_params(obj *p)
@@ -1747,7 +1744,6 @@ static void *sp_filter_create(call *c, obj *fs)
     sref(f, "FilterEntries", ochild(eMCDCANFILTERENTRIES, "FilterEntries", f));
     buf b = {0};
     bput(&b, "%.*s%s.canfilter", slash ? (int)(slash - pf + 1) : 0, pf ? pf : "", name);
-    for (char *p = b.s + (slash ? slash - pf + 1 : 0); *p; p++) if (*p == '/') *p = '_';
     stext(f, "File", b.s);
     free(b.s);
     iadd(fs, f);
