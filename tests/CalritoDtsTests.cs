@@ -42,7 +42,7 @@ code: eMCDDBFLASHSEGMENT Code
   SourceStartAddress = 0x8100
   UncompressedSize = value eA_UINT32 4096
 vi: eMCDDBVEHICLEINFORMATION Truck_VI
-  DbLogicalLinks = list eMCDDBLOGICALLINKS @ll
+  DbLogicalLinks = list eMCDDBLOGICALLINKS @ll @retarder
 ll: eMCDDBLOGICALLINK LL_Gearbox
   DbLocation = @gearbox
   DbConfigurationRecords = list eMCDDBCONFIGURATIONRECORDS @coding
@@ -64,14 +64,37 @@ data_id: eMCDDBDATAIDITEM DataId
   Value = value eA_UINT32 0x0102
 config_id: eMCDDBCONFIGURATIONIDITEM ConfigId
   Value = value eA_UINT32 7
+retarder: eMCDDBLOGICALLINK LL_Retarder
+  GatewayDbLogicalLink = @ll
 gearbox: eMCDDBLOCATION Gearbox
   DbDiagComPrimitives = list eMCDDBDIAGCOMPRIMITIVES @shift @stall @calibrate @hex @define @raw @flash
   DbServices = list eMCDDBSERVICES @shift @stall @calibrate
   DbDiagServices = list eMCDDBDIAGSERVICES @define
-  DbControlPrimitives = list eMCDDBCONTROLPRIMITIVES @identify
+  DbControlPrimitives = list eMCDDBCONTROLPRIMITIVES @identify @timings
+  DbFlashSessionClasses = list eMCDDBFLASHSESSIONCLASSES @flashing
+  DbFaultMemories = list eMCDDBFAULTMEMORIES @faults
+  DbVariantCodingDomains = list eMCDDBVARIANTCODINGDOMAINS @gears
+flashing: eMCDDBFLASHSESSIONCLASS Flashing
+  DbFlashSessions = list eMCDDBFLASHSESSIONS @boot_session @app_session
+boot_session: eMCDDBFLASHSESSION BootSession
+  FlashKey = BOOT
+  Priority = 1
+app_session: eMCDDBFLASHSESSION AppSession
+  FlashKey = APP
+  Priority = 2
+faults: eMCDDBFAULTMEMORY Faults
+  DbDiagTroubleCodes = list eMCDDBDIAGTROUBLECODES @p0700 @p0730 @p0750
+p0700: eMCDDBDIAGTROUBLECODE P0700
+  Level = 1
+p0730: eMCDDBDIAGTROUBLECODE P0730
+  Level = 4
+p0750: eMCDDBDIAGTROUBLECODE P0750
+  Level = 8
+gears: eMCDDBVARIANTCODINGDOMAIN Gears
+  SupplementKeys = SIX_SPEED, TWELVE_SPEED
 shift: eMCDDBSERVICE Shift
   Semantic = ROUTINE
-  RelatedDataPrimitives = list eMCDDBDATAPRIMITIVES @stall
+  RelatedDataPrimitives = list eMCDDBDATAPRIMITIVES @stall @calibrate
   DbProtocolParameters = list eMCDDBPROTOCOLPARAMETERS @p2
   DbRequest = @shift_request
   DbResponses = list eMCDDBRESPONSES @shift_response
@@ -95,18 +118,25 @@ ratio: eMCDDBRESPONSEPARAMETER Ratio
   Offset = 1
   DataType = eA_UINT32
 stall: eMCDDBSERVICE Stall
+  RelationType = Cleanup
   Fail = eCOM_COMMUNICATION_NO_RESPONSE
   DbRequest = @stall_request
   DbResponses = list eMCDDBRESPONSES
 stall_request: eMCDDBREQUEST Stall_Request
   DbRequestParameters = list eMCDDBREQUESTPARAMETERS
 calibrate: eMCDDBSERVICE Calibrate
+  RelationType = Precondition
   Duration = 600000
   DbRequest = @stall_request
   DbResponses = list eMCDDBRESPONSES
 p2: eMCDDBPROTOCOLPARAMETER CP_P2Max
   ByteLength = 2
   Unit = ms
+  DefaultValue = value eA_UINT32 50
+timings: eMCDDBPROTOCOLPARAMETERSET SetTimings
+  DbRequest = @timings_request
+timings_request: eMCDDBREQUEST SetTimings_Request
+  DbRequestParameters = list eMCDDBREQUESTPARAMETERS @p2
 define: eMCDDBDYNIDDEFINECOMPRIMITIVE DefineDynId
 raw: eMCDDBRAWSERVICE Raw
 flash: eMCDDBFLASHJOB Flash
@@ -303,7 +333,7 @@ public class CalritoDtsWrappers
         using var runtime = new Runtime();
         MCDDbLocation gearbox = Gearbox(runtime);
         MCDDbService shift = gearbox.DbServices.GetItemByName("Shift");
-        Assert.IsAssignableFrom<DtsDbService>(shift.GetRelatedDataPrimitives("any").GetItemByIndex(0));
+        Assert.IsAssignableFrom<DtsDbService>(shift.GetRelatedDataPrimitives("Cleanup").GetItemByIndex(0));
         Assert.IsAssignableFrom<DtsDbDynIdDefineComPrimitive>(gearbox.DbDiagServices.GetItemByName("DefineDynId"));
         Assert.IsAssignableFrom<DtsDbVariantIdentification>(gearbox.DbControlPrimitives.GetItemByIndex(0));
         Assert.IsAssignableFrom<DtsDbJob>(gearbox.DbDiagComPrimitives.GetItemByName("Flash"));
@@ -335,6 +365,30 @@ public class CalritoDtsWrappers
         DtsDbProtocolParameter p2 = shift.DbProtocolParameters.GetItemByName("CP_P2Max");
         Assert.Equal(2u, p2.ByteLength);
         Assert.Equal("ms", p2.Unit);
+    }
+
+    [Fact]
+    public void DatabaseLookupsAnswerByTheirInput()
+    {
+        using var runtime = new Runtime();
+        MCDDbLocation gearbox = Gearbox(runtime);
+        var sessions = (DtsDbFlashSessions)gearbox.DbFlashSessionClasses.GetItemByIndex(0).DbFlashSessions;
+        Assert.Equal(new[] { 1u, 2u }, new[] { sessions.GetFlashKeyPriority("BOOT"), sessions.GetFlashKeyPriority("APP") });
+        Assert.Equal(new[] { "P0730", "P0750" }, gearbox.DbFaultMemories.GetItemByIndex(0).GetDbDiagTroubleCodes(2, 9).Names);
+        DtsDbVariantCodingDomain gears = gearbox.DbVariantCodingDomains.GetItemByIndex(0);
+        Assert.Equal("TWELVE_SPEED", gears.GetSupplementKey(1));
+        Assert.Equal(MCDErrorCodes.ePAR_INDEX_OUT_OF_RANGE, Assert.ThrowsAny<MCDParameterizationException>(() => gears.GetSupplementKey(2)).Error.Code);
+
+        MCDDbLogicalLinks links = runtime.Project.DbProject.DbVehicleInformations.GetItemByIndex(0).DbLogicalLinks;
+        Assert.False(((DtsDbLogicalLink)links.GetItemByName("LL_Gearbox")).ViaGateway());
+        Assert.True(((DtsDbLogicalLink)links.GetItemByName("LL_Retarder")).ViaGateway());
+        Assert.Equal(new[] { "Calibrate" }, gearbox.DbServices.GetItemByName("Shift").GetRelatedDataPrimitives("Precondition").Names);
+        var timings = (DtsProtocolParameterSet)runtime.OpenLink().CreateDiagComPrimitiveByName("SetTimings");
+        Assert.Equal(DtsProtocolParameterLevel.ePROTOCOLPARAMETERLEVEL_DEFAULT, timings.GetParameterLevel("CP_P2Max"));
+        MCDValue p2 = Statics.createValue();
+        p2.Uint32 = 80;
+        timings.Request.RequestParameters.GetItemByName("CP_P2Max").Value = p2;
+        Assert.Equal(DtsProtocolParameterLevel.ePROTOCOLPARAMETERLEVEL_SET, timings.GetParameterLevel("CP_P2Max"));
     }
 }
 

@@ -152,7 +152,24 @@
  * - DtsGlobalProtocolParameterSet_update makes the Value of each of its Parameters the current value
  *   of the protocol parameter of that short name. DtsProtocolParameterSet_fetchValueFromInterface
  *   (name), fetchValuesFromInterface: that (every) request parameter's value := the current value of
- *   that name, else the db parameter's default.
+ *   that name (kept as its FetchedValue), else the db parameter's default.
+ *   DtsProtocolParameterSet_getParameterLevel(name): ePROTOCOLPARAMETERLEVEL_PROTOCOL while the parameter
+ *   holds what was fetched (current values are the protocol's: a global set's update makes them),
+ *   _DEFAULT while it equals its db DefaultValue, else _SET (set through the API); unknown name:
+ *   ePAR_ITEM_NOT_FOUND.
+ * - Lookups by input: DtsDbFlashSessions_getFlashKeyPriority(key): the Priority of the session whose
+ *   FlashKey is key. DtsDbFaultMemory_getDbDiagTroubleCodes(lower, upper): those of DbDiagTroubleCodes
+ *   whose Level is in lower..upper. DtsDbVariantCodingString_getSupplementKey(i) and
+ *   DtsDbVariantCodingFragment_getTextTableSupplementKey(i): entry i of SupplementKeys /
+ *   TextTableSupplementKeys (a comma list). DtsDbVariantCodingFragment_getFragmentMeanings(internal):
+ *   InternalFragmentMeanings, else PhysicalFragmentMeanings.
+ *   DtsDbVariantCodingDomain_getSegmentNumberOfDomainByIndex(i) / ByName(name): the SegmentNumber of that
+ *   item of DbSegments.
+ *   DtsDbDataPrimitive_getRelatedDataPrimitives(type): those of RelatedDataPrimitives whose RelationType
+ *   is type. DtsDbComponentConnector_getDbDiagObjectConnector(location): the item of
+ *   DbDiagObjectConnectors whose DbLocation is location. DtsDbLogicalLink_viaGateway: it has a
+ *   GatewayDbLogicalLink. An unknown key: ePAR_ITEM_NOT_FOUND; an index past the end:
+ *   ePAR_INDEX_OUT_OF_RANGE.
  * - Files are written in the project file's format, labelled root, root_1, root_1_2, ...: the object,
  *   its texts and values, the collections it holds and their items. DtsCanFilter_save writes the filter
  *   to its File, DtsDbFlashContainer_exportContent the container to the path given (any format).
@@ -803,6 +820,16 @@ static int matches(call *c, obj *x, const char *k)
     return p.ok && p.d == (double)c->a[i].n;
 }
 
+static void *not_found(call *c, obj *from, const char *k)    /* no item of from matches key k */
+{
+    int i = input(c, "suwibh");
+    char kt[64] = "?";
+    if (i >= 0 && c->in[i] == 's') snprintf(kt, sizeof kt, "'%.60s'", c->a[i].s);
+    else if (i >= 0 && c->in[i] == 'h') snprintf(kt, sizeof kt, "%p", c->a[i].h);
+    else if (i >= 0) snprintf(kt, sizeof kt, "%lld", (long long)c->a[i].n);
+    if (!strcmp(k, "Name")) return RAISE(ePAR_ITEM_NOT_FOUND, "no item %s in %s", kt, desc(from));
+    return RAISE(ePAR_ITEM_NOT_FOUND, "no item with %s %s in %s", k, kt, desc(from));
+}
 static void *by_key(call *c, obj *o, const char *x, const char *k)
 {
     obj *from = o;
@@ -821,14 +848,7 @@ static void *by_key(call *c, obj *o, const char *x, const char *k)
         if (single) return put_obj(c, it);
         iadd(res, it);
     }
-    if (!single) return put_obj(c, res);
-    int i = input(c, "suwibh");
-    char kt[64] = "?";
-    if (i >= 0 && c->in[i] == 's') snprintf(kt, sizeof kt, "'%.60s'", c->a[i].s);
-    else if (i >= 0 && c->in[i] == 'h') snprintf(kt, sizeof kt, "%p", c->a[i].h);
-    else if (i >= 0) snprintf(kt, sizeof kt, "%lld", (long long)c->a[i].n);
-    if (!strcmp(k, "Name")) return RAISE(ePAR_ITEM_NOT_FOUND, "no item %s in %s", kt, desc(from));
-    return RAISE(ePAR_ITEM_NOT_FOUND, "no item with %s %s in %s", k, kt, desc(from));
+    return single ? not_found(c, from, k) : put_obj(c, res);
 }
 
 static uint32_t item_type(obj *o)
@@ -1152,14 +1172,16 @@ static void *sp_coded(call *c, obj *q)
     if (aobj(q, "Value")) coded(q);
     return generic(c, q);
 }
-static void *sp_reset(call *c, obj *p)     /* also fetchValue(s)FromInterface: the current values */
+/* also fetchValue(s)FromInterface: the current values, each kept as the parameter's FetchedValue */
+static void *sp_reset(call *c, obj *p)
 {
     obj *rps = request_params(p), *cur = c->verb[0] == 'f' ? aobj(live(system_id), "ProtocolParameterValues") : NULL;
     int one = c->nin > 0;
     for (int i = 0; rps && i < rps->ni; i++) {
         obj *rp = live(rps->it[i]), *v, *dbq, *x;
         if (!rp || (one && strcmp(rp->name, c->a[0].s))) continue;
-        if ((v = aobj(rp, "Value")) && (x = ifind(cur, rp->name))) vcopy(v, x);
+        adel(rp, "FetchedValue");
+        if ((v = aobj(rp, "Value")) && (x = ifind(cur, rp->name))) { vcopy(v, x); stext(rp, "FetchedValue", atext(v, "Content")); }
         else if (v && (dbq = aobj(rp, "DbObject"))) vdefault(v, dbq);
         if (one) return NULL;
     }
@@ -1615,6 +1637,84 @@ static void *sp_pp_update(call *c, obj *g)
     return NULL;
 }
 
+/* the level protocol parameter shortName of set p has its value from: the interface (a current value, which
+   a global set's update makes for the protocol) while it holds what was fetched, the db default while it
+   equals that, else the API */
+static void *sp_pp_level(call *c, obj *p)
+{
+    obj *rp = ifind(request_params(p), c->a[0].s), *v = rp ? aobj(rp, "Value") : NULL, *dbq = rp ? aobj(rp, "DbObject") : NULL;
+    if (!rp) return RAISE(ePAR_ITEM_NOT_FOUND, "no protocol parameter '%s' in %s", c->a[0].s, desc(p));
+    obj *dv = dbq ? aobj(dbq, "DefaultValue") : NULL;
+    const char *now = v ? atext(v, "Content") : NULL, *got = atext(rp, "FetchedValue");
+    const char *def = dv ? atext(dv, "Content") : dbq ? atext(dbq, "DefaultValue") : NULL;
+    num a = vnum(now), b = vnum(def);
+    uint32_t level = ePROTOCOLPARAMETERLEVEL_SET;
+    if (got && !strcmp(got, now ? now : "")) level = ePROTOCOLPARAMETERLEVEL_PROTOCOL;
+    else if (!strcmp(now ? now : "", def ? def : "") || (a.ok && b.ok && a.d == b.d)) level = ePROTOCOLPARAMETERLEVEL_DEFAULT;
+    return put_num(c, (num){ 1, 1, 0, level, level });
+}
+
+/* ---- database lookups by input ---- */
+/* get<X>(key) whose answer is attribute read (NULL: the object itself) of the item of attribute from (NULL:
+   the object's own items) that matches the input on attribute key (see matches; NULL: the input is an index;
+   a text from is a list split at commas; without read a text answer is the item's name) */
+static const struct { const char *fn, *from, *key, *read; } lookups[] = {
+    { "DtsDbFlashSessions_getFlashKeyPriority", NULL, "FlashKey", "Priority" },
+    { "DtsDbVariantCodingDomain_getSegmentNumberOfDomainByIndex", "DbSegments", NULL, "SegmentNumber" },
+    { "DtsDbVariantCodingDomain_getSegmentNumberOfDomainByName", "DbSegments", "Name", "SegmentNumber" },
+    { "DtsDbComponentConnector_getDbDiagObjectConnector", "DbDiagObjectConnectors", "DbLocation", NULL },
+    { "DtsDbVariantCodingString_getSupplementKey", "SupplementKeys", NULL, NULL },
+    { "DtsDbVariantCodingFragment_getTextTableSupplementKey", "TextTableSupplementKeys", NULL, NULL },
+};
+static void *sp_lookup(call *c, obj *o)
+{
+    size_t k = 0;
+    while (strcmp(lookups[k].fn, c->fn)) k++;
+    const char *from = lookups[k].from, *key = lookups[k].key, *read = lookups[k].read;
+    attr *a = from ? aget(o, from) : NULL;
+    obj *in = from ? (a && a->ref ? live(a->ref) : NULL) : o, *x = NULL;
+    uint32_t n = in ? (uint32_t)in->ni : 0, idx = (uint32_t)c->a[0].n;
+    StringArray_Struct list = { NULL, 0 };
+    if (!in && !key) {                   /* a text list */
+        call l = *c;
+        l.out = 'A'; l.o = &list;
+        put_text(&l, o, from, a ? a->text : NULL, NULL);
+        n = list.m_count;
+    }
+    if (!key && idx >= n)
+        return RAISE(ePAR_INDEX_OUT_OF_RANGE, "index %u is out of range: %s of %s has %u entries", idx, from, desc(o), n);
+    if (!key && !in) return put_text(c, o, from, list.m_strings[idx], NULL);
+    if (!key && !(x = live(in->it[idx]))) return stale(c, (void *)(uintptr_t)in->it[idx]);
+    for (uint32_t i = 0; key && !x && i < n; i++)
+        if ((x = live(in->it[i])) && !matches(c, x, key)) x = NULL;
+    if (!x) return not_found(c, in ? in : o, key);
+    return read || c->out != 'O' ? read_attr(c, x, read ? read : "ShortName") : put_obj(c, x);
+}
+/* GetDbDiagTroubleCodes(lower, upper): the trouble codes whose Level is in lower..upper */
+static void *sp_dtc_levels(call *c, obj *o)
+{
+    obj *all = aobj(o, "DbDiagTroubleCodes"), *x;
+    if (!all) return missing(o, "DbDiagTroubleCodes");
+    obj *res = ochild(all->type, "DbDiagTroubleCodes", o);
+    for (int i = 0; i < all->ni; i++) {
+        double level = (x = live(all->it[i])) ? pnum(atext(x, "Level")).d : -1;
+        if (x && level >= (double)c->a[0].n && level <= (double)c->a[1].n) iadd(res, x);
+    }
+    return put_obj(c, res);
+}
+/* GetRelatedDataPrimitives(relationType): the related primitives of that RelationType */
+static void *sp_related(call *c, obj *o)
+{
+    return aobj(o, "RelatedDataPrimitives") ? by_key(c, o, "RelatedDataPrimitives", "RelationType") : missing(o, "RelatedDataPrimitives");
+}
+/* GetFragmentMeanings(bIsInternal): InternalFragmentMeanings or PhysicalFragmentMeanings; ViaGateway: has a
+   GatewayDbLogicalLink */
+static void *sp_read_as(call *c, obj *o)
+{
+    if (!strcmp(c->verb, "viaGateway")) return read_attr(c, o, "GatewayDbLogicalLink");
+    return read_attr(c, o, c->a[0].n ? "InternalFragmentMeanings" : "PhysicalFragmentMeanings");
+}
+
 /* ---- files, in the project file's format ---- */
 static obj *load(const char *path);
 /* writes o labelled l, its texts and values, and the collections it holds with their items */
@@ -1751,6 +1851,17 @@ static const struct { const char *pattern; void *(*fn)(call *, obj *); } special
     { "DtsProtocolParameterSet_fetchValueFromInterface", sp_reset },
     { "DtsProtocolParameterSet_fetchValuesFromInterface", sp_reset },
     { "DtsGlobalProtocolParameterSet_update", sp_pp_update },
+    { "DtsProtocolParameterSet_getParameterLevel", sp_pp_level },
+    { "DtsDbFlashSessions_getFlashKeyPriority", sp_lookup },
+    { "DtsDbVariantCodingDomain_getSegmentNumberOfDomainByIndex", sp_lookup },
+    { "DtsDbVariantCodingDomain_getSegmentNumberOfDomainByName", sp_lookup },
+    { "DtsDbComponentConnector_getDbDiagObjectConnector", sp_lookup },
+    { "DtsDbVariantCodingString_getSupplementKey", sp_lookup },
+    { "DtsDbVariantCodingFragment_getTextTableSupplementKey", sp_lookup },
+    { "DtsDbFaultMemory_getDbDiagTroubleCodes", sp_dtc_levels },
+    { "DtsDbDataPrimitive_getRelatedDataPrimitives", sp_related },
+    { "DtsDbVariantCodingFragment_getFragmentMeanings", sp_read_as },
+    { "DtsDbLogicalLink_viaGateway", sp_read_as },
     { "DtsCanFilter_save", sp_file },
     { "DtsCanFilter_reloadFromFile", sp_file },
     { "DtsCanFilter_isChanged", sp_file },
