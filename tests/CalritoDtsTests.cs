@@ -65,8 +65,8 @@ data_id: eMCDDBDATAIDITEM DataId
 config_id: eMCDDBCONFIGURATIONIDITEM ConfigId
   Value = value eA_UINT32 7
 gearbox: eMCDDBLOCATION Gearbox
-  DbDiagComPrimitives = list eMCDDBDIAGCOMPRIMITIVES @shift @stall @calibrate @hex @define @raw @flash
-  DbServices = list eMCDDBSERVICES @shift @stall @calibrate
+  DbDiagComPrimitives = list eMCDDBDIAGCOMPRIMITIVES @shift @stall @calibrate @heat @hex @define @raw @flash
+  DbServices = list eMCDDBSERVICES @shift @stall @calibrate @heat
   DbDiagServices = list eMCDDBDIAGSERVICES @define
   DbControlPrimitives = list eMCDDBCONTROLPRIMITIVES @identify
 shift: eMCDDBSERVICE Shift
@@ -104,6 +104,31 @@ calibrate: eMCDDBSERVICE Calibrate
   Duration = 600000
   DbRequest = @stall_request
   DbResponses = list eMCDDBRESPONSES
+heat: eMCDDBSERVICE Heat
+  DbRequest = @heat_request
+  DbResponses = list eMCDDBRESPONSES @heat_ack @heat_reading
+heat_request: eMCDDBREQUEST Heat_Request
+  DbRequestParameters = list eMCDDBREQUESTPARAMETERS @mode @target
+mode: eMCDDBREQUESTPARAMETER Mode
+  DataType = eA_UINT8
+  DefaultValue = value eA_UINT8 1
+target: eMCDDBREQUESTPARAMETER Target
+  DataType = eA_FLOAT64
+  DefaultValue = value eA_FLOAT64 20
+  Min = -40
+  Max = 150
+heat_ack: eMCDDBRESPONSE Heat_Ack
+  DbResponseParameters = list eMCDDBRESPONSEPARAMETERS @ack_mode
+ack_mode: eMCDDBRESPONSEPARAMETER Mode
+  DataType = eA_UINT8
+heat_reading: eMCDDBRESPONSE Heat_Reading
+  DbResponseParameters = list eMCDDBRESPONSEPARAMETERS @temperature
+temperature: eMCDDBRESPONSEPARAMETER Temperature
+  Source = Target
+  DataType = eA_FLOAT64
+  CodedType = eA_UINT16
+  Factor = 0.5
+  Offset = -40
 p2: eMCDDBPROTOCOLPARAMETER CP_P2Max
   ByteLength = 2
   Unit = ms
@@ -324,6 +349,61 @@ public class CalritoDtsWrappers
         pdu.DataType = MCDDataType.eA_BYTEFIELD;
         raw.Request.EnterPDU(pdu);
         Assert.Equal("50 03", raw.ExecuteSync().Responses.GetItemByIndex(0).ResponseParameters.GetItemByIndex(0).Value.ValueAsString);
+    }
+
+    [Fact]
+    public void DbParameterConvertsBetweenPhysicalInternalAndPduFragment()
+    {
+        using var runtime = new Runtime();
+        var heat = (MCDDbService)Gearbox(runtime).DbServices.GetItemByName("Heat");
+        // Temperature: physical = internal * 0.5 - 40 as eA_FLOAT64, internal eA_UINT16
+        var temperature = (DtsDbResponseParameter)heat.DbResponses.GetItemByName("Heat_Reading").DbResponseParameters.GetItemByName("Temperature");
+        MCDValue physical = Statics.createValue();
+        physical.Float64 = 85;
+        MCDValue internalValue = temperature.GetInternalFromPhysicalValue(physical);
+        Assert.Equal(MCDDataType.eA_UINT16, internalValue.DataType);
+        Assert.Equal(250u, internalValue.Uint32);
+        MCDValue back = temperature.GetPhysicalFromInternalValue(internalValue);
+        Assert.Equal(MCDDataType.eA_FLOAT64, back.DataType);
+        Assert.Equal(85.0, back.Float64);
+        MCDValue fragment = temperature.GetPDUFragmentFromInternalValue(internalValue);
+        Assert.Equal(MCDDataType.eA_BYTEFIELD, fragment.DataType);
+        Assert.Equal("00 FA", fragment.ValueAsString);
+        MCDValue bytes = Statics.createValue();
+        bytes.Asciistring = "01 2C";
+        bytes.DataType = MCDDataType.eA_BYTEFIELD;
+        MCDValue decoded = temperature.GetInternalValueFromPDUFragment(bytes);
+        Assert.Equal(MCDDataType.eA_UINT16, decoded.DataType);
+        Assert.Equal(300u, decoded.Uint32);
+        Assert.Equal(110.0, temperature.GetPhysicalFromInternalValue(decoded).Float64);
+    }
+
+    [Fact]
+    public void ServiceTellsTheValueRangeOfItsParametersAndHandsOutTheResponseOfADbResponse()
+    {
+        using var runtime = new Runtime();
+        var heat = (DtsService)runtime.OpenLink().CreateDiagComPrimitiveByName("Heat");
+        var target = (DtsRequestParameter)heat.Request.RequestParameters.GetItemByName("Target");
+        MCDValue value = Statics.createValue();
+        value.Float64 = 200;
+        target.Value = value;
+        Assert.Equal(MCDRangeInfo.eVALUE_NOT_VALID, target.ValueRangeInfo);
+        Assert.Equal(MCDRangeInfo.eVALUE_NOT_VALID, heat.GetParameterValueRangeInfo("Target"));
+        value.Float64 = 85;
+        target.Value = value;
+        Assert.Equal(MCDRangeInfo.eVALUE_VALID, target.ValueRangeInfo);
+        Assert.Equal(MCDRangeInfo.eVALUE_VALID, heat.GetParameterValueRangeInfo("Target"));
+        Assert.Equal(MCDRangeInfo.eVALUE_NOT_DEFINED, heat.GetParameterValueRangeInfo("Mode"));
+        Assert.Equal(MCDErrorCodes.ePAR_ITEM_NOT_FOUND,
+                     Assert.ThrowsAny<MCDParameterizationException>(() => heat.GetParameterValueRangeInfo("Power")).Error.Code);
+        MCDResponses responses = heat.ExecuteSync().Responses;
+        MCDDbResponses dbResponses = ((MCDDbService)heat.DbObject).DbResponses;
+        MCDResponse reading = heat.GetResponse(dbResponses.GetItemByName("Heat_Reading"));
+        Assert.Same(responses.GetItemByIndex(1), reading);
+        Assert.Equal(85 * 0.5 - 40, reading.ResponseParameters.GetItemByName("Temperature").Value.Float64);
+        MCDResponse ack = heat.GetResponse(dbResponses.GetItemByName("Heat_Ack"));
+        Assert.Same(responses.GetItemByIndex(0), ack);
+        Assert.Equal(1u, ack.ResponseParameters.GetItemByName("Mode").Value.Uint32);
     }
 
     [Fact]

@@ -104,6 +104,18 @@
  *   number big-endian in its type's size (boolean 1 byte, float IEEE 754), a byte field its bytes, a
  *   text its characters. DtsRequest_getPDU: the request's PDU, for a hex or raw service the one
  *   DtsRequest_enterPDU(value of hex bytes) entered, else built from its RequestParameters.
+ * - DtsDbParameter_getPhysicalFromInternalValue(value): a new value, value times the db parameter's
+ *   Factor plus Offset, as its DataType; getInternalFromPhysicalValue: less Offset, divided by Factor,
+ *   as CodedType; getPDUFragmentFromInternalValue: the value as CodedType encoded as in a PDU (a byte
+ *   field); getInternalValueFromPDUFragment(value of hex bytes): the bytes read back as CodedType
+ *   (else DataType, else a byte field; a number must have its type's size). Not a number where one
+ *   is needed: ePAR_INVALID_TYPE; an integer outside its type: ePAR_VALUE_OUT_OF_RANGE.
+ * - DtsParameter_getValueRangeInfo: eVALUE_VALID when the parameter's Value lies in the Min..Max of
+ *   its db parameter (else its own), eVALUE_NOT_VALID when not, eVALUE_NOT_DEFINED without limits.
+ *   DtsService_getParameterValueRangeInfo(name): that of its request parameter of that name (empty:
+ *   the first; none: ePAR_ITEM_NOT_FOUND). DtsService_getResponse(db response): the response of its
+ *   last result whose DbObject is that db response (no result: eRT_NOT_ALLOWED_IN_THIS_OBJECT_STATE,
+ *   no such response: ePAR_ITEM_NOT_FOUND).
  * - executeSync, executeSyncWithResultState, executeSyncWithResults (result, its ResultState, an
  *   eMCDRESULTS holding it), executeAsync: the link must be open (else
  *   eRT_NOT_ALLOWED_IN_LL_STATE_CREATED) and the primitive not running (else
@@ -682,12 +694,16 @@ static void vscale(obj *v, const char *dt, const char *fac, const char *off, int
 }
 /* appends value v's bytes to b: a number big-endian in its type's size (a boolean one byte, a float
    IEEE 754), a byte or bit field its bytes, anything else its text's characters */
+static int type_size(uint32_t dt)      /* bytes of a number of data type dt; 0: not a number */
+{
+    return is_int_type(dt) ? 1 << ((dt - eA_INT8) % 4) : dt == eA_BOOLEAN ? 1 : dt == eA_FLOAT32 ? 4 : dt == eA_FLOAT64 ? 8 : 0;
+}
 static void encode(buf *b, obj *v)
 {
     const char *t = atext(v, "Content");
     uint32_t dt = (uint32_t)pnum(atext(v, "DataType")).u;
     num x = vnum(t);
-    int size = is_int_type(dt) ? 1 << ((dt - eA_INT8) % 4) : dt == eA_BOOLEAN ? 1 : dt == eA_FLOAT32 ? 4 : dt == eA_FLOAT64 ? 8 : 0;
+    int size = type_size(dt);
     uint64_t u = x.neg ? 0 - x.u : x.u;
     float f = (float)x.d;
     uint32_t w;
@@ -1184,6 +1200,33 @@ static void *exec_check(call *c, obj *p)
         return RAISE(eRT_NOT_ALLOWED_IN_SERVICE_STATE_PENDING, "can't execute '%s': it is still running", p->name);
     return NULL;
 }
+/* whether the Value of parameter q lies in the Min..Max of its db parameter (else its own): eVALUE_VALID,
+   eVALUE_NOT_VALID (also a value that isn't a number), eVALUE_NOT_DEFINED without limits,
+   eVALUE_NOT_INITIALIZED without a value */
+static uint32_t range_info(obj *q)
+{
+    obj *db = aobj(q, "DbObject");
+    attr *a = aget(q, "Value");
+    if (!db) db = q;
+    const char *min = atext(db, "Min"), *max = atext(db, "Max");
+    if (!min && !max) return eVALUE_NOT_DEFINED;
+    if (!a) return eVALUE_NOT_INITIALIZED;
+    num x = vnum(a->ref ? atext(live(a->ref), "Content") : a->text);
+    return x.ok && !(min && x.d < pnum(min).d) && !(max && x.d > pnum(max).d) ? eVALUE_VALID : eVALUE_NOT_VALID;
+}
+/* DtsParameter_getValueRangeInfo; DtsService_getParameterValueRangeInfo(name): that of its request
+   parameter of that name (empty: the first) */
+static void *sp_range(call *c, obj *o)
+{
+    obj *q = o;
+    if (c->nin) {
+        obj *rps = request_params(o);
+        q = !*c->a[0].s ? (rps && rps->ni ? live(rps->it[0]) : NULL) : ifind(rps, c->a[0].s);
+        if (!q) return RAISE(ePAR_ITEM_NOT_FOUND, "no request parameter '%s' in %s", c->a[0].s, desc(o));
+    }
+    uint32_t r = range_info(q);
+    return put_num(c, (num){ 1, 1, 0, r, r });
+}
 /* the response value of db response parameter dbq, computed from request parameters rps */
 static obj *response_value(obj *dbq, obj *rps, obj *parent)
 {
@@ -1281,8 +1324,7 @@ static void *run(obj *p, obj **res)
         obj *rp = live(rps->it[i]), *dbq = rp ? aobj(rp, "DbObject") : NULL, *v = rp ? aobj(rp, "Value") : NULL;
         if (!dbq || !v) continue;
         const char *min = atext(dbq, "Min"), *max = atext(dbq, "Max"), *t = atext(v, "Content");
-        num x = vnum(t);
-        if ((min || max) && (!x.ok || (min && x.d < pnum(min).d) || (max && x.d > pnum(max).d)))
+        if (range_info(rp) == eVALUE_NOT_VALID)
             err = RAISE(ePAR_VALUE_OUT_OF_RANGE, "value '%s' of request parameter '%s' of '%s' is outside %s..%s",
                         t ? t : "", rp->name, p->name, min ? min : "", max ? max : "");
     }
@@ -1350,6 +1392,19 @@ static void *run(obj *p, obj **res)
     monitor(p, r);
     *res = r;
     return NULL;
+}
+/* DtsService_getResponse(db response): the response made from it in p's last result */
+static void *sp_get_response(call *c, obj *p)
+{
+    obj *dbr = oget(c->a[0].h), *rs = aobj(p, "ResultState"), *results = rs ? aobj(rs, "Results") : NULL;
+    obj *r = results && results->ni ? live(results->it[results->ni - 1]) : NULL, *resps = r ? aobj(r, "Responses") : NULL;
+    if (!dbr) return stale(c, c->a[0].h);
+    if (!r) return RAISE(eRT_NOT_ALLOWED_IN_THIS_OBJECT_STATE, "%s has no result: it has not run, or its last run failed", desc(p));
+    for (int i = 0; resps && i < resps->ni; i++) {
+        obj *resp = live(resps->it[i]);
+        if (resp && aobj(resp, "DbObject") == dbr) return put_obj(c, resp);
+    }
+    return RAISE(ePAR_ITEM_NOT_FOUND, "the last result of %s has no response made from %s", desc(p), desc(dbr));
 }
 static void *sp_exec(call *c, obj *p)
 {
@@ -1719,6 +1774,81 @@ static void *sp_value(call *c, obj *v)
     return generic(c, v);
 }
 
+/* ---- db parameter conversions: with the db parameter's Factor, Offset, DataType and CodedType ---- */
+static char int_kind(uint32_t t)     /* the ifits kind of an integer data type */
+{
+    for (size_t k = 0; k < sizeof vtypes / sizeof *vtypes; k++) if (vtypes[k].type == t) return vtypes[k].kind;
+    return 0;
+}
+/* the Content of v := bytes d[0..n) read as data type t, the inverse of encode; NULL or an error */
+static void *decode(obj *v, const uint8_t *d, int n, uint32_t t, const char *what)
+{
+    int size = type_size(t);
+    char b[64];
+    buf o = {0};
+    snum(v, "DataType", t);
+    if (size && n != size)
+        return RAISE(ePAR_INVALID_TYPE, "%s holds %d bytes; %s takes %d", what, n, sym_name("MCDDataType", t), size);
+    uint64_t u = 0;
+    for (int i = 0; i < n && size; i++) u = u << 8 | d[i];
+    if (t == eA_BOOLEAN) snprintf(b, sizeof b, "%s", u ? "true" : "false");
+    else if (t == eA_FLOAT32) { uint32_t w = (uint32_t)u; float f; memcpy(&f, &w, 4); fmt_double(b, sizeof b, f); }
+    else if (t == eA_FLOAT64) { double x; memcpy(&x, &u, 8); fmt_double(b, sizeof b, x); }
+    else if (size && t < eA_UINT8) {             /* signed: sign-extended */
+        if (size < 8 && u >> (8 * size - 1)) u |= ~0ull << (8 * size);
+        snprintf(b, sizeof b, "%lld", (long long)(int64_t)u);
+    } else if (size) snprintf(b, sizeof b, "%llu", (unsigned long long)u);
+    else if (t == eA_BYTEFIELD || t == eA_BITFIELD) { bput(&o, "%s", ""); for (int i = 0; i < n; i++) put_byte(&o, d[i]); }
+    else { o.s = xmalloc((size_t)n + 1); memcpy(o.s, d, (size_t)n); o.s[n] = 0; }   /* a text: its characters */
+    stext(v, "Content", o.s ? o.s : b);
+    free(o.s);
+    return NULL;
+}
+/* DtsDbParameter_getPhysicalFromInternalValue(value): value * Factor + Offset, as DataType;
+   getInternalFromPhysicalValue: (value - Offset) / Factor, as CodedType; getPDUFragmentFromInternalValue:
+   the value as CodedType (else its own type) encoded, a byte field; getInternalValueFromPDUFragment:
+   the bytes of a value of hex bytes decoded as CodedType (else DataType, else a byte field) */
+static void *sp_convert(call *c, obj *dbp)
+{
+    obj *in = oget(c->a[0].h);
+    if (!in) return stale(c, c->a[0].h);
+    if (in->type != eMCDVALUE) return wrongtype(c, in, "a value");
+    const char *ct = atext(dbp, "CodedType"), *dt = atext(dbp, "DataType"), *fac = atext(dbp, "Factor"), *off = atext(dbp, "Offset");
+    const char *content = atext(in, "Content"), *v = c->verb + 3;
+    int phys = !strcmp(v, "PhysicalFromInternalValue"), frag = !strcmp(v, "PDUFragmentFromInternalValue");
+    char what[200];
+    snprintf(what, sizeof what, "%s (%s)", desc(in), sym_name("MCDDataType", (uint32_t)pnum(atext(in, "DataType")).u) ?: "no type");
+    obj *out = newvalue(phys ? "PhysicalValue" : frag ? "PDUFragment" : "InternalValue", dbp, "", NULL);
+    out->byattr = 1;
+    if (!strcmp(v, "InternalValueFromPDUFragment")) {
+        uint8_t *d = xmalloc((content ? strlen(content) : 0) / 2 + 1);
+        int n = hexbytes(content, d);
+        void *e = n < 0 ? RAISE(ePAR_INVALID_TYPE, "%s holds '%s', not hex bytes", what, content ? content : "")
+                        : decode(out, d, n, (uint32_t)pnum(ct ? ct : dt ? dt : "eA_BYTEFIELD").u, what);
+        free(d);
+        return e ? e : put_obj(c, out);
+    }
+    vcopy(out, in);
+    const char *to = phys ? dt : ct;
+    uint32_t t = (uint32_t)pnum(to ? to : atext(in, "DataType")).u;
+    if (!vnum(content).ok && ((!frag && (fac || off)) || type_size(t)))
+        return RAISE(ePAR_INVALID_TYPE, "%s holds '%s', not a number", what, content ? content : "");
+    if (frag) vscale(out, to, NULL, NULL, 1);
+    else vscale(out, to, fac, off, !phys);
+    num x = vnum(atext(out, "Content"));
+    if (is_int_type(t) && (!x.isint || !ifits(x, int_kind(t))))
+        return RAISE(ePAR_VALUE_OUT_OF_RANGE, "%s converted by %s is %s, out of range for %s", what, desc(dbp),
+                     atext(out, "Content"), sym_name("MCDDataType", t));
+    if (frag) {
+        buf b = {0};
+        encode(&b, out);
+        stext(out, "Content", b.s ? b.s : "");
+        snum(out, "DataType", eA_BYTEFIELD);
+        free(b.s);
+    }
+    return put_obj(c, out);
+}
+
 /* ---- special functions: exact name, "*_verb" (any class) or "Class_*" ---- */
 static const struct { const char *pattern; void *(*fn)(call *, obj *); } specials[] = {
     { "DtsSystem_selectProjectByName", sp_select },
@@ -1737,6 +1867,13 @@ static const struct { const char *pattern; void *(*fn)(call *, obj *); } special
     { "DtsRequest_getPDU", sp_get_pdu },
     { "DtsRequest_enterPDU", sp_enter_pdu },
     { "DtsParameter_getCodedValue", sp_coded },
+    { "DtsParameter_getValueRangeInfo", sp_range },
+    { "DtsService_getParameterValueRangeInfo", sp_range },
+    { "DtsService_getResponse", sp_get_response },
+    { "DtsDbParameter_getPhysicalFromInternalValue", sp_convert },
+    { "DtsDbParameter_getInternalFromPhysicalValue", sp_convert },
+    { "DtsDbParameter_getPDUFragmentFromInternalValue", sp_convert },
+    { "DtsDbParameter_getInternalValueFromPDUFragment", sp_convert },
     { "*_resetToDefaultValues", sp_reset },
     { "DtsValue_*", sp_value },
     { "setEventListener", sp_listen },
