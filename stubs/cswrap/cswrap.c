@@ -108,12 +108,11 @@
  *   Factor plus Offset, as its DataType; getInternalFromPhysicalValue: less Offset, divided by Factor,
  *   as CodedType; getPDUFragmentFromInternalValue: the value as CodedType encoded as in a PDU (a byte
  *   field); getInternalValueFromPDUFragment(value of hex bytes): the bytes read back as CodedType
- *   (else DataType, else a byte field; a number must have its type's size). Not a number where one
- *   is needed: ePAR_INVALID_TYPE; an integer outside its type: ePAR_VALUE_OUT_OF_RANGE.
+ *   (else DataType, else a byte field).
  * - DtsParameter_getValueRangeInfo: eVALUE_VALID when the parameter's Value lies in the Min..Max of
  *   its db parameter (else its own), eVALUE_NOT_VALID when not, eVALUE_NOT_DEFINED without limits.
- *   DtsService_getParameterValueRangeInfo(name): that of its request parameter of that name (empty:
- *   the first; none: ePAR_ITEM_NOT_FOUND). DtsService_getResponse(db response): the response of its
+ *   DtsService_getParameterValueRangeInfo(name): that of its request parameter of that name (none:
+ *   ePAR_ITEM_NOT_FOUND). DtsService_getResponse(db response): the response of its
  *   last result whose DbObject is that db response (no result: eRT_NOT_ALLOWED_IN_THIS_OBJECT_STATE,
  *   no such response: ePAR_ITEM_NOT_FOUND).
  * - executeSync, executeSyncWithResultState, executeSyncWithResults (result, its ResultState, an
@@ -1215,13 +1214,13 @@ static uint32_t range_info(obj *q)
     return x.ok && !(min && x.d < pnum(min).d) && !(max && x.d > pnum(max).d) ? eVALUE_VALID : eVALUE_NOT_VALID;
 }
 /* DtsParameter_getValueRangeInfo; DtsService_getParameterValueRangeInfo(name): that of its request
-   parameter of that name (empty: the first) */
+   parameter of that name */
 static void *sp_range(call *c, obj *o)
 {
     obj *q = o;
     if (c->nin) {
         obj *rps = request_params(o);
-        q = !*c->a[0].s ? (rps && rps->ni ? live(rps->it[0]) : NULL) : ifind(rps, c->a[0].s);
+        q = ifind(rps, c->a[0].s);
         if (!q) return RAISE(ePAR_ITEM_NOT_FOUND, "no request parameter '%s' in %s", c->a[0].s, desc(o));
     }
     uint32_t r = range_info(q);
@@ -1775,20 +1774,13 @@ static void *sp_value(call *c, obj *v)
 }
 
 /* ---- db parameter conversions: with the db parameter's Factor, Offset, DataType and CodedType ---- */
-static char int_kind(uint32_t t)     /* the ifits kind of an integer data type */
-{
-    for (size_t k = 0; k < sizeof vtypes / sizeof *vtypes; k++) if (vtypes[k].type == t) return vtypes[k].kind;
-    return 0;
-}
-/* the Content of v := bytes d[0..n) read as data type t, the inverse of encode; NULL or an error */
-static void *decode(obj *v, const uint8_t *d, int n, uint32_t t, const char *what)
+/* the Content of v := bytes d[0..n) read as data type t, the inverse of encode */
+static void decode(obj *v, const uint8_t *d, int n, uint32_t t)
 {
     int size = type_size(t);
     char b[64];
     buf o = {0};
     snum(v, "DataType", t);
-    if (size && n != size)
-        return RAISE(ePAR_INVALID_TYPE, "%s holds %d bytes; %s takes %d", what, n, sym_name("MCDDataType", t), size);
     uint64_t u = 0;
     for (int i = 0; i < n && size; i++) u = u << 8 | d[i];
     if (t == eA_BOOLEAN) snprintf(b, sizeof b, "%s", u ? "true" : "false");
@@ -1802,7 +1794,6 @@ static void *decode(obj *v, const uint8_t *d, int n, uint32_t t, const char *wha
     else { o.s = xmalloc((size_t)n + 1); memcpy(o.s, d, (size_t)n); o.s[n] = 0; }   /* a text: its characters */
     stext(v, "Content", o.s ? o.s : b);
     free(o.s);
-    return NULL;
 }
 /* DtsDbParameter_getPhysicalFromInternalValue(value): value * Factor + Offset, as DataType;
    getInternalFromPhysicalValue: (value - Offset) / Factor, as CodedType; getPDUFragmentFromInternalValue:
@@ -1823,22 +1814,15 @@ static void *sp_convert(call *c, obj *dbp)
     if (!strcmp(v, "InternalValueFromPDUFragment")) {
         uint8_t *d = xmalloc((content ? strlen(content) : 0) / 2 + 1);
         int n = hexbytes(content, d);
-        void *e = n < 0 ? RAISE(ePAR_INVALID_TYPE, "%s holds '%s', not hex bytes", what, content ? content : "")
-                        : decode(out, d, n, (uint32_t)pnum(ct ? ct : dt ? dt : "eA_BYTEFIELD").u, what);
+        void *e = n < 0 ? RAISE(ePAR_INVALID_TYPE, "%s holds '%s', not hex bytes", what, content ? content : "") : NULL;
+        if (!e) decode(out, d, n, (uint32_t)pnum(ct ? ct : dt ? dt : "eA_BYTEFIELD").u);
         free(d);
         return e ? e : put_obj(c, out);
     }
     vcopy(out, in);
     const char *to = phys ? dt : ct;
-    uint32_t t = (uint32_t)pnum(to ? to : atext(in, "DataType")).u;
-    if (!vnum(content).ok && ((!frag && (fac || off)) || type_size(t)))
-        return RAISE(ePAR_INVALID_TYPE, "%s holds '%s', not a number", what, content ? content : "");
     if (frag) vscale(out, to, NULL, NULL, 1);
     else vscale(out, to, fac, off, !phys);
-    num x = vnum(atext(out, "Content"));
-    if (is_int_type(t) && (!x.isint || !ifits(x, int_kind(t))))
-        return RAISE(ePAR_VALUE_OUT_OF_RANGE, "%s converted by %s is %s, out of range for %s", what, desc(dbp),
-                     atext(out, "Content"), sym_name("MCDDataType", t));
     if (frag) {
         buf b = {0};
         encode(&b, out);
