@@ -541,10 +541,11 @@ namespace Calrito.Dts
 				// uses.
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveBufferOverflow previousHandlers = __PrimitiveBufferOverflow;
 					__PrimitiveBufferOverflow -= value;
 					// This guard keeps the unsigned count from wrapping below zero when remove is
 					// called more often than add.
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveBufferOverflow) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							// Taking the handle and zeroing the field in one locked step means a
@@ -594,8 +595,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveCanceledDuringExecution previousHandlers = __PrimitiveCanceledDuringExecution;
 					__PrimitiveCanceledDuringExecution -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveCanceledDuringExecution) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -640,8 +642,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveCanceledFromQueue previousHandlers = __PrimitiveCanceledFromQueue;
 					__PrimitiveCanceledFromQueue -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveCanceledFromQueue) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -686,8 +689,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveError previousHandlers = __PrimitiveError;
 					__PrimitiveError -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveError) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -732,8 +736,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveHasIntermediateResult previousHandlers = __PrimitiveHasIntermediateResult;
 					__PrimitiveHasIntermediateResult -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveHasIntermediateResult) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -778,8 +783,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveHasResult previousHandlers = __PrimitiveHasResult;
 					__PrimitiveHasResult -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveHasResult) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -824,8 +830,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveJobInfo previousHandlers = __PrimitiveJobInfo;
 					__PrimitiveJobInfo -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveJobInfo) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -870,8 +877,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveProgressInfo previousHandlers = __PrimitiveProgressInfo;
 					__PrimitiveProgressInfo -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveProgressInfo) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -916,8 +924,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveRepetitionStopped previousHandlers = __PrimitiveRepetitionStopped;
 					__PrimitiveRepetitionStopped -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveRepetitionStopped) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -962,8 +971,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveTerminated previousHandlers = __PrimitiveTerminated;
 					__PrimitiveTerminated -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveTerminated) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
