@@ -53,6 +53,7 @@ namespace Calrito.Dts
           }
           // Cleared so a later remove accessor cannot release the same listener a second time.
           listener_handle = 0;
+          handler_count = 0;
         }
         // Unregistering comes before zeroing Handle because the mapper entry is keyed by the
         // handle value.
