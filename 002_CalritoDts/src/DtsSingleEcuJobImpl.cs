@@ -380,10 +380,11 @@ namespace Calrito.Dts
 				uint? deregister_handle = null;
 				lock (this)
 				{
+					OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
 					__PrimitiveBufferOverflow -= value;
 					// The guard keeps the unsigned count from wrapping. Decrementing 0 would give
 					// 4294967295, and no later remove would bring it back to zero.
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveBufferOverflow))
 					{
 						--handler_count;
 						if (handler_count == 0)
@@ -444,8 +445,9 @@ namespace Calrito.Dts
 				uint? deregister_handle = null;
 				lock (this)
 				{
+					OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
 					__PrimitiveCanceledDuringExecution -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution))
 					{
 						--handler_count;
 						if (handler_count == 0)
@@ -502,8 +504,9 @@ namespace Calrito.Dts
 				uint? deregister_handle = null;
 				lock (this)
 				{
+					OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
 					__PrimitiveCanceledFromQueue -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue))
 					{
 						--handler_count;
 						if (handler_count == 0)
@@ -560,8 +563,9 @@ namespace Calrito.Dts
 				uint? deregister_handle = null;
 				lock (this)
 				{
+					OnPrimitiveError before_remove = __PrimitiveError;
 					__PrimitiveError -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveError))
 					{
 						--handler_count;
 						if (handler_count == 0)
@@ -618,8 +622,9 @@ namespace Calrito.Dts
 				uint? deregister_handle = null;
 				lock (this)
 				{
+					OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
 					__PrimitiveHasIntermediateResult -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult))
 					{
 						--handler_count;
 						if (handler_count == 0)
@@ -676,8 +681,9 @@ namespace Calrito.Dts
 				uint? deregister_handle = null;
 				lock (this)
 				{
+					OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
 					__PrimitiveHasResult -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasResult))
 					{
 						--handler_count;
 						if (handler_count == 0)
@@ -734,8 +740,9 @@ namespace Calrito.Dts
 				uint? deregister_handle = null;
 				lock (this)
 				{
+					OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
 					__PrimitiveJobInfo -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo))
 					{
 						--handler_count;
 						if (handler_count == 0)
@@ -792,8 +799,9 @@ namespace Calrito.Dts
 				uint? deregister_handle = null;
 				lock (this)
 				{
+					OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
 					__PrimitiveProgressInfo -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo))
 					{
 						--handler_count;
 						if (handler_count == 0)
@@ -850,8 +858,9 @@ namespace Calrito.Dts
 				uint? deregister_handle = null;
 				lock (this)
 				{
+					OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
 					__PrimitiveRepetitionStopped -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped))
 					{
 						--handler_count;
 						if (handler_count == 0)
@@ -908,8 +917,9 @@ namespace Calrito.Dts
 				uint? deregister_handle = null;
 				lock (this)
 				{
+					OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
 					__PrimitiveTerminated -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveTerminated))
 					{
 						--handler_count;
 						if (handler_count == 0)
