@@ -504,10 +504,11 @@ namespace Calrito.Dts
 				uint? listener_handle_temp = null;
 				lock (this)
 				{
+					var handlers_before = __PrimitiveBufferOverflow;
 					__PrimitiveBufferOverflow -= value;
 					// This guard keeps the unsigned count from wrapping. Without it, 0 - 1 would
 					// become 4294967295 and the listener would never be released.
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(handlers_before, __PrimitiveBufferOverflow))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -567,8 +568,9 @@ namespace Calrito.Dts
 				uint? listener_handle_temp = null;
 				lock (this)
 				{
+					var handlers_before = __PrimitiveCanceledDuringExecution;
 					__PrimitiveCanceledDuringExecution -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(handlers_before, __PrimitiveCanceledDuringExecution))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -628,8 +630,9 @@ namespace Calrito.Dts
 				uint? listener_handle_temp = null;
 				lock (this)
 				{
+					var handlers_before = __PrimitiveCanceledFromQueue;
 					__PrimitiveCanceledFromQueue -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(handlers_before, __PrimitiveCanceledFromQueue))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -689,8 +692,9 @@ namespace Calrito.Dts
 				uint? listener_handle_temp = null;
 				lock (this)
 				{
+					var handlers_before = __PrimitiveError;
 					__PrimitiveError -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(handlers_before, __PrimitiveError))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -756,8 +760,9 @@ namespace Calrito.Dts
 				uint? listener_handle_temp = null;
 				lock (this)
 				{
+					var handlers_before = __PrimitiveHasIntermediateResult;
 					__PrimitiveHasIntermediateResult -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(handlers_before, __PrimitiveHasIntermediateResult))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -817,8 +822,9 @@ namespace Calrito.Dts
 				uint? listener_handle_temp = null;
 				lock (this)
 				{
+					var handlers_before = __PrimitiveHasResult;
 					__PrimitiveHasResult -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(handlers_before, __PrimitiveHasResult))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -878,8 +884,9 @@ namespace Calrito.Dts
 				uint? listener_handle_temp = null;
 				lock (this)
 				{
+					var handlers_before = __PrimitiveJobInfo;
 					__PrimitiveJobInfo -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(handlers_before, __PrimitiveJobInfo))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -943,8 +950,9 @@ namespace Calrito.Dts
 				uint? listener_handle_temp = null;
 				lock (this)
 				{
+					var handlers_before = __PrimitiveProgressInfo;
 					__PrimitiveProgressInfo -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(handlers_before, __PrimitiveProgressInfo))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -1004,8 +1012,9 @@ namespace Calrito.Dts
 				uint? listener_handle_temp = null;
 				lock (this)
 				{
+					var handlers_before = __PrimitiveRepetitionStopped;
 					__PrimitiveRepetitionStopped -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(handlers_before, __PrimitiveRepetitionStopped))
 					{
 						handler_count--;
 						if (handler_count == 0)
@@ -1069,8 +1078,9 @@ namespace Calrito.Dts
 				uint? listener_handle_temp = null;
 				lock (this)
 				{
+					var handlers_before = __PrimitiveTerminated;
 					__PrimitiveTerminated -= value;
-					if (handler_count > 0)
+					if (handler_count > 0 && !ReferenceEquals(handlers_before, __PrimitiveTerminated))
 					{
 						handler_count--;
 						if (handler_count == 0)
