@@ -395,11 +395,13 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
 
                     // The guard keeps the unsigned count from wrapping to uint.MaxValue when a
-                    // remove arrives with no subscriptions counted.
-                    if(handler_count>0)
+                    // remove arrives with no subscriptions counted, and only counts a remove
+                    // that actually detached a handler.
+                    if(handler_count>0 && !ReferenceEquals(before_remove, __PrimitiveBufferOverflow))
                     {
                         --handler_count;
 
@@ -480,9 +482,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
 
-                    if(handler_count>0)
+                    if(handler_count>0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution))
                     {
                         --handler_count;
 
@@ -558,9 +561,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
 
-                    if(handler_count>0)
+                    if(handler_count>0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue))
                     {
                         --handler_count;
 
@@ -636,9 +640,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveError before_remove = __PrimitiveError;
                     __PrimitiveError -= value;
 
-                    if(handler_count>0)
+                    if(handler_count>0 && !ReferenceEquals(before_remove, __PrimitiveError))
                     {
                         --handler_count;
 
@@ -714,9 +719,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
 
-                    if(handler_count>0)
+                    if(handler_count>0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult))
                     {
                         --handler_count;
 
@@ -792,9 +798,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
 
-                    if(handler_count>0)
+                    if(handler_count>0 && !ReferenceEquals(before_remove, __PrimitiveHasResult))
                     {
                         --handler_count;
 
@@ -870,9 +877,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
 
-                    if(handler_count>0)
+                    if(handler_count>0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo))
                     {
                         --handler_count;
 
@@ -948,9 +956,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
 
-                    if(handler_count>0)
+                    if(handler_count>0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo))
                     {
                         --handler_count;
 
@@ -1026,9 +1035,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
 
-                    if(handler_count>0)
+                    if(handler_count>0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped))
                     {
                         --handler_count;
 
@@ -1104,9 +1114,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
 
-                    if(handler_count>0)
+                    if(handler_count>0 && !ReferenceEquals(before_remove, __PrimitiveTerminated))
                     {
                         --handler_count;
 
