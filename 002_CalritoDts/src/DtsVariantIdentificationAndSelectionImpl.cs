@@ -423,10 +423,11 @@ namespace Calrito.Dts
                 UInt32? listener_handle_to_Release = null;
                 lock( this )
                 {
+                    OnPrimitiveBufferOverflow before_Remove = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
                     // The guard keeps the unsigned count from wrapping below zero, which would
-                    // turn it into 4294967295.
-                    if( handler_count > 0 )
+                    // turn it into 4294967295, and counts only a handler that was actually removed.
+                    if( handler_count > 0 && !ReferenceEquals( before_Remove, __PrimitiveBufferOverflow ) )
                     {
                         handler_count--;
                         // The last handler across all events gives up the listener.
@@ -501,8 +502,9 @@ namespace Calrito.Dts
                 UInt32? listener_handle_to_Release = null;
                 lock( this )
                 {
+                    OnPrimitiveCanceledDuringExecution before_Remove = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
-                    if( handler_count > 0 )
+                    if( handler_count > 0 && !ReferenceEquals( before_Remove, __PrimitiveCanceledDuringExecution ) )
                     {
                         handler_count--;
                         if( handler_count == 0 )
@@ -564,8 +566,9 @@ namespace Calrito.Dts
                 UInt32? listener_handle_to_Release = null;
                 lock( this )
                 {
+                    OnPrimitiveCanceledFromQueue before_Remove = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-                    if( handler_count > 0 )
+                    if( handler_count > 0 && !ReferenceEquals( before_Remove, __PrimitiveCanceledFromQueue ) )
                     {
                         handler_count--;
                         if( handler_count == 0 )
@@ -632,8 +635,9 @@ namespace Calrito.Dts
                 UInt32? listener_handle_to_Release = null;
                 lock( this )
                 {
+                    OnPrimitiveError before_Remove = __PrimitiveError;
                     __PrimitiveError -= value;
-                    if( handler_count > 0 )
+                    if( handler_count > 0 && !ReferenceEquals( before_Remove, __PrimitiveError ) )
                     {
                         handler_count--;
                         if( handler_count == 0 )
@@ -696,8 +700,9 @@ namespace Calrito.Dts
                 UInt32? listener_handle_to_Release = null;
                 lock( this )
                 {
+                    OnPrimitiveHasIntermediateResult before_Remove = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-                    if( handler_count > 0 )
+                    if( handler_count > 0 && !ReferenceEquals( before_Remove, __PrimitiveHasIntermediateResult ) )
                     {
                         handler_count--;
                         if( handler_count == 0 )
@@ -760,8 +765,9 @@ namespace Calrito.Dts
                 UInt32? listener_handle_to_Release = null;
                 lock( this )
                 {
+                    OnPrimitiveHasResult before_Remove = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
-                    if( handler_count > 0 )
+                    if( handler_count > 0 && !ReferenceEquals( before_Remove, __PrimitiveHasResult ) )
                     {
                         handler_count--;
                         if( handler_count == 0 )
@@ -820,8 +826,9 @@ namespace Calrito.Dts
                 UInt32? listener_handle_to_Release = null;
                 lock( this )
                 {
+                    OnPrimitiveJobInfo before_Remove = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
-                    if( handler_count > 0 )
+                    if( handler_count > 0 && !ReferenceEquals( before_Remove, __PrimitiveJobInfo ) )
                     {
                         handler_count--;
                         if( handler_count == 0 )
@@ -886,8 +893,9 @@ namespace Calrito.Dts
                 UInt32? listener_handle_to_Release = null;
                 lock( this )
                 {
+                    OnPrimitiveProgressInfo before_Remove = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
-                    if( handler_count > 0 )
+                    if( handler_count > 0 && !ReferenceEquals( before_Remove, __PrimitiveProgressInfo ) )
                     {
                         handler_count--;
                         if( handler_count == 0 )
@@ -950,8 +958,9 @@ namespace Calrito.Dts
                 UInt32? listener_handle_to_Release = null;
                 lock( this )
                 {
+                    OnPrimitiveRepetitionStopped before_Remove = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
-                    if( handler_count > 0 )
+                    if( handler_count > 0 && !ReferenceEquals( before_Remove, __PrimitiveRepetitionStopped ) )
                     {
                         handler_count--;
                         if( handler_count == 0 )
@@ -1017,8 +1026,9 @@ namespace Calrito.Dts
                 UInt32? listener_handle_to_Release = null;
                 lock( this )
                 {
+                    OnPrimitiveTerminated before_Remove = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
-                    if( handler_count > 0 )
+                    if( handler_count > 0 && !ReferenceEquals( before_Remove, __PrimitiveTerminated ) )
                     {
                         handler_count--;
                         if( handler_count == 0 )
