@@ -448,11 +448,12 @@ namespace Calrito.Dts
                 uint? cleanup_handle = new uint?();
                 lock (this)
                 {
+                    OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
-                    // The count drops even if value was never attached, because removing an
-                    // unknown delegate is ignored. The check keeps the unsigned count from
+                    // The count drops only if value was attached, since removing an unknown
+                    // delegate changes nothing. The check keeps the unsigned count from
                     // wrapping, since 0 - 1 would give 4294967295.
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveBufferOverflow))
                     {
                         --handler_count;
                         if (handler_count == 0)
@@ -511,8 +512,9 @@ namespace Calrito.Dts
                 uint? cleanup_handle = new uint?();
                 lock (this)
                 {
+                    OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution))
                     {
                         --handler_count;
                         if (handler_count == 0)
@@ -566,8 +568,9 @@ namespace Calrito.Dts
                 uint? cleanup_handle = new uint?();
                 lock (this)
                 {
+                    OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue))
                     {
                         --handler_count;
                         if (handler_count == 0)
@@ -622,8 +625,9 @@ namespace Calrito.Dts
                 uint? cleanup_handle = new uint?();
                 lock (this)
                 {
+                    OnPrimitiveError before_remove = __PrimitiveError;
                     __PrimitiveError -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveError))
                     {
                         --handler_count;
                         if (handler_count == 0)
@@ -678,8 +682,9 @@ namespace Calrito.Dts
                 uint? cleanup_handle = new uint?();
                 lock (this)
                 {
+                    OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult))
                     {
                         --handler_count;
                         if (handler_count == 0)
@@ -733,8 +738,9 @@ namespace Calrito.Dts
                 uint? cleanup_handle = new uint?();
                 lock (this)
                 {
+                    OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasResult))
                     {
                         --handler_count;
                         if (handler_count == 0)
@@ -789,8 +795,9 @@ namespace Calrito.Dts
                 uint? cleanup_handle = new uint?();
                 lock (this)
                 {
+                    OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo))
                     {
                         --handler_count;
                         if (handler_count == 0)
@@ -845,8 +852,9 @@ namespace Calrito.Dts
                 uint? cleanup_handle = new uint?();
                 lock (this)
                 {
+                    OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo))
                     {
                         --handler_count;
                         if (handler_count == 0)
@@ -900,8 +908,9 @@ namespace Calrito.Dts
                 uint? cleanup_handle = new uint?();
                 lock (this)
                 {
+                    OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped))
                     {
                         --handler_count;
                         if (handler_count == 0)
@@ -955,8 +964,9 @@ namespace Calrito.Dts
                 uint? cleanup_handle = new uint?();
                 lock (this)
                 {
+                    OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveTerminated))
                     {
                         --handler_count;
                         if (handler_count == 0)

@@ -397,8 +397,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
     __PrimitiveBufferOverflow -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveBufferOverflow ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -453,8 +454,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
     __PrimitiveCanceledDuringExecution -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveCanceledDuringExecution ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -509,8 +511,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
     __PrimitiveCanceledFromQueue -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveCanceledFromQueue ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -565,8 +568,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveError before_remove = __PrimitiveError;
     __PrimitiveError -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveError ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -621,8 +625,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
     __PrimitiveHasIntermediateResult -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveHasIntermediateResult ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -677,8 +682,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
     __PrimitiveHasResult -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveHasResult ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -733,8 +739,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
     __PrimitiveJobInfo -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveJobInfo ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -789,8 +796,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
     __PrimitiveProgressInfo -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveProgressInfo ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -845,8 +853,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
     __PrimitiveRepetitionStopped -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveRepetitionStopped ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -901,8 +910,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
     __PrimitiveTerminated -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveTerminated ) )
     {
      handler_count--;
      if( handler_count == 0 )

@@ -529,9 +529,10 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
     __PrimitiveBufferOverflow -= value;
     // The guard keeps the unsigned count from wrapping below zero when removes outnumber adds.
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveBufferOverflow ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -595,8 +596,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
     __PrimitiveCanceledDuringExecution -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveCanceledDuringExecution ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -655,8 +657,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
     __PrimitiveCanceledFromQueue -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveCanceledFromQueue ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -715,8 +718,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveError before_remove = __PrimitiveError;
     __PrimitiveError -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveError ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -775,8 +779,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
     __PrimitiveHasIntermediateResult -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveHasIntermediateResult ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -835,8 +840,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
     __PrimitiveHasResult -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveHasResult ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -895,8 +901,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
     __PrimitiveJobInfo -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveJobInfo ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -955,8 +962,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
     __PrimitiveProgressInfo -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveProgressInfo ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -1015,8 +1023,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
     __PrimitiveRepetitionStopped -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveRepetitionStopped ) )
     {
      handler_count--;
      if( handler_count == 0 )
@@ -1075,8 +1084,9 @@ DTS_ObjectMapper.unregisterObject(Handle);
    uint? release_listener_handle = null;
    lock( this )
    {
+    OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
     __PrimitiveTerminated -= value;
-    if( handler_count > 0 )
+    if( handler_count > 0 && !ReferenceEquals( before_remove, __PrimitiveTerminated ) )
     {
      handler_count--;
      if( handler_count == 0 )

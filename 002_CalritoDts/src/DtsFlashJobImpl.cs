@@ -543,11 +543,12 @@ namespace Calrito.Dts
                 uint? _listener_handle = null;
                 lock(this)
                 {
+                    OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
                     // This guard stops the unsigned count from wrapping when remove is called more
                     // often than add. Without it, 0 minus 1 would become 4294967295 and the
                     // listener would never be released.
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveBufferOverflow))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -615,8 +616,9 @@ namespace Calrito.Dts
                 // count and listener field were cleared inside it.
                 lock(this)
                 {
+                    OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -673,8 +675,9 @@ namespace Calrito.Dts
                 uint? _listener_handle = null;
                 lock(this)
                 {
+                    OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -736,10 +739,10 @@ namespace Calrito.Dts
                 uint? _listener_handle = null;
                 lock(this)
                 {
-                    // Unsubscribing a handler that was never added still lowers the shared count
-                    // while it is above zero.
+                    // Only unsubscribing a handler that was added lowers the shared count.
+                    OnPrimitiveError before_remove = __PrimitiveError;
                     __PrimitiveError -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveError))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -800,8 +803,9 @@ namespace Calrito.Dts
                 uint? _listener_handle = null;
                 lock(this)
                 {
+                    OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -858,8 +862,9 @@ namespace Calrito.Dts
                 uint? _listener_handle = null;
                 lock(this)
                 {
+                    OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasResult))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -919,8 +924,9 @@ namespace Calrito.Dts
                 uint? _listener_handle = null;
                 lock(this)
                 {
+                    OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -980,8 +986,9 @@ namespace Calrito.Dts
                 uint? _listener_handle = null;
                 lock(this)
                 {
+                    OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1038,8 +1045,9 @@ namespace Calrito.Dts
                 uint? _listener_handle = null;
                 lock(this)
                 {
+                    OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -1101,8 +1109,9 @@ namespace Calrito.Dts
                 uint? _listener_handle = null;
                 lock(this)
                 {
+                    OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveTerminated))
                     {
                         handler_count--;
                         if (handler_count == 0)

@@ -386,11 +386,12 @@ namespace Calrito.Dts
      request = null;
     lock (this)
     {
+     OnPrimitiveBufferOverflow before_remove = this.__PrimitiveBufferOverflow;
      this.__PrimitiveBufferOverflow
       -= value;
      // A remove while the count is already zero changes nothing native, so the count never wraps
      // below zero.
-     if (this.handler_count > 0)
+     if (this.handler_count > 0 && !ReferenceEquals(before_remove, this.__PrimitiveBufferOverflow))
      {
       this.handler_count --;
       if (this.handler_count == 0)
@@ -457,9 +458,10 @@ namespace Calrito.Dts
      request = null;
     lock (this)
     {
+     OnPrimitiveCanceledDuringExecution before_remove = this.__PrimitiveCanceledDuringExecution;
      this.__PrimitiveCanceledDuringExecution
       -= value;
-     if (this.handler_count > 0)
+     if (this.handler_count > 0 && !ReferenceEquals(before_remove, this.__PrimitiveCanceledDuringExecution))
      {
       this.handler_count --;
       if (this.handler_count == 0)
@@ -518,9 +520,10 @@ namespace Calrito.Dts
      request = null;
     lock (this)
     {
+     OnPrimitiveCanceledFromQueue before_remove = this.__PrimitiveCanceledFromQueue;
      this.__PrimitiveCanceledFromQueue
       -= value;
-     if (this.handler_count > 0)
+     if (this.handler_count > 0 && !ReferenceEquals(before_remove, this.__PrimitiveCanceledFromQueue))
      {
       this.handler_count --;
       if (this.handler_count == 0)
@@ -583,9 +586,10 @@ namespace Calrito.Dts
      request = null;
     lock (this)
     {
+     OnPrimitiveError before_remove = this.__PrimitiveError;
      this.__PrimitiveError
       -= value;
-     if (this.handler_count > 0)
+     if (this.handler_count > 0 && !ReferenceEquals(before_remove, this.__PrimitiveError))
      {
       this.handler_count --;
       if (this.handler_count == 0)
@@ -648,9 +652,10 @@ namespace Calrito.Dts
      request = null;
     lock (this)
     {
+     OnPrimitiveHasIntermediateResult before_remove = this.__PrimitiveHasIntermediateResult;
      this.__PrimitiveHasIntermediateResult
       -= value;
-     if (this.handler_count > 0)
+     if (this.handler_count > 0 && !ReferenceEquals(before_remove, this.__PrimitiveHasIntermediateResult))
      {
       this.handler_count --;
       if (this.handler_count == 0)
@@ -709,9 +714,10 @@ namespace Calrito.Dts
      request = null;
     lock (this)
     {
+     OnPrimitiveHasResult before_remove = this.__PrimitiveHasResult;
      this.__PrimitiveHasResult
       -= value;
-     if (this.handler_count > 0)
+     if (this.handler_count > 0 && !ReferenceEquals(before_remove, this.__PrimitiveHasResult))
      {
       this.handler_count --;
       if (this.handler_count == 0)
@@ -770,9 +776,10 @@ namespace Calrito.Dts
      request = null;
     lock (this)
     {
+     OnPrimitiveJobInfo before_remove = this.__PrimitiveJobInfo;
      this.__PrimitiveJobInfo
       -= value;
-     if (this.handler_count > 0)
+     if (this.handler_count > 0 && !ReferenceEquals(before_remove, this.__PrimitiveJobInfo))
      {
       this.handler_count --;
       if (this.handler_count == 0)
@@ -834,9 +841,10 @@ namespace Calrito.Dts
      request = null;
     lock (this)
     {
+     OnPrimitiveProgressInfo before_remove = this.__PrimitiveProgressInfo;
      this.__PrimitiveProgressInfo
       -= value;
-     if (this.handler_count > 0)
+     if (this.handler_count > 0 && !ReferenceEquals(before_remove, this.__PrimitiveProgressInfo))
      {
       this.handler_count --;
       if (this.handler_count == 0)
@@ -895,9 +903,10 @@ namespace Calrito.Dts
      request = null;
     lock (this)
     {
+     OnPrimitiveRepetitionStopped before_remove = this.__PrimitiveRepetitionStopped;
      this.__PrimitiveRepetitionStopped
       -= value;
-     if (this.handler_count > 0)
+     if (this.handler_count > 0 && !ReferenceEquals(before_remove, this.__PrimitiveRepetitionStopped))
      {
       this.handler_count --;
       if (this.handler_count == 0)
@@ -960,9 +969,10 @@ namespace Calrito.Dts
      request = null;
     lock (this)
     {
+     OnPrimitiveTerminated before_remove = this.__PrimitiveTerminated;
      this.__PrimitiveTerminated
       -= value;
-     if (this.handler_count > 0)
+     if (this.handler_count > 0 && !ReferenceEquals(before_remove, this.__PrimitiveTerminated))
      {
       this.handler_count --;
       if (this.handler_count == 0)

@@ -71,11 +71,12 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
                     
                     // This guard keeps the unsigned count from wrapping past zero when removes
                     // outnumber adds.
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveBufferOverflow))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -149,9 +150,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
                     
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -216,9 +218,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
                     
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -282,9 +285,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveError before_remove = __PrimitiveError;
                     __PrimitiveError -= value;
                     
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveError))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -348,9 +352,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
                     
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -415,9 +420,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
                     
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasResult))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -481,9 +487,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
                     
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -547,9 +554,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
                     
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -613,9 +621,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
                     
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped))
                     {
                         handler_count--;
                         if (handler_count == 0)
@@ -679,9 +688,10 @@ namespace Calrito.Dts
 
                 lock (this)
                 {
+                    OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
                     
-                    if (handler_count > 0)
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveTerminated))
                     {
                         handler_count--;
                         if (handler_count == 0)

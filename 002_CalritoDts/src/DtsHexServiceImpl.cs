@@ -429,10 +429,11 @@ namespace Calrito.Dts {
                 // is left and not while holding the lock the dispatch methods take.
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
                     // The guard keeps the unsigned counter from wrapping below zero when remove is
                     // called more often than add.
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveBufferOverflow)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -484,8 +485,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -529,8 +531,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -576,8 +579,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveError before_remove = __PrimitiveError;
                     __PrimitiveError -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveError)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -620,8 +624,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -665,8 +670,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasResult)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -709,8 +715,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -753,8 +760,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -797,8 +805,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -846,8 +855,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveTerminated)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;

@@ -558,10 +558,11 @@ namespace Calrito.Dts {
 				// dispatched.
 				uint? remove_l = new uint?();
 				lock (this) {
+					OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
 					__PrimitiveBufferOverflow-= value;
 					// The guard keeps the unsigned count from wrapping below zero when a remove
 					// has no matching add.
-					if (handler_count > 0) {
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveBufferOverflow)) {
 						--handler_count;
 						if (handler_count == 0) {
 							// The field is cleared before the lock is left. That way a concurrent
@@ -611,8 +612,9 @@ namespace Calrito.Dts {
 			remove {
 				uint? remove_l = new uint?();
 				lock (this) {
+					OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
 					__PrimitiveCanceledDuringExecution-= value;
-					if (handler_count > 0) {
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution)) {
 						--handler_count;
 						if (handler_count == 0) {
 							remove_l = listener_handle;
@@ -657,8 +659,9 @@ namespace Calrito.Dts {
 			remove {
 				uint? remove_l = new uint?();
 				lock (this) {
+					OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
 					__PrimitiveCanceledFromQueue-= value;
-					if (handler_count > 0) {
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue)) {
 						--handler_count;
 						if (handler_count == 0) {
 							remove_l = listener_handle;
@@ -703,8 +706,9 @@ namespace Calrito.Dts {
 			remove {
 				uint? remove_l = new uint?();
 				lock (this) {
+					OnPrimitiveError before_remove = __PrimitiveError;
 					__PrimitiveError-= value;
-					if (handler_count > 0) {
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveError)) {
 						--handler_count;
 						if (handler_count == 0) {
 							remove_l = listener_handle;
@@ -749,8 +753,9 @@ namespace Calrito.Dts {
 			remove {
 				uint? remove_l = new uint?();
 				lock (this) {
+					OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
 					__PrimitiveHasIntermediateResult-= value;
-					if (handler_count > 0) {
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult)) {
 						--handler_count;
 						if (handler_count == 0) {
 							remove_l = listener_handle;
@@ -795,8 +800,9 @@ namespace Calrito.Dts {
 			remove {
 				uint? remove_l = new uint?();
 				lock (this) {
+					OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
 					__PrimitiveHasResult-= value;
-					if (handler_count > 0) {
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasResult)) {
 						--handler_count;
 						if (handler_count == 0) {
 							remove_l = listener_handle;
@@ -841,8 +847,9 @@ namespace Calrito.Dts {
 			remove {
 				uint? remove_l = new uint?();
 				lock (this) {
+					OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
 					__PrimitiveJobInfo-= value;
-					if (handler_count > 0) {
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo)) {
 						--handler_count;
 						if (handler_count == 0) {
 							remove_l = listener_handle;
@@ -887,8 +894,9 @@ namespace Calrito.Dts {
 			remove {
 				uint? remove_l = new uint?();
 				lock (this) {
+					OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
 					__PrimitiveProgressInfo-= value;
-					if (handler_count > 0) {
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo)) {
 						--handler_count;
 						if (handler_count == 0) {
 							remove_l = listener_handle;
@@ -933,8 +941,9 @@ namespace Calrito.Dts {
 			remove {
 				uint? remove_l = new uint?();
 				lock (this) {
+					OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
 					__PrimitiveRepetitionStopped-= value;
-					if (handler_count > 0) {
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped)) {
 						--handler_count;
 						if (handler_count == 0) {
 							remove_l = listener_handle;
@@ -979,8 +988,9 @@ namespace Calrito.Dts {
 			remove {
 				uint? remove_l = new uint?();
 				lock (this) {
+					OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
 					__PrimitiveTerminated-= value;
-					if (handler_count > 0) {
+					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveTerminated)) {
 						--handler_count;
 						if (handler_count == 0) {
 							remove_l = listener_handle;

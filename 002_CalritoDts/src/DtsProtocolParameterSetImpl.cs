@@ -357,10 +357,11 @@ namespace Calrito.Dts
 			remove {
 				uint? release_handle = null;
 				lock(this) {
+					OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
 					__PrimitiveBufferOverflow -= value;
 					// The guard keeps the unsigned count from wrapping round to uint.MaxValue when
 					// remove is called more often than add.
-					if(this.handler_count > 0) {
+					if(this.handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveBufferOverflow)) {
 						--this.handler_count;
 						if(this.handler_count == 0) {
 							// The id is copied and the field cleared inside the lock. A concurrent
@@ -413,8 +414,9 @@ namespace Calrito.Dts
 			remove {
 				uint? release_handle = null;
 				lock(this) {
+					OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
 					__PrimitiveCanceledDuringExecution -= value;
-					if(this.handler_count > 0) {
+					if(this.handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution)) {
 						--this.handler_count;
 						if(this.handler_count == 0) {
 							release_handle = this.listener_handle;
@@ -461,8 +463,9 @@ namespace Calrito.Dts
 			remove {
 				uint? release_handle = null;
 				lock(this) {
+					OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
 					__PrimitiveCanceledFromQueue -= value;
-					if(this.handler_count > 0) {
+					if(this.handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue)) {
 						--this.handler_count;
 						if(this.handler_count == 0) {
 							release_handle = this.listener_handle;
@@ -509,8 +512,9 @@ namespace Calrito.Dts
 			remove {
 				uint? release_handle = null;
 				lock(this) {
+					OnPrimitiveError before_remove = __PrimitiveError;
 					__PrimitiveError -= value;
-					if(this.handler_count > 0) {
+					if(this.handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveError)) {
 						--this.handler_count;
 						if(this.handler_count == 0) {
 							release_handle = this.listener_handle;
@@ -557,8 +561,9 @@ namespace Calrito.Dts
 			remove {
 				uint? release_handle = null;
 				lock(this) {
+					OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
 					__PrimitiveHasIntermediateResult -= value;
-					if(this.handler_count > 0) {
+					if(this.handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult)) {
 						--this.handler_count;
 						if(this.handler_count == 0) {
 							release_handle = this.listener_handle;
@@ -605,8 +610,9 @@ namespace Calrito.Dts
 			remove {
 				uint? release_handle = null;
 				lock(this) {
+					OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
 					__PrimitiveHasResult -= value;
-					if(this.handler_count > 0) {
+					if(this.handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasResult)) {
 						--this.handler_count;
 						if(this.handler_count == 0) {
 							release_handle = this.listener_handle;
@@ -652,8 +658,9 @@ namespace Calrito.Dts
 			remove {
 				uint? release_handle = null;
 				lock(this) {
+					OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
 					__PrimitiveJobInfo -= value;
-					if(this.handler_count > 0) {
+					if(this.handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo)) {
 						--this.handler_count;
 						if(this.handler_count == 0) {
 							release_handle = this.listener_handle;
@@ -700,8 +707,9 @@ namespace Calrito.Dts
 			remove {
 				uint? release_handle = null;
 				lock(this) {
+					OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
 					__PrimitiveProgressInfo -= value;
-					if(this.handler_count > 0) {
+					if(this.handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo)) {
 						--this.handler_count;
 						if(this.handler_count == 0) {
 							release_handle = this.listener_handle;
@@ -747,8 +755,9 @@ namespace Calrito.Dts
 			remove {
 				uint? release_handle = null;
 				lock(this) {
+					OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
 					__PrimitiveRepetitionStopped -= value;
-					if(this.handler_count > 0) {
+					if(this.handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped)) {
 						--this.handler_count;
 						if(this.handler_count == 0) {
 							release_handle = this.listener_handle;
@@ -795,8 +804,9 @@ namespace Calrito.Dts
 			remove {
 				uint? release_handle = null;
 				lock(this) {
+					OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
 					__PrimitiveTerminated -= value;
-					if(this.handler_count > 0) {
+					if(this.handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveTerminated)) {
 						--this.handler_count;
 						if(this.handler_count == 0) {
 							release_handle = this.listener_handle;

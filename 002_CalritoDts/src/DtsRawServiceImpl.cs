@@ -330,8 +330,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveBufferOverflow)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -371,8 +372,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -412,8 +414,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -453,8 +456,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveError before_remove = __PrimitiveError;
                     __PrimitiveError -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveError)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -494,8 +498,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -535,8 +540,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasResult)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -576,8 +582,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -617,8 +624,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -658,8 +666,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;
@@ -699,8 +708,9 @@ namespace Calrito.Dts {
             remove {
                 UInt32? toRelease = null;
                 lock (this) {
+                    OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveTerminated)) {
                         handler_count--;
                         if (handler_count == 0) {
                             toRelease = listener_handle;

@@ -765,10 +765,11 @@ namespace Calrito.Dts
 			    // native call can be made after the lock is left.
 			    UInt32? release = null;
 			    lock(this) {
+				    OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
 				    __PrimitiveBufferOverflow -= value;
 				    // This guard keeps the unsigned count from wrapping. Decrementing 0 would give
 				    // 4294967295, and the listener would then never be released.
-				    if (handler_count > 0) {
+				    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveBufferOverflow)) {
 					    handler_count--;
 					    if (handler_count == 0) {
 						    // Copying and clearing under the lock means only one remover gets the
@@ -838,9 +839,10 @@ namespace Calrito.Dts
 		    remove {
 			    UInt32? release = null;
 			    lock(this) {
+				    OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
 				    __PrimitiveCanceledDuringExecution -= value;
 				    // Guarded so the shared unsigned count never drops below zero.
-				    if (handler_count > 0) {
+				    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution)) {
 					    handler_count--;
 					    if (handler_count == 0) {
 						    // Only the last handler across all events takes the listener handle
@@ -911,8 +913,9 @@ namespace Calrito.Dts
                 UInt32? release = null;
                 lock (this)
                 {
+                    OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue)) {
                         handler_count--;
                         if (handler_count == 0) {
                             // Cleared under the lock so that Dispose or a concurrent remove cannot
@@ -976,8 +979,9 @@ namespace Calrito.Dts
 		    remove {
 			    UInt32? release = null;
 			    lock(this) {
+				    OnPrimitiveError before_remove = __PrimitiveError;
 				    __PrimitiveError -= value;
-				    if (handler_count > 0) {
+				    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveError)) {
 					    handler_count--;
 					    if (handler_count == 0) {
 						    // The listener is released only here, when this remove takes the count
@@ -1046,8 +1050,9 @@ namespace Calrito.Dts
                 UInt32? release = null;
                 lock (this)
                 {
+                    OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-                    if (handler_count > 0) {
+                    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult)) {
                         handler_count--;
                         if (handler_count == 0) {
                             // The handle is taken out for release only when no handler of any
@@ -1111,8 +1116,9 @@ namespace Calrito.Dts
 		    remove {
 			    UInt32? release = null;
 			    lock(this) {
+				    OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
 				    __PrimitiveHasResult -= value;
-				    if (handler_count > 0) {
+				    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasResult)) {
 					    handler_count--;
 					    if (handler_count == 0) {
 						    // Taken out under the lock; the native release below runs after the
@@ -1178,8 +1184,9 @@ namespace Calrito.Dts
 		    remove {
 			    UInt32? release = null;
 			    lock(this) {
+				    OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
 				    __PrimitiveJobInfo -= value;
-				    if (handler_count > 0) {
+				    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo)) {
 					    handler_count--;
 					    if (handler_count == 0) {
 						    // Released only by the remove that takes the shared count to 0.
@@ -1242,8 +1249,9 @@ namespace Calrito.Dts
 		    remove {
 			    UInt32? release = null;
 			    lock(this) {
+				    OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
 				    __PrimitiveProgressInfo -= value;
-				    if (handler_count > 0) {
+				    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo)) {
 					    handler_count--;
 					    if (handler_count == 0) {
 						    // Taken under the lock so that only one remover releases the listener.
@@ -1305,8 +1313,9 @@ namespace Calrito.Dts
 		    remove {
 			    UInt32? release = null;
 			    lock(this) {
+				    OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
 				    __PrimitiveRepetitionStopped -= value;
-				    if (handler_count > 0) {
+				    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped)) {
 					    handler_count--;
 					    if (handler_count == 0) {
 						    // Cleared under the lock, and the native release follows outside it.
@@ -1371,8 +1380,9 @@ namespace Calrito.Dts
 		    remove {
 			    UInt32? release = null;
 			    lock(this) {
+				    OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
 				    __PrimitiveTerminated -= value;
-				    if (handler_count > 0) {
+				    if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveTerminated)) {
 					    handler_count--;
 					    if (handler_count == 0) {
 						    // Only the last handler across all events releases the listener.

@@ -401,10 +401,11 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
 		            // The guard keeps the unsigned counter from wrapping, since 0 - 1 as uint
 		            // would become 4294967295.
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveBufferOverflow))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -468,8 +469,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -524,8 +526,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -584,8 +587,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveError before_remove = __PrimitiveError;
                     __PrimitiveError -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveError))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -640,8 +644,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -696,8 +701,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasResult))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -752,8 +758,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -811,8 +818,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -867,8 +875,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -923,8 +932,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveTerminated))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)

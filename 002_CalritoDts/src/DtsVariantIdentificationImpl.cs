@@ -323,10 +323,11 @@ namespace Calrito.Dts
 				System.Nullable<uint> listener_handle=null;
 				lock(this)
 				{
+					OnPrimitiveBufferOverflow before_remove = this.__PrimitiveBufferOverflow;
 					this.__PrimitiveBufferOverflow -= value;
 					// The guard stops the unsigned count from wrapping. Decrementing 0 would give
 					// 4294967295, and the listener would then never be released.
-					if (handler_count>0)
+					if (handler_count>0 && !ReferenceEquals(before_remove, this.__PrimitiveBufferOverflow))
 					{
 						handler_count--;
 						// Only the last handler across all events takes over the listener handle.
@@ -391,8 +392,9 @@ namespace Calrito.Dts
 				System.Nullable<uint> listener_handle=null;
 				lock(this)
 				{
+					OnPrimitiveCanceledDuringExecution before_remove = this.__PrimitiveCanceledDuringExecution;
 					this.__PrimitiveCanceledDuringExecution -= value;
-					if (handler_count>0)
+					if (handler_count>0 && !ReferenceEquals(before_remove, this.__PrimitiveCanceledDuringExecution))
 					{
 						handler_count--;
 						if(handler_count==0)
@@ -448,8 +450,9 @@ namespace Calrito.Dts
 				System.Nullable<uint> listener_handle=null;
 				lock(this)
 				{
+					OnPrimitiveCanceledFromQueue before_remove = this.__PrimitiveCanceledFromQueue;
 					this.__PrimitiveCanceledFromQueue -= value;
-					if (handler_count>0)
+					if (handler_count>0 && !ReferenceEquals(before_remove, this.__PrimitiveCanceledFromQueue))
 					{
 						handler_count--;
 						if(handler_count==0)
@@ -505,8 +508,9 @@ namespace Calrito.Dts
 				System.Nullable<uint> listener_handle=null;
 				lock(this)
 				{
+					OnPrimitiveError before_remove = this.__PrimitiveError;
 					this.__PrimitiveError -= value;
-					if (handler_count>0)
+					if (handler_count>0 && !ReferenceEquals(before_remove, this.__PrimitiveError))
 					{
 						handler_count--;
 						if(handler_count==0)
@@ -566,8 +570,9 @@ namespace Calrito.Dts
 				System.Nullable<uint> listener_handle=null;
 				lock(this)
 				{
+					OnPrimitiveHasIntermediateResult before_remove = this.__PrimitiveHasIntermediateResult;
 					this.__PrimitiveHasIntermediateResult -= value;
-					if (handler_count>0)
+					if (handler_count>0 && !ReferenceEquals(before_remove, this.__PrimitiveHasIntermediateResult))
 					{
 						handler_count--;
 						if(handler_count==0)
@@ -623,8 +628,9 @@ namespace Calrito.Dts
 				System.Nullable<uint> listener_handle=null;
 				lock(this)
 				{
+					OnPrimitiveHasResult before_remove = this.__PrimitiveHasResult;
 					this.__PrimitiveHasResult -= value;
-					if (handler_count>0)
+					if (handler_count>0 && !ReferenceEquals(before_remove, this.__PrimitiveHasResult))
 					{
 						handler_count--;
 						if(handler_count==0)
@@ -680,8 +686,9 @@ namespace Calrito.Dts
 				System.Nullable<uint> listener_handle=null;
 				lock(this)
 				{
+					OnPrimitiveJobInfo before_remove = this.__PrimitiveJobInfo;
 					this.__PrimitiveJobInfo -= value;
-					if (handler_count>0)
+					if (handler_count>0 && !ReferenceEquals(before_remove, this.__PrimitiveJobInfo))
 					{
 						handler_count--;
 						if(handler_count==0)
@@ -741,8 +748,9 @@ namespace Calrito.Dts
 				System.Nullable<uint> listener_handle=null;
 				lock(this)
 				{
+					OnPrimitiveProgressInfo before_remove = this.__PrimitiveProgressInfo;
 					this.__PrimitiveProgressInfo -= value;
-					if (handler_count>0)
+					if (handler_count>0 && !ReferenceEquals(before_remove, this.__PrimitiveProgressInfo))
 					{
 						handler_count--;
 						if(handler_count==0)
@@ -798,8 +806,9 @@ namespace Calrito.Dts
 				System.Nullable<uint> listener_handle=null;
 				lock(this)
 				{
+					OnPrimitiveRepetitionStopped before_remove = this.__PrimitiveRepetitionStopped;
 					this.__PrimitiveRepetitionStopped -= value;
-					if (handler_count>0)
+					if (handler_count>0 && !ReferenceEquals(before_remove, this.__PrimitiveRepetitionStopped))
 					{
 						handler_count--;
 						if(handler_count==0)
@@ -859,8 +868,9 @@ namespace Calrito.Dts
 				System.Nullable<uint> listener_handle=null;
 				lock(this)
 				{
+					OnPrimitiveTerminated before_remove = this.__PrimitiveTerminated;
 					this.__PrimitiveTerminated -= value;
-					if (handler_count>0)
+					if (handler_count>0 && !ReferenceEquals(before_remove, this.__PrimitiveTerminated))
 					{
 						handler_count--;
 						if(handler_count==0)
