@@ -88,6 +88,7 @@ namespace Calrito.Dts
                     // Zero means no listener is registered, the same convention the event
                     // accessors use.
                     listener_handle = 0;
+                    handler_count = 0;
                 }
                 
                 // First, unregister DtsDelayImpl.

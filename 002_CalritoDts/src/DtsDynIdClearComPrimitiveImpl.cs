@@ -60,6 +60,7 @@ namespace Calrito.Dts
 					// Zeroing the listener handle lets a later remove accessor or Dispose call see
 					// that nothing is left to release.
 					this.listener_handle = 0;
+					this.handler_count = 0;
 				}
 				// Unregistering comes before Handle is cleared because the mapping is keyed by the
 				// handle value.

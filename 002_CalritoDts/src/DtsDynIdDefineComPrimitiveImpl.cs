@@ -29,6 +29,7 @@ DTS_ObjectMapper.registerObject( Handle, this );
     if( err != IntPtr.Zero )
      CSWrap.CSNIDTS_releaseObject( err );
     listener_handle = 0;
+    handler_count = 0;
    }
 
 DTS_ObjectMapper.unregisterObject(Handle);

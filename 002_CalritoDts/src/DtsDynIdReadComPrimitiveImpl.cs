@@ -48,6 +48,7 @@ DTS_ObjectMapper.registerObject( Handle, this );
     if( err != IntPtr.Zero )
      CSWrap.CSNIDTS_releaseObject( err );
     listener_handle = 0;
+    handler_count = 0;
    }
   
 // Unregister before zeroing Handle, since the mapper is keyed by the handle value.

@@ -55,6 +55,7 @@ namespace Calrito.Dts
                  // Cleared even when the release reported an error, so the listener handle is
                  // never released a second time.
                  listener_handle = 0;
+                 handler_count = 0;
                 }
                 // The mapper entry is keyed by the handle, so it is removed while Handle still
                 // holds that value, before Handle is cleared.

@@ -755,6 +755,7 @@ namespace Calrito.Dts
                     // This is cleared whether or not the release succeeded, so the listener is
                     // never released twice.
                     listener_handle = 0;
+                    handler_count = 0;
                 }
 
                 //Release Handle

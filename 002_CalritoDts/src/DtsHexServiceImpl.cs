@@ -70,6 +70,7 @@ namespace Calrito.Dts {
                     // Cleared so that a later remove accessor or a repeated Dispose does not
                     // release the same listener again.
                     listener_handle = 0;
+                    handler_count = 0;
                 }
                 // Unregistering comes before zeroing Handle because the mapper entry is keyed by
                 // the handle value.

@@ -40,6 +40,7 @@ namespace Calrito.Dts {
 					if (otherhandle != IntPtr.Zero)
 						CSWrap.CSNIDTS_releaseObject(otherhandle);
 					listener_handle = 0;
+					handler_count = 0;
 				}
 				// This removes the mapping added in the constructor before the handle is cleared.
 				// Unregistering needs the handle value.

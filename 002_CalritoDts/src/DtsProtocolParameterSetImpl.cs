@@ -52,6 +52,7 @@ namespace Calrito.Dts
 						CSWrap.CSNIDTS_releaseObject(exception);
 					}
 					this.listener_handle = 0;
+					this.handler_count = 0;
 				}
 				// The mapper entry is keyed by the handle value, so it has to be removed before
 				// Handle is set to zero.

@@ -43,6 +43,7 @@ namespace Calrito.Dts {
                     if (res != IntPtr.Zero)
                         CSWrap.CSNIDTS_releaseObject(res);
                     listener_handle = 0;
+                    handler_count = 0;
                 }
                 DTS_ObjectMapper.unregisterObject(Handle);
                 Handle = IntPtr.Zero;

@@ -69,6 +69,7 @@ namespace Calrito.Dts
                     }
                     // Cleared so that no later path releases the same listener again.
                     listener_handle = 0;
+                    handler_count = 0;
                 }
                 // Unregistering happens while Handle still holds the value the object was
                 // registered under. Zeroing Handle first would lose the key.

@@ -40,6 +40,7 @@ namespace Calrito.Dts
 					IntPtr error2 = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_handle);
 					if (error2 != IntPtr.Zero) CSWrap.CSNIDTS_releaseObject(error2);
 					listener_handle = 0;
+					handler_count = 0;
 				}
 				#endregion
 				DTS_ObjectMapper.unregisterObject(Handle);

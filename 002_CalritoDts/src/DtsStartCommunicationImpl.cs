@@ -62,6 +62,7 @@ namespace Calrito.Dts
 
 				    // Zeroed so no later remove or Dispose releases the same listener id again.
 				    listener_handle = 0;
+				    handler_count = 0;
 			    }
 			    // Removes the entry the constructor added; after this, the mapper no longer
 			    // resolves this handle to this wrapper.

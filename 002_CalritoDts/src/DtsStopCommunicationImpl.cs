@@ -52,6 +52,7 @@ namespace Calrito.Dts
 					// This is zeroed so that a second Dispose, or a later remove accessor, does
 					// not release the same listener again.
 					listener_handle = 0;
+					handler_count = 0;
 				}
 
 				// Unregistering removes the mapper's entry for this handle. After this, native

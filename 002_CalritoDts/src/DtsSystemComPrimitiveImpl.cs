@@ -57,6 +57,7 @@ namespace Calrito.Dts
 
                     // Reset so that no later path tries to release the same listener id again.
                     listener_handle = 0;
+                    handler_count = 0;
                 }
 
                 // The mapping is removed using the handle, so this must come before the handle is

@@ -64,6 +64,7 @@ namespace Calrito.Dts
                         CSWrap.CSNIDTS_releaseObject( ptr_Error_Handler );
                     }
                     listener_handle = 0;
+                    handler_count = 0;
                 }
 
                 // Unregister while Handle still holds the native value the object was registered

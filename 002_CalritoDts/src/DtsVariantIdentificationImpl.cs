@@ -59,6 +59,7 @@ namespace Calrito.Dts
 						CSWrap.CSNIDTS_releaseObject(dummy);
 					// Cleared so no later code can release the same listener a second time.
 					listener_handle=0;
+					handler_count=0;
 				}				
 				// This must happen before Handle is zeroed, because the mapper entry is keyed by
 				// the old handle value.
