@@ -649,4 +649,19 @@ public class CalritoDtsEvents
         Thread.Sleep(200);
         Assert.Equal(0, events);
     }
+
+    [Fact]
+    public void RemovingAHandlerThatIsNotAddedOrAfterDisposeChangesNothing()
+    {
+        using var runtime = new Runtime();
+        MCDDiagComPrimitive shift = Runtime.Shift(runtime.OpenLink(), 3);
+        using var terminated = new ManualResetEventSlim();
+        OnPrimitiveTerminated done = (sender, e) => terminated.Set();
+        shift.PrimitiveTerminated += done;
+        shift.PrimitiveError -= (sender, e) => { };
+        ((DtsDiagComPrimitive)shift).ExecuteAsync();
+        Assert.True(terminated.Wait(Wait));
+        shift.Dispose();
+        shift.PrimitiveTerminated -= done;
+    }
 }
