@@ -60,6 +60,7 @@ namespace Calrito.Dts
 					// Zeroing the listener handle lets a later remove accessor or Dispose call see
 					// that nothing is left to release.
 					this.listener_handle = 0;
+					this.handler_count = 0;
 				}
 				// Unregistering comes before Handle is cleared because the mapping is keyed by the
 				// handle value.
@@ -541,10 +542,11 @@ namespace Calrito.Dts
 				// uses.
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveBufferOverflow previousHandlers = __PrimitiveBufferOverflow;
 					__PrimitiveBufferOverflow -= value;
 					// This guard keeps the unsigned count from wrapping below zero when remove is
 					// called more often than add.
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveBufferOverflow) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							// Taking the handle and zeroing the field in one locked step means a
@@ -594,8 +596,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveCanceledDuringExecution previousHandlers = __PrimitiveCanceledDuringExecution;
 					__PrimitiveCanceledDuringExecution -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveCanceledDuringExecution) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -640,8 +643,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveCanceledFromQueue previousHandlers = __PrimitiveCanceledFromQueue;
 					__PrimitiveCanceledFromQueue -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveCanceledFromQueue) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -686,8 +690,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveError previousHandlers = __PrimitiveError;
 					__PrimitiveError -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveError) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -732,8 +737,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveHasIntermediateResult previousHandlers = __PrimitiveHasIntermediateResult;
 					__PrimitiveHasIntermediateResult -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveHasIntermediateResult) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -778,8 +784,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveHasResult previousHandlers = __PrimitiveHasResult;
 					__PrimitiveHasResult -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveHasResult) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -824,8 +831,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveJobInfo previousHandlers = __PrimitiveJobInfo;
 					__PrimitiveJobInfo -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveJobInfo) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -870,8 +878,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveProgressInfo previousHandlers = __PrimitiveProgressInfo;
 					__PrimitiveProgressInfo -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveProgressInfo) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -916,8 +925,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveRepetitionStopped previousHandlers = __PrimitiveRepetitionStopped;
 					__PrimitiveRepetitionStopped -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveRepetitionStopped) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;
@@ -962,8 +972,9 @@ namespace Calrito.Dts
 			remove {
 				uint? releaseListenerHandle = null;
 				lock (this) {
+					OnPrimitiveTerminated previousHandlers = __PrimitiveTerminated;
 					__PrimitiveTerminated -= value;
-					if (this.handler_count > 0) {
+					if (!object.ReferenceEquals(previousHandlers, __PrimitiveTerminated) && this.handler_count > 0) {
 						this.handler_count--;
 						if (this.handler_count == 0) {
 							releaseListenerHandle = this.listener_handle;

@@ -62,6 +62,7 @@ namespace Calrito.Dts
 
 				    // Zeroed so no later remove or Dispose releases the same listener id again.
 				    listener_handle = 0;
+				    handler_count = 0;
 			    }
 			    // Removes the entry the constructor added; after this, the mapper no longer
 			    // resolves this handle to this wrapper.
@@ -401,10 +402,11 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
                     __PrimitiveBufferOverflow -= value;
 		            // The guard keeps the unsigned counter from wrapping, since 0 - 1 as uint
 		            // would become 4294967295.
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveBufferOverflow))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -468,8 +470,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
                     __PrimitiveCanceledDuringExecution -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -524,8 +527,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
                     __PrimitiveCanceledFromQueue -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -584,8 +588,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveError before_remove = __PrimitiveError;
                     __PrimitiveError -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveError))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -640,8 +645,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
                     __PrimitiveHasIntermediateResult -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -696,8 +702,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
                     __PrimitiveHasResult -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasResult))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -752,8 +759,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
                     __PrimitiveJobInfo -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -811,8 +819,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
                     __PrimitiveProgressInfo -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -867,8 +876,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
                     __PrimitiveRepetitionStopped -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
@@ -923,8 +933,9 @@ namespace Calrito.Dts
                 uint? toRemove = null;
                 lock(this)
                 {
+                    OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
                     __PrimitiveTerminated -= value;
-		            if (handler_count > 0)
+		            if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveTerminated))
 		            {
 			            handler_count--;
 			            if (handler_count == 0)
