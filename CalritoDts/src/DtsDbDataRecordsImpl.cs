@@ -80,7 +80,7 @@ namespace Calrito.Dts
  
              // The as cast gives null instead of throwing when the mapped object is not a
              // DtsDbDataRecord.
-             return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbDataRecord;
+             return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbDataRecord;
         }
         public MCDDbDataRecord GetItemByName( string name)
         {
@@ -89,7 +89,7 @@ namespace Calrito.Dts
              if (mret != IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
  
-             return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbDataRecord;
+             return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbDataRecord;
         }
         public MCDDbDataRecord GetItemByDataID( MCDValue dataID)
         {
@@ -100,7 +100,7 @@ namespace Calrito.Dts
              if (mret != IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
  
-             return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbDataRecord;
+             return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbDataRecord;
         }
         public MCDDbDataRecord GetItemByKey( string key)
         {
@@ -109,7 +109,7 @@ namespace Calrito.Dts
              if (mret != IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
  
-             return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbDataRecord;
+             return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbDataRecord;
         }
         #endregion
 
@@ -160,7 +160,7 @@ namespace Calrito.Dts
              if (mret != IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
  
-             return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsObject;
+             return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsObject;
         }
 
         #endregion

@@ -77,7 +77,7 @@ namespace Calrito.Dts
 
 				// The as cast yields null instead of an exception when the mapped object is not a
 				// DtsDbRequest.
-				return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbRequest;
+				return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbRequest;
 			}
 		}
 		/// <summary>
@@ -92,7 +92,7 @@ namespace Calrito.Dts
 				 if (mret != System.IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
 
-				return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbResponses;
+				return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbResponses;
 			}
 		}
 		/// <summary>
@@ -107,7 +107,7 @@ namespace Calrito.Dts
 				 if (mret != System.IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
 
-				return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbFunctionalClasses;
+				return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbFunctionalClasses;
 			}
 		}
 		/// <summary>
@@ -198,7 +198,7 @@ namespace Calrito.Dts
 
 				// ID and DID both map their result to DtsValue. A different object type yields
 				// null through the as cast.
-				return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsValue;
+				return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsValue;
 			}
 		}
 		/// <summary>
@@ -223,7 +223,7 @@ namespace Calrito.Dts
 			 if (mret != System.IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
 
-			return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbResponses;
+			return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbResponses;
 		}
 		/// <summary>
 		/// Properties is defined here, to avoid .NET overloading problems (of the method and property Count in the N Libcom Interface)
@@ -237,7 +237,7 @@ namespace Calrito.Dts
 				 if (mret != System.IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
 
-				return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbProtocolParameters;
+				return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbProtocolParameters;
 			}
 		}
 		public MCDDbEcuStateTransitions GetDbEcuStateTransitionsByDbObject( MCDDbEcuStateChart chart)
@@ -249,7 +249,7 @@ namespace Calrito.Dts
 			 if (mret != System.IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
 
-			return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbEcuStateTransitions;
+			return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbEcuStateTransitions;
 		}
 		public MCDDbEcuStateTransitions GetDbEcuStateTransitionsBySemantic( string semantic)
 		{
@@ -260,7 +260,7 @@ namespace Calrito.Dts
 			 if (mret != System.IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
 
-			return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbEcuStateTransitions;
+			return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbEcuStateTransitions;
 		}
 		public MCDDbEcuStates GetDbPreConditionStatesByDbObject( MCDDbEcuStateChart chart)
 		{
@@ -271,7 +271,7 @@ namespace Calrito.Dts
 			 if (mret != System.IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
 
-			return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbEcuStates;
+			return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbEcuStates;
 		}
 		public MCDDbEcuStates GetDbPreConditionStatesBySemantic( string semantic)
 		{
@@ -280,7 +280,7 @@ namespace Calrito.Dts
 			 if (mret != System.IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
 
-			return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbEcuStates;
+			return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbEcuStates;
 		}
 		/// <summary>
 		/// Properties is defined here, to avoid .NET overloading problems (of the method and property Count in the N Libcom Interface)
@@ -296,7 +296,7 @@ namespace Calrito.Dts
 				 if (mret != System.IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
 
-				return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsValue;
+				return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsValue;
 			}
 		}
 		/// <summary>

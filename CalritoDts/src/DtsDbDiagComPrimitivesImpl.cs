@@ -74,7 +74,7 @@ namespace Calrito.Dts
  
              // The as cast gives null rather than an exception if the mapped object is not a
              // DtsDbDiagComPrimitive.
-             return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbDiagComPrimitive;
+             return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbDiagComPrimitive;
         }
         public MCDDbDiagComPrimitive GetItemByName( string name)
         {
@@ -83,7 +83,7 @@ namespace Calrito.Dts
              if (mret != IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
  
-             return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbDiagComPrimitive;
+             return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbDiagComPrimitive;
         }
         public MCDDbDiagComPrimitive GetItemByType( MCDObjectType type)
         {
@@ -94,7 +94,7 @@ namespace Calrito.Dts
              if (mret != IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
  
-             return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbDiagComPrimitive;
+             return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbDiagComPrimitive;
         }
         #endregion
 
@@ -144,7 +144,7 @@ namespace Calrito.Dts
              if (mret != IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
  
-             return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsObject;
+             return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsObject;
         }
 
         #endregion

@@ -76,7 +76,7 @@ namespace Calrito.Dts
 
 				// The as cast yields null instead of throwing when the mapped object is not a
 				// DtsDbDiagTroubleCodeConnectors.
-				return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbDiagTroubleCodeConnectors;
+				return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbDiagTroubleCodeConnectors;
 			}
 		}
 		/// <summary>
@@ -93,7 +93,7 @@ namespace Calrito.Dts
 
 				// Same pattern as the other connector getters: a type other than
 				// DtsDbEnvDataConnectors gives null, not an exception.
-				return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbEnvDataConnectors;
+				return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbEnvDataConnectors;
 			}
 		}
 		/// <summary>
@@ -108,7 +108,7 @@ namespace Calrito.Dts
 				 if (mret != System.IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
 
-				return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbFunctionDiagComConnectors;
+				return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbFunctionDiagComConnectors;
 			}
 		}
 		/// <summary>
@@ -123,7 +123,7 @@ namespace Calrito.Dts
 				 if (mret != System.IntPtr.Zero) throw DTS_ObjectMapper.createException(mret);
 
 
-				return DTS_ObjectMapper.createObject(str_Obj.m_handle, (MCDObjectType)str_Obj.m_type) as Calrito.Dts.DtsDbTableRowConnectors;
+				return DTS_ObjectMapper.createObject(str_Obj.m_handle, str_Obj.m_type) as Calrito.Dts.DtsDbTableRowConnectors;
 			}
 		}
 		

@@ -90,7 +90,7 @@ namespace Calrito.Dts
             if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
             // The "as" cast yields null instead of throwing when the mapped object is not a
             // DtsDbFlashSegment.
-            return DTS_ObjectMapper.createObject(temp_struct.m_handle, (MCDObjectType)temp_struct.m_type) as DtsDbFlashSegment;
+            return DTS_ObjectMapper.createObject(temp_struct.m_handle, temp_struct.m_type) as DtsDbFlashSegment;
         }
 
         public MCDDbFlashSegment GetItemByName(String name)
@@ -98,7 +98,7 @@ namespace Calrito.Dts
             ObjectInfo_Struct temp_struct = new ObjectInfo_Struct();
             IntPtr error = CSWrap.CSNIDTS_DtsDbFlashSegments_getItemByName(Handle, name, out temp_struct);
             if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
-            return DTS_ObjectMapper.createObject(temp_struct.m_handle, (MCDObjectType)temp_struct.m_type) as DtsDbFlashSegment;
+            return DTS_ObjectMapper.createObject(temp_struct.m_handle, temp_struct.m_type) as DtsDbFlashSegment;
         }
 
         public MCDDbFlashSegment AddItem(UInt32 uStartAddress, UInt32 uSize)
@@ -108,7 +108,7 @@ namespace Calrito.Dts
             // non-zero error and is thrown.
             IntPtr error = CSWrap.CSNIDTS_DtsDbFlashSegments_addItem(Handle, uStartAddress, uSize, out temp_struct);
             if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
-            return DTS_ObjectMapper.createObject(temp_struct.m_handle, (MCDObjectType)temp_struct.m_type) as DtsDbFlashSegment;
+            return DTS_ObjectMapper.createObject(temp_struct.m_handle, temp_struct.m_type) as DtsDbFlashSegment;
         }
 
         public void ReleaseFCT()
@@ -157,7 +157,7 @@ namespace Calrito.Dts
             ObjectInfo_Struct temp_struct = new ObjectInfo_Struct();
             IntPtr error = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out temp_struct);
             if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
-            return DTS_ObjectMapper.createObject(temp_struct.m_handle, (MCDObjectType)temp_struct.m_type) as DtsObject;
+            return DTS_ObjectMapper.createObject(temp_struct.m_handle, temp_struct.m_type) as DtsObject;
         }
 
         #endregion DtsCollection Members

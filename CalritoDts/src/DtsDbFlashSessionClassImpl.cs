@@ -90,7 +90,7 @@ namespace Calrito.Dts
                 if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
                 // Each read asks the mapper for the sessions object. The "as" cast yields null
                 // rather than throwing if the mapped object has another type.
-                return DTS_ObjectMapper.createObject(Value.m_handle, (MCDObjectType)Value.m_type) as DtsDbFlashSessions;
+                return DTS_ObjectMapper.createObject(Value.m_handle, Value.m_type) as DtsDbFlashSessions;
             }
         }
 

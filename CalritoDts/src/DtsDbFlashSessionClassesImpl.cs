@@ -90,7 +90,7 @@ namespace Calrito.Dts
             if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
             // The "as" cast yields null instead of throwing when the mapped object is not a
             // DtsDbFlashSessionClass.
-            return DTS_ObjectMapper.createObject(temp_struct.m_handle, (MCDObjectType)temp_struct.m_type) as DtsDbFlashSessionClass;
+            return DTS_ObjectMapper.createObject(temp_struct.m_handle, temp_struct.m_type) as DtsDbFlashSessionClass;
         }
 
         public MCDDbFlashSessionClass GetItemByName(String name)
@@ -100,7 +100,7 @@ namespace Calrito.Dts
             // error and is thrown.
             IntPtr error = CSWrap.CSNIDTS_DtsDbFlashSessionClasses_getItemByName(Handle, name, out temp_struct);
             if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
-            return DTS_ObjectMapper.createObject(temp_struct.m_handle, (MCDObjectType)temp_struct.m_type) as DtsDbFlashSessionClass;
+            return DTS_ObjectMapper.createObject(temp_struct.m_handle, temp_struct.m_type) as DtsDbFlashSessionClass;
         }
 
         #endregion DtsDbFlashSessionClasses Members
@@ -140,7 +140,7 @@ namespace Calrito.Dts
             ObjectInfo_Struct temp_struct = new ObjectInfo_Struct();
             IntPtr error = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out temp_struct);
             if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
-            return DTS_ObjectMapper.createObject(temp_struct.m_handle, (MCDObjectType)temp_struct.m_type) as DtsObject;
+            return DTS_ObjectMapper.createObject(temp_struct.m_handle, temp_struct.m_type) as DtsObject;
         }
 
         #endregion DtsCollection Members

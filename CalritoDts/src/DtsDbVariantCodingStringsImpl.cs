@@ -73,7 +73,7 @@ namespace Calrito.Dts
 
             // If the mapped object is not a DtsDbVariantCodingString, `as` yields null instead of
             // throwing.
-            return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsDbVariantCodingString;
+            return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsDbVariantCodingString;
         }
 
         public DtsDbVariantCodingString GetItemByName(String name)
@@ -86,7 +86,7 @@ namespace Calrito.Dts
                 throw DTS_ObjectMapper.createException(ret);
             }
 
-            return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsDbVariantCodingString;
+            return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsDbVariantCodingString;
         }
 
         public String[] Names
@@ -128,7 +128,7 @@ namespace Calrito.Dts
             }
 
             // The result is cast to DtsObject but returned as MCDObject. A mismatch gives null.
-            return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsObject;
+            return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsObject;
         }
 
         public MCDObjectType ObjectType

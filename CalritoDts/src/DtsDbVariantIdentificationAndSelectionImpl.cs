@@ -80,7 +80,7 @@ namespace Calrito.Dts
                 {
                     throw DTS_ObjectMapper.createException(ret);
                 }
-                return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsDbRequest;
+                return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsDbRequest;
             }
         }
 
@@ -96,7 +96,7 @@ namespace Calrito.Dts
                 {
                     throw DTS_ObjectMapper.createException(ret);
                 }
-                return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsDbResponses;
+                return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsDbResponses;
             }
         }
 
@@ -112,7 +112,7 @@ namespace Calrito.Dts
                 {
                     throw DTS_ObjectMapper.createException(ret);
                 }
-                return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsDbFunctionalClasses;
+                return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsDbFunctionalClasses;
             }
         }
 
@@ -207,7 +207,7 @@ namespace Calrito.Dts
                 {
                     throw DTS_ObjectMapper.createException(ret);
                 }
-                return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsValue;
+                return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsValue;
             }
         }
 
@@ -237,7 +237,7 @@ namespace Calrito.Dts
             {
                 throw DTS_ObjectMapper.createException(ret);
             }
-            return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsDbResponses;
+            return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsDbResponses;
         }
 
 
@@ -252,7 +252,7 @@ namespace Calrito.Dts
                 {
                     throw DTS_ObjectMapper.createException(ret);
                 }
-                return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsDbProtocolParameters;
+                return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsDbProtocolParameters;
             }
         }
 
@@ -268,7 +268,7 @@ namespace Calrito.Dts
             {
                 throw DTS_ObjectMapper.createException(ret);
             }
-            return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsDbEcuStateTransitions;
+            return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsDbEcuStateTransitions;
         }
 
 
@@ -283,7 +283,7 @@ namespace Calrito.Dts
             {
                 throw DTS_ObjectMapper.createException(ret);
             }
-            return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsDbEcuStateTransitions;
+            return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsDbEcuStateTransitions;
         }
 
 
@@ -298,7 +298,7 @@ namespace Calrito.Dts
             {
                 throw DTS_ObjectMapper.createException(ret);
             }
-            return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsDbEcuStates;
+            return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsDbEcuStates;
         }
 
 
@@ -311,7 +311,7 @@ namespace Calrito.Dts
             {
                 throw DTS_ObjectMapper.createException(ret);
             }
-            return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsDbEcuStates;
+            return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsDbEcuStates;
         }
 
 
@@ -327,7 +327,7 @@ namespace Calrito.Dts
                 {
                     throw DTS_ObjectMapper.createException(ret);
                 }
-                return DTS_ObjectMapper.createObject(pObject.m_handle, (MCDObjectType)pObject.m_type) as DtsValue;
+                return DTS_ObjectMapper.createObject(pObject.m_handle, pObject.m_type) as DtsValue;
 
             }
         }

@@ -70,7 +70,7 @@ internal class DtsGlobalProtocolParameterSetImpl : MappedObject, DtsGlobalProtoc
 			}
 			// The mapper builds the wrapper from the returned handle and type code. "as" yields
 			// null if that object is not a DtsGlobalProtocolParameters.
-			return DTS_ObjectMapper.createObject(p_parameters.m_handle, (MCDObjectType)p_parameters.m_type) as DtsGlobalProtocolParameters;
+			return DTS_ObjectMapper.createObject(p_parameters.m_handle, p_parameters.m_type) as DtsGlobalProtocolParameters;
 		}
 	}
 	public string Description
@@ -242,7 +242,7 @@ internal class DtsGlobalProtocolParameterSetsImpl : MappedObject, DtsGlobalProto
 			throw DTS_ObjectMapper.createException(exceptionHandle);
 		}
 		// Yields null if the mapped object for this handle is not a DtsGlobalProtocolParameterSet.
-		return DTS_ObjectMapper.createObject(p_parameterSet.m_handle, (MCDObjectType)p_parameterSet.m_type) as DtsGlobalProtocolParameterSet;
+		return DTS_ObjectMapper.createObject(p_parameterSet.m_handle, p_parameterSet.m_type) as DtsGlobalProtocolParameterSet;
 	}
 	public DtsGlobalProtocolParameterSet GetItemByIndex(UInt32 index)
 	{
@@ -252,7 +252,7 @@ internal class DtsGlobalProtocolParameterSetsImpl : MappedObject, DtsGlobalProto
 		{
 			throw DTS_ObjectMapper.createException(exceptionHandle);
 		}
-		return DTS_ObjectMapper.createObject(p_parameterSet.m_handle, (MCDObjectType)p_parameterSet.m_type) as DtsGlobalProtocolParameterSet;
+		return DTS_ObjectMapper.createObject(p_parameterSet.m_handle, p_parameterSet.m_type) as DtsGlobalProtocolParameterSet;
 	}
  
 	public string [] Names
@@ -290,7 +290,7 @@ internal class DtsGlobalProtocolParameterSetsImpl : MappedObject, DtsGlobalProto
 			throw DTS_ObjectMapper.createException(exceptionHandle);
 		}
 		// Returned as the base object type, and null if the mapped object is not a DtsObject.
-		return DTS_ObjectMapper.createObject(p_parameterSet.m_handle, (MCDObjectType)p_parameterSet.m_type) as DtsObject;
+		return DTS_ObjectMapper.createObject(p_parameterSet.m_handle, p_parameterSet.m_type) as DtsObject;
 	}
 	public MCDObjectType ObjectType
 	{

@@ -90,7 +90,7 @@ internal class DtsGlobalProtocolParametersImpl : MappedObject, DtsGlobalProtocol
 			throw DTS_ObjectMapper.createException(exceptionHandle);
 		}
 		// Yields null if the mapped object is not a DtsGlobalProtocolParameter.
-		return DTS_ObjectMapper.createObject(p_parameter.m_handle, (MCDObjectType)p_parameter.m_type) as DtsGlobalProtocolParameter;
+		return DTS_ObjectMapper.createObject(p_parameter.m_handle, p_parameter.m_type) as DtsGlobalProtocolParameter;
 	}
 	public DtsGlobalProtocolParameter GetItemByIndex(UInt32 index)
 	{
@@ -100,7 +100,7 @@ internal class DtsGlobalProtocolParametersImpl : MappedObject, DtsGlobalProtocol
 		{
 			throw DTS_ObjectMapper.createException(exceptionHandle);
 		}
-		return DTS_ObjectMapper.createObject(p_parameter.m_handle, (MCDObjectType)p_parameter.m_type) as DtsGlobalProtocolParameter;
+		return DTS_ObjectMapper.createObject(p_parameter.m_handle, p_parameter.m_type) as DtsGlobalProtocolParameter;
 	}
  
 	public string [] Names
@@ -138,7 +138,7 @@ internal class DtsGlobalProtocolParametersImpl : MappedObject, DtsGlobalProtocol
 			throw DTS_ObjectMapper.createException(exceptionHandle);
 		}
 		// Returned as the base object type, and null if the mapped object is not a DtsObject.
-		return DTS_ObjectMapper.createObject(p_parameter.m_handle, (MCDObjectType)p_parameter.m_type) as DtsObject;
+		return DTS_ObjectMapper.createObject(p_parameter.m_handle, p_parameter.m_type) as DtsObject;
 	}
 	public MCDObjectType ObjectType
 	{
