@@ -239,7 +239,7 @@ namespace Calrito.Dts
         {
             // The enumerator fetches each item from native on demand and holds no snapshot of the
             // collection.
-            return (System.Collections.IEnumerator)new DtsDbDataRecordsEnumerator(this);
+            return new DtsDbDataRecordsEnumerator(this);
         }
         // Enumerator class
         private class DtsDbDataRecordsEnumerator : System.Collections.IEnumerator

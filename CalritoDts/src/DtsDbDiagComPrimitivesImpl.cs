@@ -219,7 +219,7 @@ namespace Calrito.Dts
         /// </summary>
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return (System.Collections.IEnumerator)new DtsDbDiagComPrimitivesEnumerator(this);
+            return new DtsDbDiagComPrimitivesEnumerator(this);
         }
         // Enumerator class
         private class DtsDbDiagComPrimitivesEnumerator : System.Collections.IEnumerator

@@ -77,7 +77,7 @@ namespace Calrito.Dts
       ObjectInfo_Struct objInfo = new ObjectInfo_Struct ();
       IntPtr handle = CSWrap.CSNIDTS_DtsDbDiagServices_getItemByName (
         Handle,
-        (string)name,
+        name,
         out objInfo);
       if (handle != IntPtr.Zero)
       {

@@ -76,7 +76,7 @@ namespace Calrito.Dts
       ObjectInfo_Struct objInfo = new ObjectInfo_Struct ();
       IntPtr handle = CSWrap.CSNIDTS_DtsDbDiagTroubleCodes_getItemByName (
         Handle,
-        (string)name,
+        name,
         out objInfo);
       if (handle != IntPtr.Zero)
       {

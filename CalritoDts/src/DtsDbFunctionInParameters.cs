@@ -84,7 +84,7 @@ namespace Calrito.Dts
 		{
 			ObjectInfo_Struct _out_ = new ObjectInfo_Struct();
 
-			IntPtr err = CSWrap.CSNIDTS_DtsDbFunctionInParameters_getDbLocationsForItemByIndex(Handle, (UInt32)index, out _out_);
+			IntPtr err = CSWrap.CSNIDTS_DtsDbFunctionInParameters_getDbLocationsForItemByIndex(Handle, index, out _out_);
 			if (err != IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(err);
@@ -119,7 +119,7 @@ namespace Calrito.Dts
 
 			// A null location context is passed through the mapper's getHandle, and the enumerator
 			// passes exactly that.
-			IntPtr err = CSWrap.CSNIDTS_DtsDbFunctionInParameters_getItemByIndex(Handle, (UInt32)index, DTS_ObjectMapper.getHandle(locationContext as MappedObject), out _out_);
+			IntPtr err = CSWrap.CSNIDTS_DtsDbFunctionInParameters_getItemByIndex(Handle, index, DTS_ObjectMapper.getHandle(locationContext as MappedObject), out _out_);
 			if (err != IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(err);
@@ -189,7 +189,7 @@ namespace Calrito.Dts
 		{
 			ObjectInfo_Struct _out_ = new ObjectInfo_Struct();
 
-			IntPtr err = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, (UInt32)index, out _out_);
+			IntPtr err = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out _out_);
 			if (err != IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(err);

@@ -84,7 +84,7 @@ namespace Calrito.Dts
 		{
 			ObjectInfo_Struct _out_ = new ObjectInfo_Struct();
 
-			IntPtr err = CSWrap.CSNIDTS_DtsDbFunctionNodeGroups_getItemByIndex(Handle, (UInt32)index, out _out_);
+			IntPtr err = CSWrap.CSNIDTS_DtsDbFunctionNodeGroups_getItemByIndex(Handle, index, out _out_);
 			if (err != IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(err);
@@ -156,7 +156,7 @@ namespace Calrito.Dts
 		{
 			ObjectInfo_Struct _out_ = new ObjectInfo_Struct();
 
-			IntPtr err = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, (UInt32)index, out _out_);
+			IntPtr err = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out _out_);
 			if (err != IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(err);

@@ -86,7 +86,7 @@ namespace Calrito.Dts
                 // Runtime mode is read through the diag-service entry point. The other members use
                 // the data primitive, diag-com primitive, db object, named object and object entry
                 // points on this same handle, so the native object must support all of them.
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagService_getRuntimeMode((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagService_getRuntimeMode(Handle, out retVal);
                 if (ptr != IntPtr.Zero)
                 {
                     // The returned pointer is the native error. It is converted and thrown here,
@@ -106,7 +106,7 @@ namespace Calrito.Dts
             get
             {
                 ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getAccessLevel((IntPtr)Handle, out objInfo);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getAccessLevel(Handle, out objInfo);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -125,7 +125,7 @@ namespace Calrito.Dts
             get
             {
                 MCDRepetitionMode retVal;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getRepetitionMode((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getRepetitionMode(Handle, out retVal);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return retVal;
             }
@@ -140,7 +140,7 @@ namespace Calrito.Dts
             get
             {
                 ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getDbSDGs((IntPtr)Handle, out objInfo);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getDbSDGs(Handle, out objInfo);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -156,7 +156,7 @@ namespace Calrito.Dts
         public MCDDbDataPrimitives GetRelatedDataPrimitives(string relationType)
         {
             ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getRelatedDataPrimitives((IntPtr)Handle, relationType, out objInfo);
+            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getRelatedDataPrimitives(Handle, relationType, out objInfo);
 
             if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -173,7 +173,7 @@ namespace Calrito.Dts
             {
                 uint retVal;
                 // The raw native value is returned; no unit conversion happens here.
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getRepetitionTime((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getRepetitionTime(Handle, out retVal);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return retVal;
             }
@@ -188,7 +188,7 @@ namespace Calrito.Dts
             get
             {
                 ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getAudienceState((IntPtr)Handle, out objInfo);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getAudienceState(Handle, out objInfo);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -205,7 +205,7 @@ namespace Calrito.Dts
             get
             {
                 ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getDbDisabledAdditionalAudiences((IntPtr)Handle, out objInfo);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getDbDisabledAdditionalAudiences(Handle, out objInfo);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -222,7 +222,7 @@ namespace Calrito.Dts
             get
             {
                 ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getDbEnabledAdditionalAudiences((IntPtr)Handle, out objInfo);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDataPrimitive_getDbEnabledAdditionalAudiences(Handle, out objInfo);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -239,7 +239,7 @@ namespace Calrito.Dts
             get
             {
                 ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbRequest((IntPtr)Handle, out objInfo);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbRequest(Handle, out objInfo);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -256,7 +256,7 @@ namespace Calrito.Dts
             get
             {
                 ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponses((IntPtr)Handle, out objInfo);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponses(Handle, out objInfo);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -273,7 +273,7 @@ namespace Calrito.Dts
             get
             {
                 ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbFunctionalClasses((IntPtr)Handle, out objInfo);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbFunctionalClasses(Handle, out objInfo);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -290,7 +290,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getSemantic((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getSemantic(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 // makeString runs only after the error check, so a failed call never reaches the
                 // string conversion.
@@ -307,7 +307,7 @@ namespace Calrito.Dts
             get
             {
                 MCDTransmissionMode val;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getTransmissionMode((IntPtr)Handle, out val);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getTransmissionMode(Handle, out val);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return val;
             }
@@ -321,7 +321,7 @@ namespace Calrito.Dts
             get
             {
                 bool retVal;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_isApiExecutable((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_isApiExecutable(Handle, out retVal);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return retVal;
             }
@@ -337,7 +337,7 @@ namespace Calrito.Dts
             get
             {
                 bool retVal;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_isNoOperation((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_isNoOperation(Handle, out retVal);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return retVal;
             }
@@ -352,7 +352,7 @@ namespace Calrito.Dts
             get
             {
                 DtsComPrimitiveType type;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getComPrimitiveType((IntPtr)Handle, out type);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getComPrimitiveType(Handle, out type);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -368,7 +368,7 @@ namespace Calrito.Dts
             get
             {
                 ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getID((IntPtr)Handle, out objInfo);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getID(Handle, out objInfo);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -384,7 +384,7 @@ namespace Calrito.Dts
         public bool SupportsPDUInformation()
         {
             bool pduInfoAvailable;
-            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_supportsPDUInformation((IntPtr)Handle, out pduInfoAvailable);
+            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_supportsPDUInformation(Handle, out pduInfoAvailable);
             if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
             return pduInfoAvailable;
         }
@@ -399,7 +399,7 @@ namespace Calrito.Dts
             ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
             // type is passed through unchanged, and the returned collection holds only responses
             // of that type.
-            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponsesByType((IntPtr)Handle, type, out objInfo);
+            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponsesByType(Handle, type, out objInfo);
 
             if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -415,7 +415,7 @@ namespace Calrito.Dts
             get
             {
                 ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbProtocolParameters((IntPtr)Handle, out objInfo);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbProtocolParameters(Handle, out objInfo);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -433,7 +433,7 @@ namespace Calrito.Dts
             ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
             // chart is converted to its native handle through MappedObject, so it must be one of
             // the mapped wrappers. The lookup uses that handle, not the chart's semantic.
-            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsByDbObject((IntPtr)Handle, DTS_ObjectMapper.getHandle(chart as MappedObject), out objInfo);
+            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsByDbObject(Handle, DTS_ObjectMapper.getHandle(chart as MappedObject), out objInfo);
 
             if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -450,7 +450,7 @@ namespace Calrito.Dts
             ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
             // This is the semantic-keyed variant of the lookup above. The string is passed as is,
             // with no local check for null or empty.
-            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsBySemantic((IntPtr)Handle, semantic, out objInfo);
+            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsBySemantic(Handle, semantic, out objInfo);
 
             if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -465,7 +465,7 @@ namespace Calrito.Dts
         public MCDDbEcuStates GetDbPreConditionStatesByDbObject(MCDDbEcuStateChart chart)
         {
             ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbPreConditionStatesByDbObject((IntPtr)Handle, DTS_ObjectMapper.getHandle(chart as MappedObject),out objInfo);
+            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbPreConditionStatesByDbObject(Handle, DTS_ObjectMapper.getHandle(chart as MappedObject),out objInfo);
 
             if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -480,7 +480,7 @@ namespace Calrito.Dts
         public MCDDbEcuStates GetDbPreConditionStatesBySemantic(string semantic)
         {
             ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
-            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbPreConditionStatesBySemantic((IntPtr)Handle, semantic, out objInfo);
+            IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbPreConditionStatesBySemantic(Handle, semantic, out objInfo);
 
             if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -499,7 +499,7 @@ namespace Calrito.Dts
                 ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
                 // HasDID reports whether the DID parameter is set; reading DID here does not
                 // consult it.
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDID((IntPtr)Handle, out objInfo);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDID(Handle, out objInfo);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -517,7 +517,7 @@ namespace Calrito.Dts
             get
             {
                 bool hasDID;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_hasDID((IntPtr)Handle, out hasDID);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_hasDID(Handle, out hasDID);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return hasDID;
             }
@@ -534,7 +534,7 @@ namespace Calrito.Dts
                 // The internal short name comes from the diag-com primitive entry point, while
                 // ShortName comes from the named object entry point. The two are separate native
                 // calls.
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getInternalShortName((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getInternalShortName(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
 
@@ -549,7 +549,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getLongNameID((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
             }
@@ -563,7 +563,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
             }
@@ -577,7 +577,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
             }
@@ -591,7 +591,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
             }
@@ -605,7 +605,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getDescription((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
             }
@@ -619,7 +619,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getShortName((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
             }
@@ -634,7 +634,7 @@ namespace Calrito.Dts
             {
                 String_Struct retVal = new String_Struct();
 
-                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getLongName((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out retVal);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -654,7 +654,7 @@ namespace Calrito.Dts
                 uint retVal;
 
                 // A 0 result is returned unchanged; the caller decides how to treat it.
-                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getStringID((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out retVal);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -670,7 +670,7 @@ namespace Calrito.Dts
             get
             {
                 MCDObjectType objectType;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsObject_getObjectType((IntPtr)Handle, out objectType);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out objectType);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -687,7 +687,7 @@ namespace Calrito.Dts
             {
                 uint retVal;
 
-                IntPtr ptr = CSWrap.CSNIDTS_DtsObject_getObjectID((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out retVal);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 

@@ -77,7 +77,7 @@ namespace Calrito.Dts
                 // The pins come back as a collection wrapper built from the native handle and
                 // type. The as cast yields null if that wrapper is not
                 // DtsDbInterfaceConnectorPins.
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbInterfaceCable_getDbInterfaceConnectorPins((IntPtr)Handle, out objInfo);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbInterfaceCable_getDbInterfaceConnectorPins(Handle, out objInfo);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -94,7 +94,7 @@ namespace Calrito.Dts
             {
                 String_Struct str = new String_Struct();
                 // The connector type is returned as a plain string, not an enum.
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbInterfaceCable_getInterfaceConnectorType((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbInterfaceCable_getInterfaceConnectorType(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
 
@@ -109,7 +109,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getLongNameID((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
             }
@@ -123,7 +123,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
             }
@@ -137,7 +137,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
             }
@@ -151,7 +151,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
             }
@@ -165,7 +165,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getDescription((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
             }
@@ -179,7 +179,7 @@ namespace Calrito.Dts
             get
             {
                 String_Struct str = new String_Struct();
-                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getShortName((IntPtr)Handle, out str);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out str);
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
                 return str.makeString();
             }
@@ -194,7 +194,7 @@ namespace Calrito.Dts
             {
                 String_Struct retVal = new String_Struct();
 
-                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getLongName((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out retVal);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -214,7 +214,7 @@ namespace Calrito.Dts
                 uint retVal;
 
                 // A 0 result is returned unchanged.
-                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getStringID((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out retVal);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -230,7 +230,7 @@ namespace Calrito.Dts
             get
             {
                 MCDObjectType objectType;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsObject_getObjectType((IntPtr)Handle, out objectType);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out objectType);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -247,7 +247,7 @@ namespace Calrito.Dts
             {
                 uint retVal;
 
-                IntPtr ptr = CSWrap.CSNIDTS_DtsObject_getObjectID((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out retVal);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 

@@ -74,7 +74,7 @@ namespace Calrito.Dts
             ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
 
             // index is passed unchanged; any native error pointer is thrown as an exception.
-            IntPtr ptr = CSWrap.CSNIDTS_DtsDbInterfaceCables_getItemByIndex((IntPtr)Handle, index, out objInfo);
+            IntPtr ptr = CSWrap.CSNIDTS_DtsDbInterfaceCables_getItemByIndex(Handle, index, out objInfo);
 
             if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -90,7 +90,7 @@ namespace Calrito.Dts
             ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
 
             // Name lookup is done in native code; nothing here checks name for null.
-            IntPtr ptr = CSWrap.CSNIDTS_DtsDbInterfaceCables_getItemByName((IntPtr)Handle, name, out objInfo);
+            IntPtr ptr = CSWrap.CSNIDTS_DtsDbInterfaceCables_getItemByName(Handle, name, out objInfo);
 
             if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -106,7 +106,7 @@ namespace Calrito.Dts
             {
                 StringArray_Struct stringArray = new StringArray_Struct();
 
-                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedCollection_getNames((IntPtr)Handle, out stringArray);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out stringArray);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -124,7 +124,7 @@ namespace Calrito.Dts
             {
                 uint retVal;
 
-                IntPtr ptr = CSWrap.CSNIDTS_DtsCollection_getCount((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out retVal);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -140,7 +140,7 @@ namespace Calrito.Dts
         {
             ObjectInfo_Struct objInfo = new ObjectInfo_Struct();
 
-            IntPtr ptr = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex((IntPtr)Handle, index, out objInfo);
+            IntPtr ptr = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out objInfo);
 
             if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -157,7 +157,7 @@ namespace Calrito.Dts
             get
             {
                 MCDObjectType objectType;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsObject_getObjectType((IntPtr)Handle, out objectType);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out objectType);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 
@@ -174,7 +174,7 @@ namespace Calrito.Dts
             {
                 uint retVal;
 
-                IntPtr ptr = CSWrap.CSNIDTS_DtsObject_getObjectID((IntPtr)Handle, out retVal);
+                IntPtr ptr = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out retVal);
 
                 if (ptr != IntPtr.Zero) { throw DTS_ObjectMapper.createException(ptr); }
 

@@ -243,7 +243,7 @@ namespace Calrito.Dts {
 			// The array length comes from the first Count read, while the loop reads Count again
 			// on each pass. The copy therefore assumes the native count stays the same until it
 			// finishes.
-			MCDDbLogicalLink[] result = new MCDDbLogicalLink[(uint)Count];
+			MCDDbLogicalLink[] result = new MCDDbLogicalLink[Count];
 			for (uint i = 0; i < Count; i++)
 				result[i] = GetItemByIndex(i);
 			return result;
@@ -440,7 +440,7 @@ namespace Calrito.Dts {
 		public MCDDbMatchingParameter[] ToArray() {
 			// The array is sized from the first Count read, so this assumes the native count does
 			// not change during the copy.
-			MCDDbMatchingParameter[] result = new MCDDbMatchingParameter[(uint)Count];
+			MCDDbMatchingParameter[] result = new MCDDbMatchingParameter[Count];
 			for (uint i = 0; i < Count; i++)
 				result[i] = GetItemByIndex(i);
 			return result;
@@ -742,7 +742,7 @@ namespace Calrito.Dts {
 		public MCDDbMatchingPattern[] ToArray() {
 			// The array is sized from the first Count read, so this assumes the native count stays
 			// fixed during the copy.
-			MCDDbMatchingPattern[] result = new MCDDbMatchingPattern[(uint)Count];
+			MCDDbMatchingPattern[] result = new MCDDbMatchingPattern[Count];
 			for (uint i = 0; i < Count; i++)
 				result[i] = GetItemByIndex(i);
 			return result;

@@ -215,7 +215,7 @@ namespace Calrito.Dts
 
     public IEnumerator GetEnumerator()
     {
-      return (IEnumerator)new DtsDbPhysicalMemoriesEnumerator(this);
+      return new DtsDbPhysicalMemoriesEnumerator(this);
     }
 
     private class DtsDbPhysicalMemoriesEnumerator : System.Collections.IEnumerator
@@ -908,7 +908,7 @@ namespace Calrito.Dts
 
     public IEnumerator GetEnumerator()
     {
-      return (IEnumerator)new DtsDbPhysicalSegmentsEnumerator(this);
+      return new DtsDbPhysicalSegmentsEnumerator(this);
     }
 
     private class DtsDbPhysicalSegmentsEnumerator : System.Collections.IEnumerator

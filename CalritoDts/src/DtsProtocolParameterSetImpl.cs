@@ -27,7 +27,7 @@ namespace Calrito.Dts
 		public DtsProtocolParameterSetImpl(IntPtr handle)
 			:base()
 		{
-			Handle = (IntPtr)handle;
+			Handle = handle;
 			// Registers this wrapper under its native handle so the mapper can resolve the handle
 			// back to this instance. Dispose undoes this.
 			DTS_ObjectMapper.registerObject(Handle, this);

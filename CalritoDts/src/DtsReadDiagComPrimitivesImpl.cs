@@ -108,7 +108,7 @@ namespace Calrito.Dts {
     }
     public IEnumerator GetEnumerator()
     {
-        return (IEnumerator) new DtsReadDiagComPrimitivesEnumerator(this);
+        return new DtsReadDiagComPrimitivesEnumerator(this);
     }
     #endregion DtsCollection extension
 
