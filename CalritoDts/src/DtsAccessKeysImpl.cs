@@ -97,10 +97,9 @@ namespace Calrito.Dts
 
             // The mapper builds the wrapper from the native handle and the type code reported in
             // info.
-            MappedObject obj = DTS_ObjectMapper.createObject(info.m_handle, info.m_type);
             // Yields null instead of throwing if the mapped object does not implement
             // DtsAccessKey.
-            return (obj as DtsAccessKey);
+            return DTS_ObjectMapper.createObject(info.m_handle, info.m_type) as DtsAccessKey;
         }
         /// <summary>
         /// Returns the number of list entries in this list
@@ -139,9 +138,8 @@ namespace Calrito.Dts
                 throw DTS_ObjectMapper.createException(status);
             }
 
-            MappedObject obj = DTS_ObjectMapper.createObject(info.m_handle, info.m_type);
             // Yields null if the mapped object does not implement DtsObject.
-            return (obj as DtsObject);
+            return DTS_ObjectMapper.createObject(info.m_handle, info.m_type) as DtsObject;
         }
 
         /// <summary>

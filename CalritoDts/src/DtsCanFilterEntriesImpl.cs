@@ -95,9 +95,8 @@ namespace Calrito.Dts
             }
 
             // The wrapper type is chosen from the type code that the native call wrote into info.
-            MappedObject obj = DTS_ObjectMapper.createObject(info.m_handle, info.m_type);
             // Yields null instead of throwing if the mapped object is not a DtsCanFilterEntry.
-            return (obj as DtsCanFilterEntry);
+            return DTS_ObjectMapper.createObject(info.m_handle, info.m_type) as DtsCanFilterEntry;
         }
         /// <summary>
         /// Creates a new CAN filter entry in this list
@@ -117,8 +116,7 @@ namespace Calrito.Dts
 
             // The new entry gets a wrapper registered under its native handle, like entries
             // fetched by index.
-            MappedObject obj = DTS_ObjectMapper.createObject(info.m_handle, info.m_type);
-            return (obj as DtsCanFilterEntry);
+            return DTS_ObjectMapper.createObject(info.m_handle, info.m_type) as DtsCanFilterEntry;
         }
         /// <summary>
         /// Deletes the item entry and destroys the class instance. The item caller's handle values will all become invalid.
@@ -174,8 +172,7 @@ namespace Calrito.Dts
 
             // Built from the native handle and type code, then cast to DtsObject. The cast yields
             // null if the object does not implement it.
-            MappedObject obj = DTS_ObjectMapper.createObject(info.m_handle, info.m_type);
-            return (obj as DtsObject);
+            return DTS_ObjectMapper.createObject(info.m_handle, info.m_type) as DtsObject;
         }
 
         /// <summary>

@@ -95,9 +95,8 @@ namespace Calrito.Dts
 
             // The mapper picks the wrapper type from the type code that the native call wrote into
             // info.
-            MappedObject obj = DTS_ObjectMapper.createObject(info.m_handle, info.m_type);
             // Yields null instead of throwing if the mapped object is not a DtsCanFilter.
-            return (obj as DtsCanFilter);
+            return DTS_ObjectMapper.createObject(info.m_handle, info.m_type) as DtsCanFilter;
         }
         /// <summary>
         /// Returns the list entry with the given name. If the list contains more than one entry singleton items are preferred. If non of these is contained in the list, one of the other entries is returned randomly. Throws an exception, if no item by the given name can be found.
@@ -118,8 +117,7 @@ namespace Calrito.Dts
                 throw DTS_ObjectMapper.createException(status);
             }
 
-            MappedObject obj = DTS_ObjectMapper.createObject(info.m_handle, info.m_type);
-            return (obj as DtsCanFilter);
+            return DTS_ObjectMapper.createObject(info.m_handle, info.m_type) as DtsCanFilter;
         }
         /// <summary>
         /// Create a new item with the given name.
@@ -140,8 +138,7 @@ namespace Calrito.Dts
 
             // The new filter gets a wrapper registered under its native handle, like items fetched
             // by index or name.
-            MappedObject obj = DTS_ObjectMapper.createObject(info.m_handle, info.m_type);
-            return (obj as DtsCanFilter);
+            return DTS_ObjectMapper.createObject(info.m_handle, info.m_type) as DtsCanFilter;
         }
         /// <summary>
         /// Deletes the item entry and destroys the class instance. The item caller's handle values will all become invalid.
@@ -220,8 +217,7 @@ namespace Calrito.Dts
 
             // Built from the native handle and type code, then cast to DtsObject. The cast yields
             // null if the object does not implement it.
-            MappedObject obj = DTS_ObjectMapper.createObject(info.m_handle, info.m_type);
-            return (obj as DtsObject);
+            return DTS_ObjectMapper.createObject(info.m_handle, info.m_type) as DtsObject;
         }
 
         /// <summary>

@@ -179,8 +179,7 @@ namespace Calrito.Dts
 
 		public IEnumerator GetEnumerator()
 		{
-			DtsDbEcuVariantsEnumerator enumerator = new DtsDbEcuVariantsEnumerator(this);
-			return enumerator;
+			return new DtsDbEcuVariantsEnumerator(this);
 		}
 
 		private class DtsDbEcuVariantsEnumerator : IEnumerator

@@ -176,8 +176,7 @@ namespace Calrito.Dts
 
 		public IEnumerator GetEnumerator()
 		{
-			DtsDbEnvDataConnectorsEnumerator enumerator = new DtsDbEnvDataConnectorsEnumerator(this);
-			return enumerator;
+			return new DtsDbEnvDataConnectorsEnumerator(this);
 		}
 
 		private class DtsDbEnvDataConnectorsEnumerator : IEnumerator

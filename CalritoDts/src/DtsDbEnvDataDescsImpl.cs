@@ -177,8 +177,7 @@ namespace Calrito.Dts
 
 		public IEnumerator GetEnumerator()
 		{
-			DtsDbEnvDataDescsEnumerator enumerator = new DtsDbEnvDataDescsEnumerator(this);
-			return enumerator;
+			return new DtsDbEnvDataDescsEnumerator(this);
 		}
 
 		private class DtsDbEnvDataDescsEnumerator : IEnumerator

@@ -115,12 +115,10 @@ namespace Calrito.Dts
             // The proxy is built from both the native handle and the native type tag. The concrete
             // .NET class therefore follows the type reported by the native side, not the method
             // that asked for it.
-            DtsObject result = DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsObject;
-
             // The 'as' cast gives null instead of an exception if the mapper produced an object
             // that is not a fault memory. Callers can get null without a DTSException having been
             // thrown.
-            return result as DtsDbFaultMemory;
+            return DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsDbFaultMemory;
         }
 
 
@@ -151,9 +149,7 @@ namespace Calrito.Dts
             }
             // As with lookup by index, the object type is decided by the native type tag returned
             // for the name.
-            DtsObject result = DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsObject;
-
-            return result as DtsDbFaultMemory;
+            return DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsDbFaultMemory;
         }
 
 
@@ -243,11 +239,9 @@ namespace Calrito.Dts
             {
                 throw DTS_ObjectMapper.createException(err);
             }
-            DtsObject result = DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsObject;
-
             // No narrowing to a fault memory type is done here, so any object type the native side
             // returns is passed through.
-            return result as DtsObject;
+            return DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsObject;
         }
 
 
@@ -494,11 +488,9 @@ namespace Calrito.Dts
             {
                 throw DTS_ObjectMapper.createException(err);
             }
-            DtsObject result = DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsObject;
-
             // The 'as' cast yields null if the mapped object is not a trouble code proxy, without
             // raising an exception.
-            return result as DtsDbDiagTroubleCode;
+            return DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsDbDiagTroubleCode;
         }
 
 
@@ -531,11 +523,9 @@ namespace Calrito.Dts
             {
                 throw DTS_ObjectMapper.createException(err);
             }
-            DtsObject result = DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsObject;
-
             // The returned collection is narrowed with 'as', so an object of another mapped type
             // gives null.
-            return result as DtsDbDiagTroubleCodes;
+            return DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsDbDiagTroubleCodes;
         }
 
 
@@ -917,11 +907,9 @@ namespace Calrito.Dts
             {
                 throw DTS_ObjectMapper.createException(err);
             }
-            DtsObject result = DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsObject;
-
             // The 'as' cast gives null, not an exception, if the mapped type is not a flash
             // checksum.
-            return result as DtsDbFlashChecksum;
+            return DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsDbFlashChecksum;
         }
 
 
@@ -949,9 +937,7 @@ namespace Calrito.Dts
             {
                 throw DTS_ObjectMapper.createException(err);
             }
-            DtsObject result = DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsObject;
-
-            return result as DtsDbFlashChecksum;
+            return DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsDbFlashChecksum;
         }
 
 
@@ -1036,10 +1022,8 @@ namespace Calrito.Dts
             {
                 throw DTS_ObjectMapper.createException(err);
             }
-            DtsObject result = DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsObject;
-
             // The object is returned as a plain DtsObject, without narrowing to a flash checksum.
-            return result as DtsObject;
+            return DTS_ObjectMapper.createObject(csni_result.m_handle, csni_result.m_type) as DtsObject;
         }
 
 

@@ -219,7 +219,6 @@ namespace Calrito.Dts
             {
                 IntPtr result;
                 StringArray_Struct sa = new StringArray_Struct();
-                string[] names;
 
 
                 result = CSWrap.CSNIDTS_DtsNamedCollection_getNames(this.Handle, out sa);
@@ -228,10 +227,7 @@ namespace Calrito.Dts
 
 
                 // Copies the native string array into a managed array.
-                names = sa.ToStringArray();
-
-
-                return names;
+                return sa.ToStringArray();
             }
         }
 

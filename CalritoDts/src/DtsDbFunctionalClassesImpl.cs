@@ -159,7 +159,6 @@ namespace Calrito.Dts
             {
                 IntPtr result;
                 StringArray_Struct sa = new StringArray_Struct();
-                string[] names;
 
 
                 result = CSWrap.CSNIDTS_DtsNamedCollection_getNames(this.Handle, out sa);
@@ -168,10 +167,7 @@ namespace Calrito.Dts
 
 
                 // Copies the native string array into managed strings.
-                names = sa.ToStringArray();
-
-
-                return names;
+                return sa.ToStringArray();
             }
         }
 

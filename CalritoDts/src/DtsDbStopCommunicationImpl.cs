@@ -91,10 +91,9 @@ namespace Calrito.Dts
 				}
 				// The native handle and type code go to the mapper, which picks the wrapper class.
 				// No result is cached, so each read calls the native layer again.
-				object theDbRequest = DTS_ObjectMapper.createObject(theDbRequestOinfo.m_handle, theDbRequestOinfo.m_type);
 				// If the mapped object is not a DtsDbRequest, the cast yields null instead of
 				// throwing.
-				return theDbRequest as DtsDbRequest;
+				return DTS_ObjectMapper.createObject(theDbRequestOinfo.m_handle, theDbRequestOinfo.m_type) as DtsDbRequest;
 			}
 		}
 
@@ -112,8 +111,7 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				object theDbResponses = DTS_ObjectMapper.createObject(theDbResponsesOinfo.m_handle, theDbResponsesOinfo.m_type);
-				return theDbResponses as DtsDbResponses;
+				return DTS_ObjectMapper.createObject(theDbResponsesOinfo.m_handle, theDbResponsesOinfo.m_type) as DtsDbResponses;
 			}
 		}
 
@@ -131,8 +129,7 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				object theDbFunctionalClasses = DTS_ObjectMapper.createObject(theDbFunctionalClassesOinfo.m_handle, theDbFunctionalClassesOinfo.m_type);
-				return theDbFunctionalClasses as DtsDbFunctionalClasses;
+				return DTS_ObjectMapper.createObject(theDbFunctionalClassesOinfo.m_handle, theDbFunctionalClassesOinfo.m_type) as DtsDbFunctionalClasses;
 			}
 		}
 
@@ -246,8 +243,7 @@ namespace Calrito.Dts
 				}
 				// The ID comes back as a mapped DtsValue object rather than a number. A mapped
 				// object of another type gives null.
-				object theDtsValue = DTS_ObjectMapper.createObject(theDtsValueOinfo.m_handle, theDtsValueOinfo.m_type);
-				return theDtsValue as DtsValue;
+				return DTS_ObjectMapper.createObject(theDtsValueOinfo.m_handle, theDtsValueOinfo.m_type) as DtsValue;
 			}
 		}
 
@@ -281,8 +277,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(error);
 			}
-			object responses = DTS_ObjectMapper.createObject(responsesOinfo.m_handle, responsesOinfo.m_type);
-			return responses as DtsDbResponses;
+			return DTS_ObjectMapper.createObject(responsesOinfo.m_handle, responsesOinfo.m_type) as DtsDbResponses;
 		}
 
 		/// <summary>
@@ -299,8 +294,7 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				object theDbProtocolParameters = DTS_ObjectMapper.createObject(theDbProtocolParametersOinfo.m_handle, theDbProtocolParametersOinfo.m_type);
-				return theDbProtocolParameters as DtsDbProtocolParameters;
+				return DTS_ObjectMapper.createObject(theDbProtocolParametersOinfo.m_handle, theDbProtocolParametersOinfo.m_type) as DtsDbProtocolParameters;
 			}
 		}
 
@@ -319,8 +313,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(error);
 			}
-			object transitions = DTS_ObjectMapper.createObject(transitionsOinfo.m_handle, transitionsOinfo.m_type);
-			return transitions as DtsDbEcuStateTransitions;
+			return DTS_ObjectMapper.createObject(transitionsOinfo.m_handle, transitionsOinfo.m_type) as DtsDbEcuStateTransitions;
 		}
 
 		/// <summary>
@@ -337,8 +330,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(error);
 			}
-			object transitions = DTS_ObjectMapper.createObject(transitionsOinfo.m_handle, transitionsOinfo.m_type);
-			return transitions as DtsDbEcuStateTransitions;
+			return DTS_ObjectMapper.createObject(transitionsOinfo.m_handle, transitionsOinfo.m_type) as DtsDbEcuStateTransitions;
 		}
 
 		/// <summary>
@@ -356,8 +348,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(error);
 			}
-			object states = DTS_ObjectMapper.createObject(statesOinfo.m_handle, statesOinfo.m_type);
-			return states as DtsDbEcuStates;
+			return DTS_ObjectMapper.createObject(statesOinfo.m_handle, statesOinfo.m_type) as DtsDbEcuStates;
 		}
 
 		/// <summary>
@@ -373,8 +364,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(error);
 			}
-			object states = DTS_ObjectMapper.createObject(statesOinfo.m_handle, statesOinfo.m_type);
-			return states as DtsDbEcuStates;
+			return DTS_ObjectMapper.createObject(statesOinfo.m_handle, statesOinfo.m_type) as DtsDbEcuStates;
 		}
 
 		/// <summary>
@@ -393,8 +383,7 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				object theDtsValue = DTS_ObjectMapper.createObject(theDtsValueOinfo.m_handle, theDtsValueOinfo.m_type);
-				return theDtsValue as DtsValue;
+				return DTS_ObjectMapper.createObject(theDtsValueOinfo.m_handle, theDtsValueOinfo.m_type) as DtsValue;
 			}
 		}
 

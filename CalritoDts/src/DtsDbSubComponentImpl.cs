@@ -78,10 +78,9 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				object theDbDiagTroubleCodeConnectors = DTS_ObjectMapper.createObject(theDbDiagTroubleCodeConnectorsOinfo.m_handle, theDbDiagTroubleCodeConnectorsOinfo.m_type);
 				// The cast targets the Dts interface and the result is returned through the MCD
 				// interface it converts to. An object of another type comes back as null.
-				return theDbDiagTroubleCodeConnectors as DtsDbDiagTroubleCodeConnectors;
+				return DTS_ObjectMapper.createObject(theDbDiagTroubleCodeConnectorsOinfo.m_handle, theDbDiagTroubleCodeConnectorsOinfo.m_type) as DtsDbDiagTroubleCodeConnectors;
 			}
 		}
 
@@ -99,8 +98,7 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				object theDbEnvDataConnectors = DTS_ObjectMapper.createObject(theDbEnvDataConnectorsOinfo.m_handle, theDbEnvDataConnectorsOinfo.m_type);
-				return theDbEnvDataConnectors as DtsDbEnvDataConnectors;
+				return DTS_ObjectMapper.createObject(theDbEnvDataConnectorsOinfo.m_handle, theDbEnvDataConnectorsOinfo.m_type) as DtsDbEnvDataConnectors;
 			}
 		}
 
@@ -118,8 +116,7 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				object theDbSubComponentParamConnectors = DTS_ObjectMapper.createObject(theDbSubComponentParamConnectorsOinfo.m_handle, theDbSubComponentParamConnectorsOinfo.m_type);
-				return theDbSubComponentParamConnectors as DtsDbSubComponentParamConnectors;
+				return DTS_ObjectMapper.createObject(theDbSubComponentParamConnectorsOinfo.m_handle, theDbSubComponentParamConnectorsOinfo.m_type) as DtsDbSubComponentParamConnectors;
 			}
 		}
 
@@ -139,8 +136,7 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				object theDbSubComponentPatterns = DTS_ObjectMapper.createObject(theDbSubComponentPatternsOinfo.m_handle, theDbSubComponentPatternsOinfo.m_type);
-				return theDbSubComponentPatterns as DtsDbMatchingPatterns;
+				return DTS_ObjectMapper.createObject(theDbSubComponentPatternsOinfo.m_handle, theDbSubComponentPatternsOinfo.m_type) as DtsDbMatchingPatterns;
 			}
 		}
 
@@ -158,8 +154,7 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				object theDbTableRowConnectors = DTS_ObjectMapper.createObject(theDbTableRowConnectorsOinfo.m_handle, theDbTableRowConnectorsOinfo.m_type);
-				return theDbTableRowConnectors as DtsDbTableRowConnectors;
+				return DTS_ObjectMapper.createObject(theDbTableRowConnectorsOinfo.m_handle, theDbTableRowConnectorsOinfo.m_type) as DtsDbTableRowConnectors;
 			}
 		}
 

@@ -76,10 +76,9 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				object theDbDiagComPrimitive = DTS_ObjectMapper.createObject(theDbDiagComPrimitiveOinfo.m_handle, theDbDiagComPrimitiveOinfo.m_type);
 				// If the mapper produces anything other than a DtsDbDiagComPrimitive, the result
 				// is null.
-				return theDbDiagComPrimitive as DtsDbDiagComPrimitive;
+				return DTS_ObjectMapper.createObject(theDbDiagComPrimitiveOinfo.m_handle, theDbDiagComPrimitiveOinfo.m_type) as DtsDbDiagComPrimitive;
 			}
 		}
 
@@ -99,8 +98,7 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				object theDbSubComponentInParams = DTS_ObjectMapper.createObject(theDbSubComponentInParamsOinfo.m_handle, theDbSubComponentInParamsOinfo.m_type);
-				return theDbSubComponentInParams as DtsDbRequestParameters;
+				return DTS_ObjectMapper.createObject(theDbSubComponentInParamsOinfo.m_handle, theDbSubComponentInParamsOinfo.m_type) as DtsDbRequestParameters;
 			}
 		}
 
@@ -120,8 +118,7 @@ namespace Calrito.Dts
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				object theDbSubComponentOutParams = DTS_ObjectMapper.createObject(theDbSubComponentOutParamsOinfo.m_handle, theDbSubComponentOutParamsOinfo.m_type);
-				return theDbSubComponentOutParams as DtsDbResponseParameters;
+				return DTS_ObjectMapper.createObject(theDbSubComponentOutParamsOinfo.m_handle, theDbSubComponentOutParamsOinfo.m_type) as DtsDbResponseParameters;
 			}
 		}
 		#endregion

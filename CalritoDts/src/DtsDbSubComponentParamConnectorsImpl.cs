@@ -66,8 +66,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(error);
 			}
-			object connector = DTS_ObjectMapper.createObject(connectorOinfo.m_handle, connectorOinfo.m_type);
-			return connector as DtsDbSubComponentParamConnector;
+			return DTS_ObjectMapper.createObject(connectorOinfo.m_handle, connectorOinfo.m_type) as DtsDbSubComponentParamConnector;
 		}
 
 		/// <summary>
@@ -84,8 +83,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(error);
 			}
-			object connector = DTS_ObjectMapper.createObject(connectorOinfo.m_handle, connectorOinfo.m_type);
-			return connector as DtsDbSubComponentParamConnector;
+			return DTS_ObjectMapper.createObject(connectorOinfo.m_handle, connectorOinfo.m_type) as DtsDbSubComponentParamConnector;
 		}
 
 		#endregion
@@ -145,8 +143,7 @@ namespace Calrito.Dts
 			{
 				throw DTS_ObjectMapper.createException(error);
 			}
-			object theObject = DTS_ObjectMapper.createObject(objectOinfo.m_handle, objectOinfo.m_type);
-			return theObject as DtsObject;
+			return DTS_ObjectMapper.createObject(objectOinfo.m_handle, objectOinfo.m_type) as DtsObject;
 		}
 
 		#endregion

@@ -132,8 +132,7 @@ namespace Calrito.Dts
                     throw DTS_ObjectMapper.createException(exHandle);
                 // The conversion runs on every read of Names, one native call each time, so cache
                 // the array when it is used repeatedly.
-                string[] rrv = rv.ToStringArray();
-                return rrv;
+                return rv.ToStringArray();
             }
         }
 

@@ -145,8 +145,7 @@ namespace Calrito.Dts
                     throw DTS_ObjectMapper.createException(exHandle);
                 // The native array is converted only after the error check. Every read of Names
                 // repeats the native call.
-                string[] rrv = rv.ToStringArray();
-                return rrv;
+                return rv.ToStringArray();
             }
         }
 

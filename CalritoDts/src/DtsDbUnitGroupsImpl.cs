@@ -144,8 +144,7 @@ namespace Calrito.Dts
                 if (exHandle != System.IntPtr.Zero)
                     throw DTS_ObjectMapper.createException(exHandle);
                 // Each read of Names makes a native call and a new conversion.
-                string[] rrv = rv.ToStringArray();
-                return rrv;
+                return rv.ToStringArray();
             }
         }
 
