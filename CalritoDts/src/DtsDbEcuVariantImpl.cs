@@ -223,14 +223,14 @@ namespace Calrito.Dts
         public uint StringID
         {
             get{
-                UInt32 setObjectStringResult;
+                UInt32 stringIDResult;
                 // Returns a numeric ID, not text.
-                IntPtr resultStatus = CSWrap.CSNIDTS_DtsNamedObject_getStringID (Handle, out setObjectStringResult);
+                IntPtr resultStatus = CSWrap.CSNIDTS_DtsNamedObject_getStringID (Handle, out stringIDResult);
                 if (resultStatus != IntPtr.Zero )
                 {
                     throw DTS_ObjectMapper.createException(resultStatus);
                 }
-                return setObjectStringResult;
+                return stringIDResult;
             }
         }
         

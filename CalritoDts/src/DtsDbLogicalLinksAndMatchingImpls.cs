@@ -147,16 +147,16 @@ namespace Calrito.Dts {
 		/// </summary>
 		public string[] Names {
 			get {
-				StringArray_Struct stringArray0 = new StringArray_Struct();
+				StringArray_Struct outNames = new StringArray_Struct();
 				// Goes through the shared named-collection entry point on this handle.
 				System.IntPtr retVal = CSWrap.CSNIDTS_DtsNamedCollection_getNames(
 						Handle,
-						out stringArray0
+						out outNames
 				);
 				if (retVal != System.IntPtr.Zero) {
 					throw DTS_ObjectMapper.createException(retVal);
 				}
-				return stringArray0.ToStringArray();
+				return outNames.ToStringArray();
 			}
 		}
 

@@ -80,15 +80,15 @@ namespace Calrito.Dts
         {
             get
             {
-                ObjectInfo_Struct struct2;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbPhysicalVehicleLinkOrInterface_getDbVehicleConnectorPins(this.Handle, out struct2);
+                ObjectInfo_Struct objInfo;
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbPhysicalVehicleLinkOrInterface_getDbVehicleConnectorPins(this.Handle, out objInfo);
                 if (ptr != IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(ptr);
                 }
                 // The "as" cast yields null rather than throwing when the mapped object is not a
                 // DtsDbVehicleConnectorPins.
-                return DTS_ObjectMapper.createObject(struct2.m_handle, struct2.m_type) as DtsDbVehicleConnectorPins;
+                return DTS_ObjectMapper.createObject(objInfo.m_handle, objInfo.m_type) as DtsDbVehicleConnectorPins;
             }
         }
 
@@ -112,14 +112,14 @@ namespace Calrito.Dts
         {
             get
             {
-                ObjectInfo_Struct struct2;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbPhysicalVehicleLinkOrInterface_getCommunicationParameters(this.Handle, out struct2);
+                ObjectInfo_Struct objInfo;
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbPhysicalVehicleLinkOrInterface_getCommunicationParameters(this.Handle, out objInfo);
                 if (ptr != IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(ptr);
                 }
                 // As with the pin collections, a mapped object of another type comes back as null.
-                return DTS_ObjectMapper.createObject(struct2.m_handle, struct2.m_type) as DtsDbRequestParameters;
+                return DTS_ObjectMapper.createObject(objInfo.m_handle, objInfo.m_type) as DtsDbRequestParameters;
             }
         }
 
@@ -127,13 +127,13 @@ namespace Calrito.Dts
         {
             get
             {
-                ObjectInfo_Struct struct2;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsDbPhysicalVehicleLinkOrInterface_getDbInterfaceConnectorPins(this.Handle, out struct2);
+                ObjectInfo_Struct objInfo;
+                IntPtr ptr = CSWrap.CSNIDTS_DtsDbPhysicalVehicleLinkOrInterface_getDbInterfaceConnectorPins(this.Handle, out objInfo);
                 if (ptr != IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(ptr);
                 }
-                return DTS_ObjectMapper.createObject(struct2.m_handle, struct2.m_type) as DtsDbInterfaceConnectorPins;
+                return DTS_ObjectMapper.createObject(objInfo.m_handle, objInfo.m_type) as DtsDbInterfaceConnectorPins;
             }
         }
 

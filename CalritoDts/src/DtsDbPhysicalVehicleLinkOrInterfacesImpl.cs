@@ -56,40 +56,40 @@ namespace Calrito.Dts
 
         public MCDDbPhysicalVehicleLinkOrInterface GetItemByIndex(uint index)
         {
-            ObjectInfo_Struct struct2;
-            IntPtr ptr = CSWrap.CSNIDTS_DtsDbPhysicalVehicleLinkOrInterfaces_getItemByIndex(this.Handle, index, out struct2);
+            ObjectInfo_Struct objInfo;
+            IntPtr ptr = CSWrap.CSNIDTS_DtsDbPhysicalVehicleLinkOrInterfaces_getItemByIndex(this.Handle, index, out objInfo);
             if (ptr != IntPtr.Zero)
             {
                 throw DTS_ObjectMapper.createException(ptr);
             }
             // Returns null if the mapped item is not a DtsDbPhysicalVehicleLinkOrInterface.
-            return DTS_ObjectMapper.createObject(struct2.m_handle, struct2.m_type) as DtsDbPhysicalVehicleLinkOrInterface;
+            return DTS_ObjectMapper.createObject(objInfo.m_handle, objInfo.m_type) as DtsDbPhysicalVehicleLinkOrInterface;
         }
 
         public MCDDbPhysicalVehicleLinkOrInterface GetItemByName(string name)
         {
-            ObjectInfo_Struct struct2;
+            ObjectInfo_Struct objInfo;
             // The name is passed to the native call unchecked, including null. Any error the
             // native side reports is thrown.
-            IntPtr ptr = CSWrap.CSNIDTS_DtsDbPhysicalVehicleLinkOrInterfaces_getItemByName(this.Handle, name, out struct2);
+            IntPtr ptr = CSWrap.CSNIDTS_DtsDbPhysicalVehicleLinkOrInterfaces_getItemByName(this.Handle, name, out objInfo);
             if (ptr != IntPtr.Zero)
             {
                 throw DTS_ObjectMapper.createException(ptr);
             }
-            return DTS_ObjectMapper.createObject(struct2.m_handle, struct2.m_type) as DtsDbPhysicalVehicleLinkOrInterface;
+            return DTS_ObjectMapper.createObject(objInfo.m_handle, objInfo.m_type) as DtsDbPhysicalVehicleLinkOrInterface;
         }
 
         public string[] Names
         {
             get
             {
-                StringArray_Struct struct2;
-                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedCollection_getNames(this.Handle, out struct2);
+                StringArray_Struct names;
+                IntPtr ptr = CSWrap.CSNIDTS_DtsNamedCollection_getNames(this.Handle, out names);
                 if (ptr != IntPtr.Zero)
                 {
                     throw DTS_ObjectMapper.createException(ptr);
                 }
-                return struct2.ToStringArray();
+                return names.ToStringArray();
             }
         }
 
@@ -109,13 +109,13 @@ namespace Calrito.Dts
 
         public MCDObject GetObjectItemByIndex(uint index)
         {
-            ObjectInfo_Struct struct2;
-            IntPtr ptr = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(this.Handle, index, out struct2);
+            ObjectInfo_Struct objInfo;
+            IntPtr ptr = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(this.Handle, index, out objInfo);
             if (ptr != IntPtr.Zero)
             {
                 throw DTS_ObjectMapper.createException(ptr);
             }
-            return DTS_ObjectMapper.createObject(struct2.m_handle, struct2.m_type) as DtsObject;
+            return DTS_ObjectMapper.createObject(objInfo.m_handle, objInfo.m_type) as DtsObject;
         }
 
         public MCDObjectType ObjectType

@@ -56,14 +56,14 @@ namespace Calrito.Dts
 
         public MCDDbPreconditionDefinition GetItemByIndex(uint index)
         {
-            ObjectInfo_Struct struct2;
-            IntPtr ptr = CSWrap.CSNIDTS_DtsDbPreconditionDefinitions_getItemByIndex(this.Handle, index, out struct2);
+            ObjectInfo_Struct objInfo;
+            IntPtr ptr = CSWrap.CSNIDTS_DtsDbPreconditionDefinitions_getItemByIndex(this.Handle, index, out objInfo);
             if (ptr != IntPtr.Zero)
             {
                 throw DTS_ObjectMapper.createException(ptr);
             }
             // The cast gives null when the mapped item is not a DtsDbPreconditionDefinition.
-            return DTS_ObjectMapper.createObject(struct2.m_handle, struct2.m_type) as DtsDbPreconditionDefinition;
+            return DTS_ObjectMapper.createObject(objInfo.m_handle, objInfo.m_type) as DtsDbPreconditionDefinition;
         }
 
         public uint Count
@@ -82,13 +82,13 @@ namespace Calrito.Dts
 
         public MCDObject GetObjectItemByIndex(uint index)
         {
-            ObjectInfo_Struct struct2;
-            IntPtr ptr = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(this.Handle, index, out struct2);
+            ObjectInfo_Struct objInfo;
+            IntPtr ptr = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(this.Handle, index, out objInfo);
             if (ptr != IntPtr.Zero)
             {
                 throw DTS_ObjectMapper.createException(ptr);
             }
-            return DTS_ObjectMapper.createObject(struct2.m_handle, struct2.m_type) as DtsObject;
+            return DTS_ObjectMapper.createObject(objInfo.m_handle, objInfo.m_type) as DtsObject;
         }
 
         public MCDObjectType ObjectType

@@ -41,51 +41,51 @@ namespace Calrito.Dts
 		/// </summary>
 		public DtsDbProtocolParameter GetItemByIndex (UInt32 index)
 		{
-		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+		ObjectInfo_Struct result = new ObjectInfo_Struct();
 		IntPtr __retVal;
-		__retVal = CSWrap.CSNIDTS_DtsDbProtocolParameters_getItemByIndex(Handle, index, out m_handle);
+		__retVal = CSWrap.CSNIDTS_DtsDbProtocolParameters_getItemByIndex(Handle, index, out result);
 		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
 		// Returns null rather than throwing when the created object is not a
 		// DtsDbProtocolParameter.
-		return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbProtocolParameter; }
+		return DTS_ObjectMapper.createObject (result.m_handle, result.m_type) as DtsDbProtocolParameter; }
 		public DtsDbProtocolParameter GetItemByName (String name)
 		{
-		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+		ObjectInfo_Struct result = new ObjectInfo_Struct();
 		IntPtr __retVal;
-		__retVal = CSWrap.CSNIDTS_DtsDbProtocolParameters_getItemByName(Handle, name, out m_handle);
+		__retVal = CSWrap.CSNIDTS_DtsDbProtocolParameters_getItemByName(Handle, name, out result);
 		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
-		return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsDbProtocolParameter; }
+		return DTS_ObjectMapper.createObject (result.m_handle, result.m_type) as DtsDbProtocolParameter; }
 		public String[] Names			{ get {
-			StringArray_Struct m_handle = new StringArray_Struct();
+			StringArray_Struct result = new StringArray_Struct();
 			IntPtr __retVal;
-			__retVal = CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out m_handle);
+			__retVal = CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out result);
 			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
-			return m_handle.ToStringArray(); } }
+			return result.ToStringArray(); } }
 		public UInt32 Count			{ get {
-			UInt32 m_handle = new UInt32();
+			UInt32 result = new UInt32();
 			IntPtr __retVal;
-			__retVal = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out m_handle);
+			__retVal = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out result);
 			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
-			return m_handle; } }
+			return result; } }
 		public MCDObject GetObjectItemByIndex (UInt32 index)
 		{
-		ObjectInfo_Struct m_handle = new ObjectInfo_Struct();
+		ObjectInfo_Struct result = new ObjectInfo_Struct();
 		IntPtr __retVal;
-		__retVal = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out m_handle);
+		__retVal = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out result);
 		if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
-		return DTS_ObjectMapper.createObject (m_handle.m_handle, m_handle.m_type) as DtsObject; }
+		return DTS_ObjectMapper.createObject (result.m_handle, result.m_type) as DtsObject; }
 		public MCDObjectType ObjectType			{ get {
-			MCDObjectType m_handle = new MCDObjectType();
+			MCDObjectType result = new MCDObjectType();
 			IntPtr __retVal;
-			__retVal = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out m_handle);
+			__retVal = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out result);
 			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
-			return m_handle; } }
+			return result; } }
 		public UInt32 ObjectID			{ get {
-			UInt32 m_handle = new UInt32();
+			UInt32 result = new UInt32();
 			IntPtr __retVal;
-			__retVal = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out m_handle);
+			__retVal = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out result);
 			if (__retVal != IntPtr.Zero) throw DTS_ObjectMapper.createException(__retVal);
-			return m_handle; } }
+			return result; } }
 		public List<DtsDbProtocolParameter> ToList ()
 		{
 		List<DtsDbProtocolParameter> __retVal = new List<DtsDbProtocolParameter> ();

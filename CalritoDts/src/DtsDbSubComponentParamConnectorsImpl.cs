@@ -97,13 +97,13 @@ namespace Calrito.Dts
 		{
 			get
 			{
-				StringArray_Struct theNamesSegdt = new StringArray_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedCollection_getNames(@Handle, out theNamesSegdt);
+				StringArray_Struct theNames = new StringArray_Struct();
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedCollection_getNames(@Handle, out theNames);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
 				}
-				return theNamesSegdt.ToStringArray();
+				return theNames.ToStringArray();
 			}
 		}
 		#endregion

@@ -380,10 +380,10 @@ namespace Calrito.Dts
         {
             get
             {
-                MCDObjectType x;
-                IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out x);
+                MCDObjectType val;
+                IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out val);
                 if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
-                return x;
+                return val;
             }
         }
 
@@ -394,10 +394,10 @@ namespace Calrito.Dts
         {
             get
             {
-                uint x;
-                IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out x);
+                uint val;
+                IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out val);
                 if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
-                return x;
+                return val;
             }
         }
 

@@ -149,10 +149,10 @@ namespace Calrito.Dts
         {
             get
             {
-                MCDObjectType x;
-                IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out x);
+                MCDObjectType val;
+                IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out val);
                 if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
-                return x;
+                return val;
             }
         }
 
@@ -163,10 +163,10 @@ namespace Calrito.Dts
         {
             get
             {
-                uint x;
-                IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out x);
+                uint val;
+                IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out val);
                 if (error != IntPtr.Zero) { throw DTS_ObjectMapper.createException(error); }
-                return x;
+                return val;
             }
         }
 

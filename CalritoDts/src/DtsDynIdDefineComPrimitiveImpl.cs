@@ -54,11 +54,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDynIdDefineComPrimitive_getDynId( Handle, out err_typ );
+   ObjectInfo_Struct result = new ObjectInfo_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDynIdDefineComPrimitive_getDynId( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsValue;
+   return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsValue;
   }
   set
   {
@@ -72,11 +72,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   String_Struct err_typ = new String_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDynIdDefineComPrimitive_getDefinitionMode( Handle, out err_typ );
+   String_Struct result = new String_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDynIdDefineComPrimitive_getDefinitionMode( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ.makeString();
+   return result.makeString();
   }
   set
   {
@@ -103,11 +103,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   ushort err_typ = new ushort();
-   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getResultBufferSize( Handle, out err_typ );
+   ushort result = new ushort();
+   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getResultBufferSize( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
   set
   {
@@ -121,11 +121,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   MCDRepetitionState err_typ = new MCDRepetitionState();
-   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getRepetitionState( Handle, out err_typ );
+   MCDRepetitionState result = new MCDRepetitionState();
+   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getRepetitionState( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
  }
 
@@ -133,11 +133,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   ushort err_typ = new ushort();
-   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getRepetitionTime( Handle, out err_typ );
+   ushort result = new ushort();
+   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getRepetitionTime( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
   set
   {
@@ -177,22 +177,22 @@ DTS_ObjectMapper.unregisterObject(Handle);
 
  public MCDResults FetchResults( int numReq )
  {
-  ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-  IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_fetchResults( Handle, numReq, out err_typ );
+  ObjectInfo_Struct result = new ObjectInfo_Struct();
+  IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_fetchResults( Handle, numReq, out result );
   if( err != IntPtr.Zero )
    throw DTS_ObjectMapper.createException( err );
-  return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsResults;
+  return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsResults;
  }
 
  public MCDResultState ResultState
  {
   get
   {
-   ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getResultState( Handle, out err_typ );
+   ObjectInfo_Struct result = new ObjectInfo_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getResultState( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsResultState;
+   return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsResultState;
   }
  }
 
@@ -212,22 +212,22 @@ DTS_ObjectMapper.unregisterObject(Handle);
 
  public MCDResult ExecuteSync(  )
  {
-  ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-  IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSync( Handle, out err_typ );
+  ObjectInfo_Struct result = new ObjectInfo_Struct();
+  IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSync( Handle, out result );
   if( err != IntPtr.Zero )
    throw DTS_ObjectMapper.createException( err );
-  return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsResult;
+  return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsResult;
  }
 
  public MCDDbDiagComPrimitive DbObject
  {
   get
   {
-   ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getDbObject( Handle, out err_typ );
+   ObjectInfo_Struct result = new ObjectInfo_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getDbObject( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsDbDiagComPrimitive;
+   return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsDbDiagComPrimitive;
   }
  }
 
@@ -235,11 +235,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getErrors( Handle, out err_typ );
+   ObjectInfo_Struct result = new ObjectInfo_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getErrors( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsErrors;
+   return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsErrors;
   }
  }
 
@@ -247,11 +247,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getRequest( Handle, out err_typ );
+   ObjectInfo_Struct result = new ObjectInfo_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getRequest( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsRequest;
+   return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsRequest;
   }
  }
 
@@ -271,31 +271,31 @@ DTS_ObjectMapper.unregisterObject(Handle);
 
  public MCDResultState ExecuteSyncWithResultState(  )
  {
-  ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-  IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResultState( Handle, out err_typ );
+  ObjectInfo_Struct result = new ObjectInfo_Struct();
+  IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResultState( Handle, out result );
   if( err != IntPtr.Zero )
    throw DTS_ObjectMapper.createException( err );
-  return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsResultState;
+  return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsResultState;
  }
 
  public MCDResults ExecuteSyncWithResults(  )
  {
-  ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-  IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResults( Handle, out err_typ );
+  ObjectInfo_Struct result = new ObjectInfo_Struct();
+  IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResults( Handle, out result );
   if( err != IntPtr.Zero )
    throw DTS_ObjectMapper.createException( err );
-  return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsResults;
+  return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsResults;
  }
 
  public MCDObject Parent
  {
   get
   {
-   ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getParent( Handle, out err_typ );
+   ObjectInfo_Struct result = new ObjectInfo_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getParent( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsObject;
+   return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsObject;
   }
  }
 
@@ -303,11 +303,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   uint err_typ = new uint();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getUniqueRuntimeID( Handle, out err_typ );
+   uint result = new uint();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getUniqueRuntimeID( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
  }
 
@@ -315,11 +315,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   MCDDiagComPrimitiveState err_typ = new MCDDiagComPrimitiveState();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getState( Handle, out err_typ );
+   MCDDiagComPrimitiveState result = new MCDDiagComPrimitiveState();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getState( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
  }
 
@@ -327,11 +327,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   String_Struct err_typ = new String_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getInternalShortName( Handle, out err_typ );
+   String_Struct result = new String_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getInternalShortName( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ.makeString();
+   return result.makeString();
   }
  }
 
@@ -339,11 +339,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   MCDObjectType err_typ = new MCDObjectType();
-   IntPtr err = CSWrap.CSNIDTS_DtsObject_getObjectType( Handle, out err_typ );
+   MCDObjectType result = new MCDObjectType();
+   IntPtr err = CSWrap.CSNIDTS_DtsObject_getObjectType( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
  }
 
@@ -351,11 +351,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   uint err_typ = new uint();
-   IntPtr err = CSWrap.CSNIDTS_DtsObject_getObjectID( Handle, out err_typ );
+   uint result = new uint();
+   IntPtr err = CSWrap.CSNIDTS_DtsObject_getObjectID( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
  }
 

@@ -85,13 +85,13 @@ DTS_ObjectMapper.unregisterObject(Handle);
   {
    // Every accessor below follows one pattern. A nonzero return is a native error object that
    // createException turns into a thrown exception, and the out value is used only on success.
-   ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDynIdReadComPrimitive_getDynId( Handle, out err_typ );
+   ObjectInfo_Struct result = new ObjectInfo_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDynIdReadComPrimitive_getDynId( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
    // The native side reports both handle and type. The as cast gives null rather than throwing if
    // the mapped object is not a DtsValue.
-   return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsValue;
+   return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsValue;
   }
   set
   {
@@ -109,12 +109,12 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   String_Struct err_typ = new String_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDynIdReadComPrimitive_getDefinitionMode( Handle, out err_typ );
+   String_Struct result = new String_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDynIdReadComPrimitive_getDefinitionMode( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
    // The native string struct is converted to a managed string only after a zero error return.
-   return err_typ.makeString();
+   return result.makeString();
   }
   set
   {
@@ -132,11 +132,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   ushort err_typ = new ushort();
-   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getResultBufferSize( Handle, out err_typ );
+   ushort result = new ushort();
+   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getResultBufferSize( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
   set
   {
@@ -153,11 +153,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   MCDRepetitionState err_typ = new MCDRepetitionState();
-   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getRepetitionState( Handle, out err_typ );
+   MCDRepetitionState result = new MCDRepetitionState();
+   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getRepetitionState( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
  }
 
@@ -168,11 +168,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   ushort err_typ = new ushort();
-   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getRepetitionTime( Handle, out err_typ );
+   ushort result = new ushort();
+   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getRepetitionTime( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
   set
   {
@@ -227,12 +227,12 @@ DTS_ObjectMapper.unregisterObject(Handle);
  */
  public MCDResults FetchResults( int numReq )
  {
-  ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
+  ObjectInfo_Struct result = new ObjectInfo_Struct();
   // numReq is passed to the native call unchanged, with no range check on this side.
-  IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_fetchResults( Handle, numReq, out err_typ );
+  IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_fetchResults( Handle, numReq, out result );
   if( err != IntPtr.Zero )
    throw DTS_ObjectMapper.createException( err );
-  return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsResults;
+  return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsResults;
  }
 
  /**
@@ -242,11 +242,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getResultState( Handle, out err_typ );
+   ObjectInfo_Struct result = new ObjectInfo_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDataPrimitive_getResultState( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsResultState;
+   return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsResultState;
   }
  }
 
@@ -277,11 +277,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  */
  public MCDResult ExecuteSync(  )
  {
-  ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-  IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSync( Handle, out err_typ );
+  ObjectInfo_Struct result = new ObjectInfo_Struct();
+  IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSync( Handle, out result );
   if( err != IntPtr.Zero )
    throw DTS_ObjectMapper.createException( err );
-  return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsResult;
+  return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsResult;
  }
 
  /**
@@ -291,11 +291,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getDbObject( Handle, out err_typ );
+   ObjectInfo_Struct result = new ObjectInfo_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getDbObject( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsDbDiagComPrimitive;
+   return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsDbDiagComPrimitive;
   }
  }
 
@@ -306,11 +306,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getErrors( Handle, out err_typ );
+   ObjectInfo_Struct result = new ObjectInfo_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getErrors( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsErrors;
+   return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsErrors;
   }
  }
 
@@ -321,11 +321,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getRequest( Handle, out err_typ );
+   ObjectInfo_Struct result = new ObjectInfo_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getRequest( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsRequest;
+   return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsRequest;
   }
  }
 
@@ -354,11 +354,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  */
  public MCDResultState ExecuteSyncWithResultState(  )
  {
-  ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-  IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResultState( Handle, out err_typ );
+  ObjectInfo_Struct result = new ObjectInfo_Struct();
+  IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResultState( Handle, out result );
   if( err != IntPtr.Zero )
    throw DTS_ObjectMapper.createException( err );
-  return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsResultState;
+  return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsResultState;
  }
 
  /**
@@ -366,11 +366,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  */
  public MCDResults ExecuteSyncWithResults(  )
  {
-  ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-  IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResults( Handle, out err_typ );
+  ObjectInfo_Struct result = new ObjectInfo_Struct();
+  IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResults( Handle, out result );
   if( err != IntPtr.Zero )
    throw DTS_ObjectMapper.createException( err );
-  return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsResults;
+  return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsResults;
  }
 
  /**
@@ -380,11 +380,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   ObjectInfo_Struct err_typ = new ObjectInfo_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getParent( Handle, out err_typ );
+   ObjectInfo_Struct result = new ObjectInfo_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getParent( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return DTS_ObjectMapper.createObject( err_typ.m_handle, err_typ.m_type ) as DtsObject;
+   return DTS_ObjectMapper.createObject( result.m_handle, result.m_type ) as DtsObject;
   }
  }
 
@@ -395,11 +395,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   uint err_typ = new uint();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getUniqueRuntimeID( Handle, out err_typ );
+   uint result = new uint();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getUniqueRuntimeID( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
  }
 
@@ -410,11 +410,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   MCDDiagComPrimitiveState err_typ = new MCDDiagComPrimitiveState();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getState( Handle, out err_typ );
+   MCDDiagComPrimitiveState result = new MCDDiagComPrimitiveState();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getState( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
  }
 
@@ -425,11 +425,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   String_Struct err_typ = new String_Struct();
-   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getInternalShortName( Handle, out err_typ );
+   String_Struct result = new String_Struct();
+   IntPtr err = CSWrap.CSNIDTS_DtsDiagComPrimitive_getInternalShortName( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ.makeString();
+   return result.makeString();
   }
  }
 
@@ -441,11 +441,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   MCDObjectType err_typ = new MCDObjectType();
-   IntPtr err = CSWrap.CSNIDTS_DtsObject_getObjectType( Handle, out err_typ );
+   MCDObjectType result = new MCDObjectType();
+   IntPtr err = CSWrap.CSNIDTS_DtsObject_getObjectType( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
  }
 
@@ -456,11 +456,11 @@ DTS_ObjectMapper.unregisterObject(Handle);
  {
   get
   {
-   uint err_typ = new uint();
-   IntPtr err = CSWrap.CSNIDTS_DtsObject_getObjectID( Handle, out err_typ );
+   uint result = new uint();
+   IntPtr err = CSWrap.CSNIDTS_DtsObject_getObjectID( Handle, out result );
    if( err != IntPtr.Zero )
     throw DTS_ObjectMapper.createException( err );
-   return err_typ;
+   return result;
   }
  }
 

@@ -79,22 +79,22 @@ namespace Calrito.Dts
   }
         /// <summary>
         /// Blocks until the native call returns. The returned object comes from the handle and type
-        /// the native side wrote into request.
+        /// the native side wrote into result.
         /// </summary>
         public MCDResult
         ExecuteSync ()
   {
    Calrito.Dts.ObjectInfo_Struct
-    request;
-   request = new Calrito.Dts.ObjectInfo_Struct ();
+    result;
+   result = new Calrito.Dts.ObjectInfo_Struct ();
    IntPtr
-    exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSync (Handle, out request);
+    exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSync (Handle, out result);
    if (exception != System.IntPtr.Zero)
     throw DTS_ObjectMapper.createException (exception);
    
    // The as cast yields null if the mapper builds an object that is not a DtsResult. It does not
    // throw in that case.
-   return DTS_ObjectMapper.createObject(request.m_handle, request.m_type) as DtsResult;
+   return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResult;
   }
         public MCDDbDiagComPrimitive
    DbObject
@@ -102,14 +102,14 @@ namespace Calrito.Dts
    get
    {
     Calrito.Dts.ObjectInfo_Struct
-     request;
-    request = new Calrito.Dts.ObjectInfo_Struct ();
+     result;
+    result = new Calrito.Dts.ObjectInfo_Struct ();
     IntPtr
-     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getDbObject (Handle, out request);
+     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getDbObject (Handle, out result);
     if (exception != System.IntPtr.Zero)
      throw DTS_ObjectMapper.createException (exception);
     
-    return DTS_ObjectMapper.createObject(request.m_handle, request.m_type) as DtsDbDiagComPrimitive;
+    return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsDbDiagComPrimitive;
    }
   }
         public MCDErrors
@@ -118,14 +118,14 @@ namespace Calrito.Dts
    get
    {
     Calrito.Dts.ObjectInfo_Struct
-     request;
-    request = new Calrito.Dts.ObjectInfo_Struct ();
+     result;
+    result = new Calrito.Dts.ObjectInfo_Struct ();
     IntPtr
-     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getErrors (Handle, out request);
+     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getErrors (Handle, out result);
     if (exception != System.IntPtr.Zero)
      throw DTS_ObjectMapper.createException (exception);
     
-    return DTS_ObjectMapper.createObject(request.m_handle, request.m_type) as DtsErrors;
+    return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsErrors;
    }
   }
         public MCDRequest
@@ -134,14 +134,14 @@ namespace Calrito.Dts
    get
    {
     Calrito.Dts.ObjectInfo_Struct
-     request;
-    request = new Calrito.Dts.ObjectInfo_Struct ();
+     result;
+    result = new Calrito.Dts.ObjectInfo_Struct ();
     IntPtr
-     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getRequest (Handle, out request);
+     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getRequest (Handle, out result);
     if (exception != System.IntPtr.Zero)
      throw DTS_ObjectMapper.createException (exception);
     
-    return DTS_ObjectMapper.createObject(request.m_handle, request.m_type) as DtsRequest;
+    return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsRequest;
    }
   }
         public void
@@ -164,27 +164,27 @@ namespace Calrito.Dts
         ExecuteSyncWithResultState ()
   {
    Calrito.Dts.ObjectInfo_Struct
-    request;
-   request = new Calrito.Dts.ObjectInfo_Struct ();
+    result;
+   result = new Calrito.Dts.ObjectInfo_Struct ();
    IntPtr
-    exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResultState (Handle, out request);
+    exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResultState (Handle, out result);
    if (exception != System.IntPtr.Zero)
     throw DTS_ObjectMapper.createException (exception);
    
-   return DTS_ObjectMapper.createObject(request.m_handle, request.m_type) as DtsResultState;
+   return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResultState;
   }
         public MCDResults
         ExecuteSyncWithResults ()
   {
    Calrito.Dts.ObjectInfo_Struct
-    request;
-   request = new Calrito.Dts.ObjectInfo_Struct ();
+    result;
+   result = new Calrito.Dts.ObjectInfo_Struct ();
    IntPtr
-    exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResults (Handle, out request);
+    exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResults (Handle, out result);
    if (exception != System.IntPtr.Zero)
     throw DTS_ObjectMapper.createException (exception);
    
-   return DTS_ObjectMapper.createObject(request.m_handle, request.m_type) as DtsResults;
+   return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResults;
   }
         public MCDObject
    Parent
@@ -192,14 +192,14 @@ namespace Calrito.Dts
    get
    {
     Calrito.Dts.ObjectInfo_Struct
-     request;
-    request = new Calrito.Dts.ObjectInfo_Struct ();
+     result;
+    result = new Calrito.Dts.ObjectInfo_Struct ();
     IntPtr
-     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getParent (Handle, out request);
+     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getParent (Handle, out result);
     if (exception != System.IntPtr.Zero)
      throw DTS_ObjectMapper.createException (exception);
     
-    return DTS_ObjectMapper.createObject(request.m_handle, request.m_type) as DtsObject;
+    return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsObject;
    }
   }
         /// <summary>
@@ -212,13 +212,13 @@ namespace Calrito.Dts
    get
    {
     uint
-     request;
+     result;
     IntPtr
-     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getUniqueRuntimeID (Handle, out request);
+     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getUniqueRuntimeID (Handle, out result);
     if (exception != System.IntPtr.Zero)
      throw DTS_ObjectMapper.createException (exception);
     
-    return request;
+    return result;
    }
   }
         public MCDDiagComPrimitiveState
@@ -227,13 +227,13 @@ namespace Calrito.Dts
    get
    {
     MCDDiagComPrimitiveState
-     request;
+     result;
     IntPtr
-     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getState (Handle, out request);
+     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getState (Handle, out result);
     if (exception != System.IntPtr.Zero)
      throw DTS_ObjectMapper.createException (exception);
     
-    return request;
+    return result;
    }
   }
         public void
@@ -251,14 +251,14 @@ namespace Calrito.Dts
         FetchResults (int numReq)
   {
    Calrito.Dts.ObjectInfo_Struct
-    request;
-   request = new Calrito.Dts.ObjectInfo_Struct ();
+    result;
+   result = new Calrito.Dts.ObjectInfo_Struct ();
    IntPtr
-    exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_fetchResults (Handle, numReq, out request);
+    exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_fetchResults (Handle, numReq, out result);
    if (exception != System.IntPtr.Zero)
     throw DTS_ObjectMapper.createException (exception);
    
-   return DTS_ObjectMapper.createObject(request.m_handle, request.m_type) as DtsResults;
+   return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResults;
   }
         public MCDResultState
    ResultState
@@ -266,14 +266,14 @@ namespace Calrito.Dts
    get
    {
     Calrito.Dts.ObjectInfo_Struct
-     request;
-    request = new Calrito.Dts.ObjectInfo_Struct ();
+     result;
+    result = new Calrito.Dts.ObjectInfo_Struct ();
     IntPtr
-     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getResultState (Handle, out request);
+     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getResultState (Handle, out result);
     if (exception != System.IntPtr.Zero)
      throw DTS_ObjectMapper.createException (exception);
     
-    return DTS_ObjectMapper.createObject(request.m_handle, request.m_type) as DtsResultState;
+    return DTS_ObjectMapper.createObject(result.m_handle, result.m_type) as DtsResultState;
    }
   }
         /// <summary>
@@ -286,14 +286,14 @@ namespace Calrito.Dts
    get
    {
     Calrito.Dts.String_Struct
-     request;
-    request = new Calrito.Dts.String_Struct ();
+     result;
+    result = new Calrito.Dts.String_Struct ();
     IntPtr
-     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getInternalShortName (Handle, out request);
+     exception = CSWrap.CSNIDTS_DtsDiagComPrimitive_getInternalShortName (Handle, out result);
     if (exception != System.IntPtr.Zero)
      throw DTS_ObjectMapper.createException (exception);
     
-    return request.makeString ();
+    return result.makeString ();
    }
   }
         /// <summary>
@@ -306,13 +306,13 @@ namespace Calrito.Dts
    get
    {
     MCDObjectType
-     request;
+     result;
     IntPtr
-     exception = CSWrap.CSNIDTS_DtsObject_getObjectType (Handle, out request);
+     exception = CSWrap.CSNIDTS_DtsObject_getObjectType (Handle, out result);
     if (exception != System.IntPtr.Zero)
      throw DTS_ObjectMapper.createException (exception);
     
-    return request;
+    return result;
    }
   }
         public uint
@@ -321,13 +321,13 @@ namespace Calrito.Dts
    get
    {
     uint
-     request;
+     result;
     IntPtr
-     exception = CSWrap.CSNIDTS_DtsObject_getObjectID (Handle, out request);
+     exception = CSWrap.CSNIDTS_DtsObject_getObjectID (Handle, out result);
     if (exception != System.IntPtr.Zero)
      throw DTS_ObjectMapper.createException (exception);
     
-    return request;
+    return result;
    }
   }
         internal event
@@ -383,7 +383,7 @@ namespace Calrito.Dts
    {
     // Stays null unless this removal drops the shared count to zero.
     System.Nullable<uint>
-     request = null;
+     release_id = null;
     lock (this)
     {
      OnPrimitiveBufferOverflow before_remove = this.__PrimitiveBufferOverflow;
@@ -398,17 +398,17 @@ namespace Calrito.Dts
       {
        // The id is taken and listener_handle cleared under the lock. An add racing with this
        // removal then sees count zero and registers a fresh listener instead of reusing this one.
-       request = listener_handle;
+       release_id = listener_handle;
        listener_handle = 0;
       }
      }
     }
     // The native release runs after the lock is left. A failure here is thrown to the caller, but
     // the count and listener_handle have already been reset.
-    if (request != null)
+    if (release_id != null)
     {
     IntPtr
-     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, request.Value);
+     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, release_id.Value);
      if (exception != System.IntPtr.Zero)
       throw DTS_ObjectMapper.createException (exception);
     }
@@ -455,7 +455,7 @@ namespace Calrito.Dts
    remove
    {
     System.Nullable<uint>
-     request = null;
+     release_id = null;
     lock (this)
     {
      OnPrimitiveCanceledDuringExecution before_remove = this.__PrimitiveCanceledDuringExecution;
@@ -466,15 +466,15 @@ namespace Calrito.Dts
       this.handler_count --;
       if (this.handler_count == 0)
       {
-       request = listener_handle;
+       release_id = listener_handle;
        listener_handle = 0;
       }
      }
     }
-    if (request != null)
+    if (release_id != null)
     {
     IntPtr
-     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, request.Value);
+     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, release_id.Value);
      if (exception != System.IntPtr.Zero)
       throw DTS_ObjectMapper.createException (exception);
     }
@@ -517,7 +517,7 @@ namespace Calrito.Dts
    remove
    {
     System.Nullable<uint>
-     request = null;
+     release_id = null;
     lock (this)
     {
      OnPrimitiveCanceledFromQueue before_remove = this.__PrimitiveCanceledFromQueue;
@@ -528,15 +528,15 @@ namespace Calrito.Dts
       this.handler_count --;
       if (this.handler_count == 0)
       {
-       request = listener_handle;
+       release_id = listener_handle;
        listener_handle = 0;
       }
      }
     }
-    if (request != null)
+    if (release_id != null)
     {
     IntPtr
-     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, request.Value);
+     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, release_id.Value);
      if (exception != System.IntPtr.Zero)
       throw DTS_ObjectMapper.createException (exception);
     }
@@ -583,7 +583,7 @@ namespace Calrito.Dts
    remove
    {
     System.Nullable<uint>
-     request = null;
+     release_id = null;
     lock (this)
     {
      OnPrimitiveError before_remove = this.__PrimitiveError;
@@ -594,15 +594,15 @@ namespace Calrito.Dts
       this.handler_count --;
       if (this.handler_count == 0)
       {
-       request = listener_handle;
+       release_id = listener_handle;
        listener_handle = 0;
       }
      }
     }
-    if (request != null)
+    if (release_id != null)
     {
     IntPtr
-     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, request.Value);
+     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, release_id.Value);
      if (exception != System.IntPtr.Zero)
       throw DTS_ObjectMapper.createException (exception);
     }
@@ -649,7 +649,7 @@ namespace Calrito.Dts
    remove
    {
     System.Nullable<uint>
-     request = null;
+     release_id = null;
     lock (this)
     {
      OnPrimitiveHasIntermediateResult before_remove = this.__PrimitiveHasIntermediateResult;
@@ -660,15 +660,15 @@ namespace Calrito.Dts
       this.handler_count --;
       if (this.handler_count == 0)
       {
-       request = listener_handle;
+       release_id = listener_handle;
        listener_handle = 0;
       }
      }
     }
-    if (request != null)
+    if (release_id != null)
     {
     IntPtr
-     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, request.Value);
+     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, release_id.Value);
      if (exception != System.IntPtr.Zero)
       throw DTS_ObjectMapper.createException (exception);
     }
@@ -711,7 +711,7 @@ namespace Calrito.Dts
    remove
    {
     System.Nullable<uint>
-     request = null;
+     release_id = null;
     lock (this)
     {
      OnPrimitiveHasResult before_remove = this.__PrimitiveHasResult;
@@ -722,15 +722,15 @@ namespace Calrito.Dts
       this.handler_count --;
       if (this.handler_count == 0)
       {
-       request = listener_handle;
+       release_id = listener_handle;
        listener_handle = 0;
       }
      }
     }
-    if (request != null)
+    if (release_id != null)
     {
     IntPtr
-     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, request.Value);
+     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, release_id.Value);
      if (exception != System.IntPtr.Zero)
       throw DTS_ObjectMapper.createException (exception);
     }
@@ -773,7 +773,7 @@ namespace Calrito.Dts
    remove
    {
     System.Nullable<uint>
-     request = null;
+     release_id = null;
     lock (this)
     {
      OnPrimitiveJobInfo before_remove = this.__PrimitiveJobInfo;
@@ -784,15 +784,15 @@ namespace Calrito.Dts
       this.handler_count --;
       if (this.handler_count == 0)
       {
-       request = listener_handle;
+       release_id = listener_handle;
        listener_handle = 0;
       }
      }
     }
-    if (request != null)
+    if (release_id != null)
     {
     IntPtr
-     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, request.Value);
+     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, release_id.Value);
      if (exception != System.IntPtr.Zero)
       throw DTS_ObjectMapper.createException (exception);
     }
@@ -838,7 +838,7 @@ namespace Calrito.Dts
    remove
    {
     System.Nullable<uint>
-     request = null;
+     release_id = null;
     lock (this)
     {
      OnPrimitiveProgressInfo before_remove = this.__PrimitiveProgressInfo;
@@ -849,15 +849,15 @@ namespace Calrito.Dts
       this.handler_count --;
       if (this.handler_count == 0)
       {
-       request = listener_handle;
+       release_id = listener_handle;
        listener_handle = 0;
       }
      }
     }
-    if (request != null)
+    if (release_id != null)
     {
     IntPtr
-     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, request.Value);
+     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, release_id.Value);
      if (exception != System.IntPtr.Zero)
       throw DTS_ObjectMapper.createException (exception);
     }
@@ -900,7 +900,7 @@ namespace Calrito.Dts
    remove
    {
     System.Nullable<uint>
-     request = null;
+     release_id = null;
     lock (this)
     {
      OnPrimitiveRepetitionStopped before_remove = this.__PrimitiveRepetitionStopped;
@@ -911,15 +911,15 @@ namespace Calrito.Dts
       this.handler_count --;
       if (this.handler_count == 0)
       {
-       request = listener_handle;
+       release_id = listener_handle;
        listener_handle = 0;
       }
      }
     }
-    if (request != null)
+    if (release_id != null)
     {
     IntPtr
-     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, request.Value);
+     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, release_id.Value);
      if (exception != System.IntPtr.Zero)
       throw DTS_ObjectMapper.createException (exception);
     }
@@ -966,7 +966,7 @@ namespace Calrito.Dts
    remove
    {
     System.Nullable<uint>
-     request = null;
+     release_id = null;
     lock (this)
     {
      OnPrimitiveTerminated before_remove = this.__PrimitiveTerminated;
@@ -977,15 +977,15 @@ namespace Calrito.Dts
       this.handler_count --;
       if (this.handler_count == 0)
       {
-       request = listener_handle;
+       release_id = listener_handle;
        listener_handle = 0;
       }
      }
     }
-    if (request != null)
+    if (release_id != null)
     {
     IntPtr
-     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, request.Value);
+     exception = CSWrap.CSNIDTS_releaseEventListener (this.Handle, release_id.Value);
      if (exception != System.IntPtr.Zero)
       throw DTS_ObjectMapper.createException (exception);
     }

@@ -51,13 +51,13 @@ namespace Calrito.Dts
                     {
                         // The native call writes the listener handle straight into the field, and
                         // that handle is what the remove path and Dispose later release.
-                        IntPtr intPtr = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
-                        if (intPtr != IntPtr.Zero)
+                        IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+                        if (error != IntPtr.Zero)
                         {
                             // A non-zero return is a native error object, which is turned into a
                             // managed exception. Zero means success. Every native call in this
                             // class follows this rule.
-                            throw DTS_ObjectMapper.createException(intPtr);
+                            throw DTS_ObjectMapper.createException(error);
                         }
                     }
                     // The count rises only after registration succeeds. If registration throws,
@@ -97,10 +97,10 @@ namespace Calrito.Dts
                 {
                     // Uses the copy taken under the lock, because the field may already hold a
                     // newer listener registered by a concurrent add.
-                    IntPtr intPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
-                    if (intPtr != IntPtr.Zero)
+                    IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
+                    if (error != IntPtr.Zero)
                     {
-                        throw DTS_ObjectMapper.createException(intPtr);
+                        throw DTS_ObjectMapper.createException(error);
                     }
                 }
             }
@@ -135,10 +135,10 @@ namespace Calrito.Dts
 
                     if (handler_count == 0)
                     {
-                        IntPtr intPtr = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
-                        if (intPtr != IntPtr.Zero)
+                        IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+                        if (error != IntPtr.Zero)
                         {
-                            throw DTS_ObjectMapper.createException(intPtr);
+                            throw DTS_ObjectMapper.createException(error);
                         }
                     }
                     handler_count++;
@@ -166,10 +166,10 @@ namespace Calrito.Dts
 
                 if (stop_listener_handle != null)
                 {
-                    IntPtr intPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
-                    if (intPtr != IntPtr.Zero)
+                    IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
+                    if (error != IntPtr.Zero)
                     {
-                        throw DTS_ObjectMapper.createException(intPtr);
+                        throw DTS_ObjectMapper.createException(error);
                     }
                 }
             }
@@ -203,10 +203,10 @@ namespace Calrito.Dts
 
                     if (handler_count == 0)
                     {
-                        IntPtr intPtr = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
-                        if (intPtr != IntPtr.Zero)
+                        IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+                        if (error != IntPtr.Zero)
                         {
-                            throw DTS_ObjectMapper.createException(intPtr);
+                            throw DTS_ObjectMapper.createException(error);
                         }
                     }
                     handler_count++;
@@ -234,10 +234,10 @@ namespace Calrito.Dts
 
                 if (stop_listener_handle != null)
                 {
-                    IntPtr intPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
-                    if (intPtr != IntPtr.Zero)
+                    IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
+                    if (error != IntPtr.Zero)
                     {
-                        throw DTS_ObjectMapper.createException(intPtr);
+                        throw DTS_ObjectMapper.createException(error);
                     }
                 }
             }
@@ -270,10 +270,10 @@ namespace Calrito.Dts
 
                     if (handler_count == 0)
                     {
-                        IntPtr intPtr = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
-                        if (intPtr != IntPtr.Zero)
+                        IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+                        if (error != IntPtr.Zero)
                         {
-                            throw DTS_ObjectMapper.createException(intPtr);
+                            throw DTS_ObjectMapper.createException(error);
                         }
                     }
                     handler_count++;
@@ -301,10 +301,10 @@ namespace Calrito.Dts
 
                 if (stop_listener_handle != null)
                 {
-                    IntPtr intPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
-                    if (intPtr != IntPtr.Zero)
+                    IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
+                    if (error != IntPtr.Zero)
                     {
-                        throw DTS_ObjectMapper.createException(intPtr);
+                        throw DTS_ObjectMapper.createException(error);
                     }
                 }
             }
@@ -337,10 +337,10 @@ namespace Calrito.Dts
 
                     if (handler_count == 0)
                     {
-                        IntPtr intPtr = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
-                        if (intPtr != IntPtr.Zero)
+                        IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+                        if (error != IntPtr.Zero)
                         {
-                            throw DTS_ObjectMapper.createException(intPtr);
+                            throw DTS_ObjectMapper.createException(error);
                         }
                     }
                     handler_count++;
@@ -368,10 +368,10 @@ namespace Calrito.Dts
 
                 if (stop_listener_handle != null)
                 {
-                    IntPtr intPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
-                    if (intPtr != IntPtr.Zero)
+                    IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
+                    if (error != IntPtr.Zero)
                     {
-                        throw DTS_ObjectMapper.createException(intPtr);
+                        throw DTS_ObjectMapper.createException(error);
                     }
                 }
             }
@@ -405,10 +405,10 @@ namespace Calrito.Dts
 
                     if (handler_count == 0)
                     {
-                        IntPtr intPtr = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
-                        if (intPtr != IntPtr.Zero)
+                        IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+                        if (error != IntPtr.Zero)
                         {
-                            throw DTS_ObjectMapper.createException(intPtr);
+                            throw DTS_ObjectMapper.createException(error);
                         }
                     }
                     handler_count++;
@@ -436,10 +436,10 @@ namespace Calrito.Dts
 
                 if (stop_listener_handle != null)
                 {
-                    IntPtr intPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
-                    if (intPtr != IntPtr.Zero)
+                    IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
+                    if (error != IntPtr.Zero)
                     {
-                        throw DTS_ObjectMapper.createException(intPtr);
+                        throw DTS_ObjectMapper.createException(error);
                     }
                 }
             }
@@ -472,10 +472,10 @@ namespace Calrito.Dts
 
                     if (handler_count == 0)
                     {
-                        IntPtr intPtr = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
-                        if (intPtr != IntPtr.Zero)
+                        IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+                        if (error != IntPtr.Zero)
                         {
-                            throw DTS_ObjectMapper.createException(intPtr);
+                            throw DTS_ObjectMapper.createException(error);
                         }
                     }
                     handler_count++;
@@ -503,10 +503,10 @@ namespace Calrito.Dts
 
                 if (stop_listener_handle != null)
                 {
-                    IntPtr intPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
-                    if (intPtr != IntPtr.Zero)
+                    IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
+                    if (error != IntPtr.Zero)
                     {
-                        throw DTS_ObjectMapper.createException(intPtr);
+                        throw DTS_ObjectMapper.createException(error);
                     }
                 }
             }
@@ -539,10 +539,10 @@ namespace Calrito.Dts
 
                     if (handler_count == 0)
                     {
-                        IntPtr intPtr = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
-                        if (intPtr != IntPtr.Zero)
+                        IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+                        if (error != IntPtr.Zero)
                         {
-                            throw DTS_ObjectMapper.createException(intPtr);
+                            throw DTS_ObjectMapper.createException(error);
                         }
                     }
                     handler_count++;
@@ -570,10 +570,10 @@ namespace Calrito.Dts
 
                 if (stop_listener_handle != null)
                 {
-                    IntPtr intPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
-                    if (intPtr != IntPtr.Zero)
+                    IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
+                    if (error != IntPtr.Zero)
                     {
-                        throw DTS_ObjectMapper.createException(intPtr);
+                        throw DTS_ObjectMapper.createException(error);
                     }
                 }
             }
@@ -606,10 +606,10 @@ namespace Calrito.Dts
 
                     if (handler_count == 0)
                     {
-                        IntPtr intPtr = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
-                        if (intPtr != IntPtr.Zero)
+                        IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+                        if (error != IntPtr.Zero)
                         {
-                            throw DTS_ObjectMapper.createException(intPtr);
+                            throw DTS_ObjectMapper.createException(error);
                         }
                     }
                     handler_count++;
@@ -637,10 +637,10 @@ namespace Calrito.Dts
 
                 if (stop_listener_handle != null)
                 {
-                    IntPtr intPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
-                    if (intPtr != IntPtr.Zero)
+                    IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
+                    if (error != IntPtr.Zero)
                     {
-                        throw DTS_ObjectMapper.createException(intPtr);
+                        throw DTS_ObjectMapper.createException(error);
                     }
                 }
             }
@@ -673,10 +673,10 @@ namespace Calrito.Dts
 
                     if (handler_count == 0)
                     {
-                        IntPtr intPtr = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
-                        if (intPtr != IntPtr.Zero)
+                        IntPtr error = CSWrap.CSNIDTS_setEventListener(Handle, out listener_handle);
+                        if (error != IntPtr.Zero)
                         {
-                            throw DTS_ObjectMapper.createException(intPtr);
+                            throw DTS_ObjectMapper.createException(error);
                         }
                     }
                     handler_count++;
@@ -704,10 +704,10 @@ namespace Calrito.Dts
 
                 if (stop_listener_handle != null)
                 {
-                    IntPtr intPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
-                    if (intPtr != IntPtr.Zero)
+                    IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, (uint)stop_listener_handle);
+                    if (error != IntPtr.Zero)
                     {
-                        throw DTS_ObjectMapper.createException(intPtr);
+                        throw DTS_ObjectMapper.createException(error);
                     }
                 }
             }
@@ -748,9 +748,9 @@ namespace Calrito.Dts
                 if (listener_handle != 0) {
                     // A failed release is freed rather than thrown, because this path also runs
                     // from the finalizer, where an unhandled exception would end the process.
-                    IntPtr intPtr = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_handle);
-                    if (intPtr != IntPtr.Zero) {
-                        CSWrap.CSNIDTS_releaseObject(intPtr);
+                    IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_handle);
+                    if (error != IntPtr.Zero) {
+                        CSWrap.CSNIDTS_releaseObject(error);
                     }
                     // This is cleared whether or not the release succeeded, so the listener is
                     // never released twice.
@@ -781,10 +781,10 @@ namespace Calrito.Dts
         {
             // Cancellation reaches subscribers only as notifications from the native listener, if
             // one is registered.
-            IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_cancel(Handle);
-            if (intPtr != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_cancel(Handle);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(intPtr);
+                throw DTS_ObjectMapper.createException(error);
             }
         }
 
@@ -793,10 +793,10 @@ namespace Calrito.Dts
             ObjectInfo_Struct object_info = new ObjectInfo_Struct();
             // object_info receives the native handle and type, and the mapper builds the wrapper
             // from them.
-            IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSync(Handle, out object_info);
-            if (intPtr != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSync(Handle, out object_info);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(intPtr);
+                throw DTS_ObjectMapper.createException(error);
             }
 
             // The "as" cast yields null instead of throwing when the mapped object is not a
@@ -809,10 +809,10 @@ namespace Calrito.Dts
             get {
                 ObjectInfo_Struct object_info = new ObjectInfo_Struct();
                 // Each read makes a new native call. Nothing is cached on this wrapper.
-                IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_getDbObject(Handle, out object_info);
-                if (intPtr != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getDbObject(Handle, out object_info);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(intPtr);
+                    throw DTS_ObjectMapper.createException(error);
                 }
 
                 return DTS_ObjectMapper.createObject(object_info.m_handle, object_info.m_type) as DtsDbDiagComPrimitive;
@@ -823,10 +823,10 @@ namespace Calrito.Dts
         {
             get {
                 ObjectInfo_Struct object_info = new ObjectInfo_Struct();
-                IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_getErrors(Handle, out object_info);
-                if (intPtr != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getErrors(Handle, out object_info);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(intPtr);
+                    throw DTS_ObjectMapper.createException(error);
                 }
 
                 return DTS_ObjectMapper.createObject(object_info.m_handle, object_info.m_type) as DtsErrors;
@@ -837,10 +837,10 @@ namespace Calrito.Dts
         {
             get {
                 ObjectInfo_Struct object_info = new ObjectInfo_Struct();
-                IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_getRequest(Handle, out object_info);
-                if (intPtr != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getRequest(Handle, out object_info);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(intPtr);
+                    throw DTS_ObjectMapper.createException(error);
                 }
 
                 return DTS_ObjectMapper.createObject(object_info.m_handle, object_info.m_type) as DtsRequest;
@@ -853,10 +853,10 @@ namespace Calrito.Dts
                 ObjectInfo_Struct object_info = new ObjectInfo_Struct();
                 // The parent is returned through the general DtsObject type, so callers cast it to
                 // the concrete type themselves.
-                IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_getParent(Handle, out object_info);
-                if (intPtr != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getParent(Handle, out object_info);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(intPtr);
+                    throw DTS_ObjectMapper.createException(error);
                 }
 
                 return DTS_ObjectMapper.createObject(object_info.m_handle, object_info.m_type) as DtsObject;
@@ -867,19 +867,19 @@ namespace Calrito.Dts
         {
             // The name is passed to the runtime unchanged, and the runtime decides whether it is
             // valid.
-            IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_resetToDefaultValue(Handle, parameterName);
-            if (intPtr != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_resetToDefaultValue(Handle, parameterName);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(intPtr);
+                throw DTS_ObjectMapper.createException(error);
             }
         }
 
         public void ResetToDefaultValues()
         {
-            IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_resetToDefaultValues(Handle);
-            if (intPtr != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_resetToDefaultValues(Handle);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(intPtr);
+                throw DTS_ObjectMapper.createException(error);
             }
         }
 
@@ -888,10 +888,10 @@ namespace Calrito.Dts
             ObjectInfo_Struct object_info = new ObjectInfo_Struct();
             // Gives the result state directly on return, unlike PrimitiveHasResult, which needs a
             // subscriber.
-            IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResultState(Handle, out object_info);
-            if (intPtr != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResultState(Handle, out object_info);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(intPtr);
+                throw DTS_ObjectMapper.createException(error);
             }
 
             return DTS_ObjectMapper.createObject(object_info.m_handle, object_info.m_type) as DtsResultState;
@@ -900,10 +900,10 @@ namespace Calrito.Dts
         public MCDResults ExecuteSyncWithResults()
         {
             ObjectInfo_Struct object_info = new ObjectInfo_Struct();
-            IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResults(Handle, out object_info);
-            if (intPtr != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeSyncWithResults(Handle, out object_info);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(intPtr);
+                throw DTS_ObjectMapper.createException(error);
             }
 
             return DTS_ObjectMapper.createObject(object_info.m_handle, object_info.m_type) as DtsResults;
@@ -914,10 +914,10 @@ namespace Calrito.Dts
             get {
                 uint value;
                 // Read fresh from the runtime each time, not stored in this wrapper.
-                IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_getUniqueRuntimeID(Handle, out value);
-                if (intPtr != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getUniqueRuntimeID(Handle, out value);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(intPtr);
+                    throw DTS_ObjectMapper.createException(error);
                 }
 
                 return value;
@@ -930,10 +930,10 @@ namespace Calrito.Dts
                 MCDDiagComPrimitiveState value;
                 // Read fresh from the runtime on each access, so two reads can differ while an
                 // asynchronous run is in progress.
-                IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_getState(Handle, out value);
-                if (intPtr != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getState(Handle, out value);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(intPtr);
+                    throw DTS_ObjectMapper.createException(error);
                 }
 
                 return value;
@@ -944,10 +944,10 @@ namespace Calrito.Dts
         {
             // Outcomes of an asynchronous run reach managed code only through the events above,
             // and only while at least one handler keeps the native listener registered.
-            IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeAsync(Handle);
-            if (intPtr != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_executeAsync(Handle);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(intPtr);
+                throw DTS_ObjectMapper.createException(error);
             }
         }
 
@@ -955,10 +955,10 @@ namespace Calrito.Dts
         {
             ObjectInfo_Struct object_info = new ObjectInfo_Struct();
             // numReq is forwarded as given, with no range check on this side.
-            IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_fetchResults(Handle, numReq, out object_info);
-            if (intPtr != IntPtr.Zero)
+            IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_fetchResults(Handle, numReq, out object_info);
+            if (error != IntPtr.Zero)
             {
-                throw DTS_ObjectMapper.createException(intPtr);
+                throw DTS_ObjectMapper.createException(error);
             }
 
             return DTS_ObjectMapper.createObject(object_info.m_handle, object_info.m_type) as DtsResults;
@@ -968,10 +968,10 @@ namespace Calrito.Dts
         {
             get {
                 ObjectInfo_Struct object_info = new ObjectInfo_Struct();
-                IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_getResultState(Handle, out object_info);
-                if (intPtr != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getResultState(Handle, out object_info);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(intPtr);
+                    throw DTS_ObjectMapper.createException(error);
                 }
 
                 return DTS_ObjectMapper.createObject(object_info.m_handle, object_info.m_type) as DtsResultState;
@@ -982,10 +982,10 @@ namespace Calrito.Dts
         {
             get {
                 String_Struct value = new String_Struct();
-                IntPtr intPtr = CSWrap.CSNIDTS_DtsDiagComPrimitive_getInternalShortName(Handle, out value);
-                if (intPtr != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsDiagComPrimitive_getInternalShortName(Handle, out value);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(intPtr);
+                    throw DTS_ObjectMapper.createException(error);
                 }
 
                 // Converts the native string structure into a managed string.
@@ -999,10 +999,10 @@ namespace Calrito.Dts
                 MCDObjectType value;
                 // Uses the generic DtsObject entry points rather than the DiagComPrimitive ones.
                 // ObjectID below does the same.
-                IntPtr intPtr = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out value);
-                if (intPtr != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out value);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(intPtr);
+                    throw DTS_ObjectMapper.createException(error);
                 }
 
                 return value;
@@ -1013,10 +1013,10 @@ namespace Calrito.Dts
         {
             get {
                 uint value;
-                IntPtr intPtr = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out value);
-                if (intPtr != IntPtr.Zero)
+                IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out value);
+                if (error != IntPtr.Zero)
                 {
-                    throw DTS_ObjectMapper.createException(intPtr);
+                    throw DTS_ObjectMapper.createException(error);
                 }
 
                 return value;

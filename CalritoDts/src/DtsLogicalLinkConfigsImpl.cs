@@ -80,10 +80,10 @@ namespace Calrito.Dts
     /// </summary>
     public DtsLogicalLinkConfig GetItemByIndex(UInt32 index)
     {
-      ObjectInfo_Struct _nextLLCConf = new ObjectInfo_Struct();
+      ObjectInfo_Struct _item = new ObjectInfo_Struct();
       // A non-zero return is a native error object and is raised as an exception, so the out
       // struct is only read on success.
-      IntPtr _err = CSWrap.CSNIDTS_DtsLogicalLinkConfigs_getItemByIndex(Handle, index   , out _nextLLCConf);
+      IntPtr _err = CSWrap.CSNIDTS_DtsLogicalLinkConfigs_getItemByIndex(Handle, index   , out _item);
       if (_err != IntPtr.Zero) 
       {
         throw DTS_ObjectMapper.createException(_err);
@@ -91,7 +91,7 @@ namespace Calrito.Dts
 
       // The as cast yields null instead of throwing when the mapped object is not a
       // DtsLogicalLinkConfig.
-      return DTS_ObjectMapper.createObject(_nextLLCConf.m_handle, _nextLLCConf.m_type) as DtsLogicalLinkConfig;
+      return DTS_ObjectMapper.createObject(_item.m_handle, _item.m_type) as DtsLogicalLinkConfig;
     }
 
     /// <summary>

@@ -36,9 +36,9 @@ namespace Calrito.Dts {
 					// Unlike the remove accessors, a non-zero return here is released instead of
 					// thrown. Dispose can therefore run from the finalizer, where an escaping
 					// exception would end the process.
-					IntPtr otherhandle =  CSWrap.CSNIDTS_releaseEventListener(Handle, listener_handle);
-					if (otherhandle != IntPtr.Zero)
-						CSWrap.CSNIDTS_releaseObject(otherhandle);
+					IntPtr error_handle =  CSWrap.CSNIDTS_releaseEventListener(Handle, listener_handle);
+					if (error_handle != IntPtr.Zero)
+						CSWrap.CSNIDTS_releaseObject(error_handle);
 					listener_handle = 0;
 					handler_count = 0;
 				}
@@ -557,7 +557,7 @@ namespace Calrito.Dts {
 				// This captures the listener handle to be released after leaving the lock. The
 				// native release call then runs without holding the lock while this handler is
 				// dispatched.
-				uint? remove_l = new uint?();
+				uint? release_handle = new uint?();
 				lock (this) {
 					OnPrimitiveBufferOverflow before_remove = __PrimitiveBufferOverflow;
 					__PrimitiveBufferOverflow-= value;
@@ -569,15 +569,15 @@ namespace Calrito.Dts {
 							// The field is cleared before the lock is left. That way a concurrent
 							// remove or Dispose cannot release the same listener handle a second
 							// time.
-							remove_l = listener_handle;
+							release_handle = listener_handle;
 							listener_handle = 0;
 						}
 					}
 				}
 				// This only has a value for the removal that took the count from one to zero. All
 				// other removals do no native work.
-				if (remove_l.HasValue) {
-					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, remove_l.Value);
+				if (release_handle.HasValue) {
+					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
 					if (error_handle != IntPtr.Zero)
 						throw DTS_ObjectMapper.createException(error_handle);
 				}
@@ -611,20 +611,20 @@ namespace Calrito.Dts {
 				}
 			}
 			remove {
-				uint? remove_l = new uint?();
+				uint? release_handle = new uint?();
 				lock (this) {
 					OnPrimitiveCanceledDuringExecution before_remove = __PrimitiveCanceledDuringExecution;
 					__PrimitiveCanceledDuringExecution-= value;
 					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledDuringExecution)) {
 						--handler_count;
 						if (handler_count == 0) {
-							remove_l = listener_handle;
+							release_handle = listener_handle;
 							listener_handle = 0;
 						}
 					}
 				}
-				if (remove_l.HasValue) {
-					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, remove_l.Value);
+				if (release_handle.HasValue) {
+					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
 					if (error_handle != IntPtr.Zero)
 						throw DTS_ObjectMapper.createException(error_handle);
 				}
@@ -658,20 +658,20 @@ namespace Calrito.Dts {
 				}
 			}
 			remove {
-				uint? remove_l = new uint?();
+				uint? release_handle = new uint?();
 				lock (this) {
 					OnPrimitiveCanceledFromQueue before_remove = __PrimitiveCanceledFromQueue;
 					__PrimitiveCanceledFromQueue-= value;
 					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveCanceledFromQueue)) {
 						--handler_count;
 						if (handler_count == 0) {
-							remove_l = listener_handle;
+							release_handle = listener_handle;
 							listener_handle = 0;
 						}
 					}
 				}
-				if (remove_l.HasValue) {
-					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, remove_l.Value);
+				if (release_handle.HasValue) {
+					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
 					if (error_handle != IntPtr.Zero)
 						throw DTS_ObjectMapper.createException(error_handle);
 				}
@@ -705,20 +705,20 @@ namespace Calrito.Dts {
 				}
 			}
 			remove {
-				uint? remove_l = new uint?();
+				uint? release_handle = new uint?();
 				lock (this) {
 					OnPrimitiveError before_remove = __PrimitiveError;
 					__PrimitiveError-= value;
 					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveError)) {
 						--handler_count;
 						if (handler_count == 0) {
-							remove_l = listener_handle;
+							release_handle = listener_handle;
 							listener_handle = 0;
 						}
 					}
 				}
-				if (remove_l.HasValue) {
-					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, remove_l.Value);
+				if (release_handle.HasValue) {
+					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
 					if (error_handle != IntPtr.Zero)
 						throw DTS_ObjectMapper.createException(error_handle);
 				}
@@ -752,20 +752,20 @@ namespace Calrito.Dts {
 				}
 			}
 			remove {
-				uint? remove_l = new uint?();
+				uint? release_handle = new uint?();
 				lock (this) {
 					OnPrimitiveHasIntermediateResult before_remove = __PrimitiveHasIntermediateResult;
 					__PrimitiveHasIntermediateResult-= value;
 					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasIntermediateResult)) {
 						--handler_count;
 						if (handler_count == 0) {
-							remove_l = listener_handle;
+							release_handle = listener_handle;
 							listener_handle = 0;
 						}
 					}
 				}
-				if (remove_l.HasValue) {
-					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, remove_l.Value);
+				if (release_handle.HasValue) {
+					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
 					if (error_handle != IntPtr.Zero)
 						throw DTS_ObjectMapper.createException(error_handle);
 				}
@@ -799,20 +799,20 @@ namespace Calrito.Dts {
 				}
 			}
 			remove {
-				uint? remove_l = new uint?();
+				uint? release_handle = new uint?();
 				lock (this) {
 					OnPrimitiveHasResult before_remove = __PrimitiveHasResult;
 					__PrimitiveHasResult-= value;
 					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveHasResult)) {
 						--handler_count;
 						if (handler_count == 0) {
-							remove_l = listener_handle;
+							release_handle = listener_handle;
 							listener_handle = 0;
 						}
 					}
 				}
-				if (remove_l.HasValue) {
-					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, remove_l.Value);
+				if (release_handle.HasValue) {
+					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
 					if (error_handle != IntPtr.Zero)
 						throw DTS_ObjectMapper.createException(error_handle);
 				}
@@ -846,20 +846,20 @@ namespace Calrito.Dts {
 				}
 			}
 			remove {
-				uint? remove_l = new uint?();
+				uint? release_handle = new uint?();
 				lock (this) {
 					OnPrimitiveJobInfo before_remove = __PrimitiveJobInfo;
 					__PrimitiveJobInfo-= value;
 					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveJobInfo)) {
 						--handler_count;
 						if (handler_count == 0) {
-							remove_l = listener_handle;
+							release_handle = listener_handle;
 							listener_handle = 0;
 						}
 					}
 				}
-				if (remove_l.HasValue) {
-					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, remove_l.Value);
+				if (release_handle.HasValue) {
+					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
 					if (error_handle != IntPtr.Zero)
 						throw DTS_ObjectMapper.createException(error_handle);
 				}
@@ -893,20 +893,20 @@ namespace Calrito.Dts {
 				}
 			}
 			remove {
-				uint? remove_l = new uint?();
+				uint? release_handle = new uint?();
 				lock (this) {
 					OnPrimitiveProgressInfo before_remove = __PrimitiveProgressInfo;
 					__PrimitiveProgressInfo-= value;
 					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveProgressInfo)) {
 						--handler_count;
 						if (handler_count == 0) {
-							remove_l = listener_handle;
+							release_handle = listener_handle;
 							listener_handle = 0;
 						}
 					}
 				}
-				if (remove_l.HasValue) {
-					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, remove_l.Value);
+				if (release_handle.HasValue) {
+					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
 					if (error_handle != IntPtr.Zero)
 						throw DTS_ObjectMapper.createException(error_handle);
 				}
@@ -940,20 +940,20 @@ namespace Calrito.Dts {
 				}
 			}
 			remove {
-				uint? remove_l = new uint?();
+				uint? release_handle = new uint?();
 				lock (this) {
 					OnPrimitiveRepetitionStopped before_remove = __PrimitiveRepetitionStopped;
 					__PrimitiveRepetitionStopped-= value;
 					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveRepetitionStopped)) {
 						--handler_count;
 						if (handler_count == 0) {
-							remove_l = listener_handle;
+							release_handle = listener_handle;
 							listener_handle = 0;
 						}
 					}
 				}
-				if (remove_l.HasValue) {
-					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, remove_l.Value);
+				if (release_handle.HasValue) {
+					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
 					if (error_handle != IntPtr.Zero)
 						throw DTS_ObjectMapper.createException(error_handle);
 				}
@@ -987,20 +987,20 @@ namespace Calrito.Dts {
 				}
 			}
 			remove {
-				uint? remove_l = new uint?();
+				uint? release_handle = new uint?();
 				lock (this) {
 					OnPrimitiveTerminated before_remove = __PrimitiveTerminated;
 					__PrimitiveTerminated-= value;
 					if (handler_count > 0 && !ReferenceEquals(before_remove, __PrimitiveTerminated)) {
 						--handler_count;
 						if (handler_count == 0) {
-							remove_l = listener_handle;
+							release_handle = listener_handle;
 							listener_handle = 0;
 						}
 					}
 				}
-				if (remove_l.HasValue) {
-					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, remove_l.Value);
+				if (release_handle.HasValue) {
+					IntPtr error_handle = CSWrap.CSNIDTS_releaseEventListener(Handle, release_handle.Value);
 					if (error_handle != IntPtr.Zero)
 						throw DTS_ObjectMapper.createException(error_handle);
 				}

@@ -124,14 +124,14 @@ namespace Calrito.Dts
 		{
 			get              
 			{                
-				StringArray_Struct resultDTSCNC = new StringArray_Struct();                
-				IntPtr exception = CSWrap.CSNIDTS_DtsNamedCollection_getNames (Handle, out resultDTSCNC);                
+				StringArray_Struct result = new StringArray_Struct();                
+				IntPtr exception = CSWrap.CSNIDTS_DtsNamedCollection_getNames (Handle, out result);                
 				if (exception != IntPtr.Zero) 
 				{                    
 					throw DTS_ObjectMapper.createException (exception);                
 				}                
 
-				return resultDTSCNC.ToStringArray();            
+				return result.ToStringArray();            
 			}            
 
 		}

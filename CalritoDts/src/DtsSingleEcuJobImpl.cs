@@ -37,8 +37,8 @@ namespace Calrito.Dts
 				// than thrown, so disposal always goes on to unregister the handle.
 				if (listener_handle != 0)
 				{
-					IntPtr error2 = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_handle);
-					if (error2 != IntPtr.Zero) CSWrap.CSNIDTS_releaseObject(error2);
+					IntPtr error = CSWrap.CSNIDTS_releaseEventListener(Handle, listener_handle);
+					if (error != IntPtr.Zero) CSWrap.CSNIDTS_releaseObject(error);
 					listener_handle = 0;
 					handler_count = 0;
 				}

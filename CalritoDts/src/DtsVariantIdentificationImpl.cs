@@ -54,9 +54,9 @@ namespace Calrito.Dts
 				{
 					// Here the returned status object is released instead of converted to an
 					// exception, because throwing from a finalizer path would escape cleanup.
-					IntPtr dummy = CSWrap.CSNIDTS_releaseEventListener(Handle,listener_handle);
-					if(dummy!=IntPtr.Zero)
-						CSWrap.CSNIDTS_releaseObject(dummy);
+					IntPtr status = CSWrap.CSNIDTS_releaseEventListener(Handle,listener_handle);
+					if(status!=IntPtr.Zero)
+						CSWrap.CSNIDTS_releaseObject(status);
 					// Cleared so no later code can release the same listener a second time.
 					listener_handle=0;
 					handler_count=0;
@@ -263,10 +263,10 @@ namespace Calrito.Dts
 		{ 		
 			get 
 			{ 
-				uint objectType;
-				IntPtr status = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle,out objectType);
+				uint objectId;
+				IntPtr status = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle,out objectId);
 				if (status!=IntPtr.Zero) throw DTS_ObjectMapper.createException(status);
-				return objectType;
+				return objectId;
 			} 
 		}
 			
