@@ -204,7 +204,7 @@ namespace Calrito.Dts
         }
         #endregion
 
-        #region IEnumberable Members
+        #region IEnumerable Members
 
         /// <summary>Simple Implementation of a IEnumerator</summary>
         private class DtsDbConfigurationRecordsEnumerator : IEnumerator

@@ -211,7 +211,7 @@ namespace Calrito.Dts
         }
         #endregion
 
-        #region IEnumberable Members
+        #region IEnumerable Members
 
         /// <summary>Simple Implementation of a IEnumerator</summary>
         private class DtsDbControlPrimitivesEnumerator : IEnumerator

@@ -84,7 +84,7 @@ namespace Calrito.Dts {
         /// Returns the bit position of a configuration item
         /// </summary>
         /// <returns>the bit position</returns>
-        /// <exception cref="MCD3Exception">invalid handle, no Dts object</exception>
+        /// <exception cref="MCDException">invalid handle, no Dts object</exception>
         public UInt16 BitPos {
             get {
                 UInt16 local_result;

@@ -79,7 +79,7 @@ namespace Calrito.Dts {
         /// Returns the computation method of a data object property
         /// </summary>
         /// <returns>the computation method</returns>
-        /// <exception cref="MCD3Exception">invalid handle, no Dts object</exception>
+        /// <exception cref="MCDException">invalid handle, no Dts object</exception>
         public DtsDbCompuMethod CompuMethod {
             get {
                 ObjectInfo_Struct local_result = new ObjectInfo_Struct();
@@ -112,7 +112,7 @@ namespace Calrito.Dts {
         /// Checks whether the content of DtsDbDataObjectProp.getCodedType is valid.
         /// </summary>
         /// <returns>content valid flag</returns>
-        /// <exception cref="MCD3Exception">invalid handle, no Dts object</exception>
+        /// <exception cref="MCDException">invalid handle, no Dts object</exception>
         public bool IsDiagCodedTypeValid {
             get {
                 bool local_result;
@@ -129,7 +129,7 @@ namespace Calrito.Dts {
         /// Checks whether the content of DtsDbDataObjectProp.getPhysicalType is valid.
         /// </summary>
         /// <returns>content valid flag</returns>
-        /// <exception cref="MCD3Exception">invalid handle, no Dts object</exception>
+        /// <exception cref="MCDException">invalid handle, no Dts object</exception>
         public bool IsPhysicalTypeValid {
             get {
                 bool local_result;
@@ -144,7 +144,7 @@ namespace Calrito.Dts {
         /// Checks whether the content of DtsDbDataObjectProp.getCompuMethod is valid.
         /// </summary>
         /// <returns>content valid flag</returns>
-        /// <exception cref="MCD3Exception">invalid handle, no Dts object</exception>
+        /// <exception cref="MCDException">invalid handle, no Dts object</exception>
         public bool IsCompuMethodValid {
             get {
                 bool local_result;
@@ -175,7 +175,7 @@ namespace Calrito.Dts {
         /// Checks whether the content of DtsDbDataObjectProp.getDiagCodedLengthType is valid
         /// </summary>
         /// <returns>content valid flag</returns>
-        /// <exception cref="MCD3Exception">invalid handle, no Dts object</exception>
+        /// <exception cref="MCDException">invalid handle, no Dts object</exception>
         public bool IsDiagCodedLengthTypeValid {
             get {
                 bool local_result;

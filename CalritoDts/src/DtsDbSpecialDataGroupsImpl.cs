@@ -80,7 +80,7 @@ namespace Calrito.Dts
         }
         #endregion
         
-        #region geturn & seturn
+        #region Properties
         /// <summary>
         /// Instance <c>Dts</c> <i>DtsDbSpecialDataGroups</i> usage
         /// specific handle for external access.<br/>

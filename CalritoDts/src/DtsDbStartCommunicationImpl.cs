@@ -75,7 +75,7 @@ namespace Calrito.Dts
         }
         #endregion
         
-        #region geturn & seturn
+        #region Properties
         /// <summary>
         /// Instance <c>Dts</c> <i>DtsDbStartCommunication</i> usage
         /// specific handle for external access.<br/>

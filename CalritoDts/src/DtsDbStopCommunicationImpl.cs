@@ -82,7 +82,7 @@ namespace Calrito.Dts
 				ObjectInfo_Struct theDbRequestOinfo = new ObjectInfo_Struct();
 				// A zero IntPtr means success; anything else is an error handle. The out struct is
 				// read only after that check passes.
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbRequest(@Handle, out theDbRequestOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbRequest(Handle, out theDbRequestOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					// createException turns the native error handle into the exception thrown
@@ -106,7 +106,7 @@ namespace Calrito.Dts
 			get
 			{
 				ObjectInfo_Struct theDbResponsesOinfo = new ObjectInfo_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponses(@Handle, out theDbResponsesOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponses(Handle, out theDbResponsesOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -124,7 +124,7 @@ namespace Calrito.Dts
 			get
 			{
 				ObjectInfo_Struct theDbFunctionalClassesOinfo = new ObjectInfo_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbFunctionalClasses(@Handle, out theDbFunctionalClassesOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbFunctionalClasses(Handle, out theDbFunctionalClassesOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -142,7 +142,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theSemanticString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getSemantic(@Handle, out theSemanticString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getSemantic(Handle, out theSemanticString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -164,7 +164,7 @@ namespace Calrito.Dts
 				MCDTransmissionMode theTransmissionMode;
 				// Enum and primitive results come back through out parameters as plain values,
 				// with no object mapping.
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getTransmissionMode(@Handle, out theTransmissionMode);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getTransmissionMode(Handle, out theTransmissionMode);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -182,7 +182,7 @@ namespace Calrito.Dts
 			get
 			{
 				bool theIsExecutable;
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_isApiExecutable(@Handle, out theIsExecutable);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_isApiExecutable(Handle, out theIsExecutable);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -200,7 +200,7 @@ namespace Calrito.Dts
 			get
 			{
 				bool theIsNoOperation;
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_isNoOperation(@Handle, out theIsNoOperation);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_isNoOperation(Handle, out theIsNoOperation);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -218,7 +218,7 @@ namespace Calrito.Dts
 			get
 			{
 				DtsComPrimitiveType theComPrimitiveType;
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getComPrimitiveType(@Handle, out theComPrimitiveType);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getComPrimitiveType(Handle, out theComPrimitiveType);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -236,7 +236,7 @@ namespace Calrito.Dts
 			get
 			{
 				ObjectInfo_Struct theDtsValueOinfo = new ObjectInfo_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getID(@Handle, out theDtsValueOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getID(Handle, out theDtsValueOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -254,7 +254,7 @@ namespace Calrito.Dts
 		public bool SupportsPDUInformation()
 		{
 			bool support;
-			IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_supportsPDUInformation(@Handle, out support);
+			IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_supportsPDUInformation(Handle, out support);
 			if (error != System.IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(error);
@@ -272,7 +272,7 @@ namespace Calrito.Dts
 			ObjectInfo_Struct responsesOinfo = new ObjectInfo_Struct();
 			// The response type is passed through unchanged, and the native layer chooses which
 			// responses match it.
-			IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponsesByType(@Handle, type, out responsesOinfo);
+			IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbResponsesByType(Handle, type, out responsesOinfo);
 			if (error != System.IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(error);
@@ -289,7 +289,7 @@ namespace Calrito.Dts
 			get
 			{
 				ObjectInfo_Struct theDbProtocolParametersOinfo = new ObjectInfo_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbProtocolParameters(@Handle, out theDbProtocolParametersOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbProtocolParameters(Handle, out theDbProtocolParametersOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -308,7 +308,7 @@ namespace Calrito.Dts
 			ObjectInfo_Struct transitionsOinfo = new ObjectInfo_Struct();
 			// The chart is reduced to its native handle through MappedObject. A chart whose class
 			// does not derive from MappedObject reaches getHandle as null.
-			IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsByDbObject(@Handle, DTS_ObjectMapper.getHandle(chart as MappedObject), out transitionsOinfo);
+			IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsByDbObject(Handle, DTS_ObjectMapper.getHandle(chart as MappedObject), out transitionsOinfo);
 			if (error != System.IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(error);
@@ -325,7 +325,7 @@ namespace Calrito.Dts
 		{
 			ObjectInfo_Struct transitionsOinfo = new ObjectInfo_Struct();
 			// The semantic string is passed as given; all matching happens in the native layer.
-			IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsBySemantic(@Handle, semantic, out transitionsOinfo);
+			IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbEcuStateTransitionsBySemantic(Handle, semantic, out transitionsOinfo);
 			if (error != System.IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(error);
@@ -343,7 +343,7 @@ namespace Calrito.Dts
 			ObjectInfo_Struct statesOinfo = new ObjectInfo_Struct();
 			// Same handle conversion as the transitions lookup: a chart outside MappedObject
 			// reaches getHandle as null.
-			IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbPreConditionStatesByDbObject(@Handle, DTS_ObjectMapper.getHandle(chart as MappedObject), out statesOinfo);
+			IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbPreConditionStatesByDbObject(Handle, DTS_ObjectMapper.getHandle(chart as MappedObject), out statesOinfo);
 			if (error != System.IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(error);
@@ -359,7 +359,7 @@ namespace Calrito.Dts
 		public MCDDbEcuStates GetDbPreConditionStatesBySemantic(string semantic)
 		{
 			ObjectInfo_Struct statesOinfo = new ObjectInfo_Struct();
-			IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbPreConditionStatesBySemantic(@Handle, semantic, out statesOinfo);
+			IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDbPreConditionStatesBySemantic(Handle, semantic, out statesOinfo);
 			if (error != System.IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(error);
@@ -378,7 +378,7 @@ namespace Calrito.Dts
 				ObjectInfo_Struct theDtsValueOinfo = new ObjectInfo_Struct();
 				// DID is fetched without consulting HasDID first. The native call alone decides
 				// what happens when the primitive has no DID.
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDID(@Handle, out theDtsValueOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getDID(Handle, out theDtsValueOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -396,7 +396,7 @@ namespace Calrito.Dts
 			get
 			{
 				bool theHasDID;
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_hasDID(@Handle, out theHasDID);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_hasDID(Handle, out theHasDID);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -419,7 +419,7 @@ namespace Calrito.Dts
 				String_Struct theInternalShortNameString = new String_Struct();
 				// This member sits in the DtsDbObject region but calls the DtsDbDiagComPrimitive
 				// entry point. The others in the region call DtsDbObject_ entries.
-				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getInternalShortName(@Handle, out theInternalShortNameString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbDiagComPrimitive_getInternalShortName(Handle, out theInternalShortNameString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -440,7 +440,7 @@ namespace Calrito.Dts
 				// The DtsDbObject_, DtsNamedObject_ and DtsObject_ entry points are also called
 				// with sub-component and connector handles in this namespace. They take any handle
 				// of those kinds.
-				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(@Handle, out theLongNameIDString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out theLongNameIDString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -458,7 +458,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theDescriptionIDString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(@Handle, out theDescriptionIDString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out theDescriptionIDString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -476,7 +476,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theUniqueObjectIdentifierString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(@Handle, out theUniqueObjectIdentifierString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out theUniqueObjectIdentifierString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -494,7 +494,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theDatabaseFileString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(@Handle, out theDatabaseFileString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out theDatabaseFileString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -514,7 +514,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theDescriptionString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getDescription(@Handle, out theDescriptionString);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out theDescriptionString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -532,7 +532,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theShortNameString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getShortName(@Handle, out theShortNameString);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out theShortNameString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -550,7 +550,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theLongNameString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getLongName(@Handle, out theLongNameString);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out theLongNameString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -569,7 +569,7 @@ namespace Calrito.Dts
 			{
 				UInt32 theStringID;
 				// The native string ID is returned as a raw UInt32, with no lookup here.
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getStringID(@Handle, out theStringID);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out theStringID);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -589,7 +589,7 @@ namespace Calrito.Dts
 			get
 			{
 				MCDObjectType theObjectType;
-				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(@Handle, out theObjectType);
+				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out theObjectType);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -607,7 +607,7 @@ namespace Calrito.Dts
 			get
 			{
 				UInt32 theObjectID;
-				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(@Handle, out theObjectID);
+				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out theObjectID);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);

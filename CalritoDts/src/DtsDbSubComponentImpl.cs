@@ -73,7 +73,7 @@ namespace Calrito.Dts
 				ObjectInfo_Struct theDbDiagTroubleCodeConnectorsOinfo = new ObjectInfo_Struct();
 				// Each read asks the native layer again and builds a wrapper through createObject.
 				// Nothing is stored here, so callers that loop should keep the result.
-				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponent_getDbDiagTroubleCodeConnectors(@Handle, out theDbDiagTroubleCodeConnectorsOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponent_getDbDiagTroubleCodeConnectors(Handle, out theDbDiagTroubleCodeConnectorsOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -93,7 +93,7 @@ namespace Calrito.Dts
 			get
 			{
 				ObjectInfo_Struct theDbEnvDataConnectorsOinfo = new ObjectInfo_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponent_getDbEnvDataConnectors(@Handle, out theDbEnvDataConnectorsOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponent_getDbEnvDataConnectors(Handle, out theDbEnvDataConnectorsOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -111,7 +111,7 @@ namespace Calrito.Dts
 			get
 			{
 				ObjectInfo_Struct theDbSubComponentParamConnectorsOinfo = new ObjectInfo_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponent_getDbSubComponentParamConnectors(@Handle, out theDbSubComponentParamConnectorsOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponent_getDbSubComponentParamConnectors(Handle, out theDbSubComponentParamConnectorsOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -131,7 +131,7 @@ namespace Calrito.Dts
 				ObjectInfo_Struct theDbSubComponentPatternsOinfo = new ObjectInfo_Struct();
 				// The patterns come back as a matching-patterns collection, even though the
 				// property name refers to sub-components.
-				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponent_getDbSubComponentPatterns(@Handle, out theDbSubComponentPatternsOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponent_getDbSubComponentPatterns(Handle, out theDbSubComponentPatternsOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -149,7 +149,7 @@ namespace Calrito.Dts
 			get
 			{
 				ObjectInfo_Struct theDbTableRowConnectorsOinfo = new ObjectInfo_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponent_getDbTableRowConnectors(@Handle, out theDbTableRowConnectorsOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponent_getDbTableRowConnectors(Handle, out theDbTableRowConnectorsOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -169,7 +169,7 @@ namespace Calrito.Dts
 				String_Struct theSemanticString = new String_Struct();
 				// Semantic uses the sub-component entry point, unlike the stop-communication
 				// wrapper, which calls the DiagComPrimitive entry point.
-				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponent_getSemantic(@Handle, out theSemanticString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponent_getSemantic(Handle, out theSemanticString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -192,7 +192,7 @@ namespace Calrito.Dts
 				String_Struct theLongNameIDString = new String_Struct();
 				// These shared base-level entry points take this sub-component handle the same way
 				// they take other object handles.
-				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(@Handle, out theLongNameIDString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out theLongNameIDString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -210,7 +210,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theDescriptionIDString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(@Handle, out theDescriptionIDString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out theDescriptionIDString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -228,7 +228,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theUniqueObjectIdentifierString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(@Handle, out theUniqueObjectIdentifierString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out theUniqueObjectIdentifierString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -246,7 +246,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theDatabaseFileString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(@Handle, out theDatabaseFileString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out theDatabaseFileString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -266,7 +266,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theDescriptionString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getDescription(@Handle, out theDescriptionString);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out theDescriptionString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -284,7 +284,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theShortNameString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getShortName(@Handle, out theShortNameString);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out theShortNameString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -302,7 +302,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theLongNameString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getLongName(@Handle, out theLongNameString);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out theLongNameString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -320,7 +320,7 @@ namespace Calrito.Dts
 			get
 			{
 				UInt32 theStringID;
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getStringID(@Handle, out theStringID);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out theStringID);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -340,7 +340,7 @@ namespace Calrito.Dts
 			get
 			{
 				MCDObjectType theObjectType;
-				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(@Handle, out theObjectType);
+				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out theObjectType);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -358,7 +358,7 @@ namespace Calrito.Dts
 			get
 			{
 				UInt32 theObjectID;
-				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(@Handle, out theObjectID);
+				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out theObjectID);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);

@@ -71,7 +71,7 @@ namespace Calrito.Dts
 				ObjectInfo_Struct theDbDiagComPrimitiveOinfo = new ObjectInfo_Struct();
 				// This is fetched from the native layer on every read, with no caching. A non-zero
 				// error handle is thrown before the struct is used.
-				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponentParamConnector_getDbDiagComPrimitive(@Handle, out theDbDiagComPrimitiveOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponentParamConnector_getDbDiagComPrimitive(Handle, out theDbDiagComPrimitiveOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -93,7 +93,7 @@ namespace Calrito.Dts
 				ObjectInfo_Struct theDbSubComponentInParamsOinfo = new ObjectInfo_Struct();
 				// Input parameters are mapped as request parameters, and output parameters, below,
 				// as response parameters.
-				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponentParamConnector_getDbSubComponentInParams(@Handle, out theDbSubComponentInParamsOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponentParamConnector_getDbSubComponentInParams(Handle, out theDbSubComponentInParamsOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -113,7 +113,7 @@ namespace Calrito.Dts
 				ObjectInfo_Struct theDbSubComponentOutParamsOinfo = new ObjectInfo_Struct();
 				// Output parameters use the same error-check-then-map order as the input
 				// parameters.
-				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponentParamConnector_getDbSubComponentOutParams(@Handle, out theDbSubComponentOutParamsOinfo);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponentParamConnector_getDbSubComponentOutParams(Handle, out theDbSubComponentOutParamsOinfo);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -133,7 +133,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theLongNameIDString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(@Handle, out theLongNameIDString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getLongNameID(Handle, out theLongNameIDString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -151,7 +151,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theDescriptionIDString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(@Handle, out theDescriptionIDString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDescriptionID(Handle, out theDescriptionIDString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -169,7 +169,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theUniqueObjectIdentifierString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(@Handle, out theUniqueObjectIdentifierString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getUniqueObjectIdentifier(Handle, out theUniqueObjectIdentifierString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -187,7 +187,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theDatabaseFileString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(@Handle, out theDatabaseFileString);
+				IntPtr error = CSWrap.CSNIDTS_DtsDbObject_getDatabaseFile(Handle, out theDatabaseFileString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -207,7 +207,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theDescriptionString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getDescription(@Handle, out theDescriptionString);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getDescription(Handle, out theDescriptionString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -225,7 +225,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theShortNameString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getShortName(@Handle, out theShortNameString);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getShortName(Handle, out theShortNameString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -243,7 +243,7 @@ namespace Calrito.Dts
 			get
 			{
 				String_Struct theLongNameString = new String_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getLongName(@Handle, out theLongNameString);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getLongName(Handle, out theLongNameString);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -261,7 +261,7 @@ namespace Calrito.Dts
 			get
 			{
 				UInt32 theStringID;
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getStringID(@Handle, out theStringID);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedObject_getStringID(Handle, out theStringID);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -281,7 +281,7 @@ namespace Calrito.Dts
 			get
 			{
 				MCDObjectType theObjectType;
-				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(@Handle, out theObjectType);
+				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out theObjectType);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -299,7 +299,7 @@ namespace Calrito.Dts
 			get
 			{
 				UInt32 theObjectID;
-				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(@Handle, out theObjectID);
+				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out theObjectID);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);

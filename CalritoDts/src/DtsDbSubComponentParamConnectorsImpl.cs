@@ -61,7 +61,7 @@ namespace Calrito.Dts
 			ObjectInfo_Struct connectorOinfo = new ObjectInfo_Struct();
 			// Indices are zero-based, as ToList shows by counting from 0 to Count minus one. The
 			// index reaches the native call without a range check here.
-			IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponentParamConnectors_getItemByIndex(@Handle, index, out connectorOinfo);
+			IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponentParamConnectors_getItemByIndex(Handle, index, out connectorOinfo);
 			if (error != System.IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(error);
@@ -78,7 +78,7 @@ namespace Calrito.Dts
 		{
 			ObjectInfo_Struct connectorOinfo = new ObjectInfo_Struct();
 			// The name is passed unchanged; lookup and any failure come from the native layer.
-			IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponentParamConnectors_getItemByName(@Handle, name, out connectorOinfo);
+			IntPtr error = CSWrap.CSNIDTS_DtsDbSubComponentParamConnectors_getItemByName(Handle, name, out connectorOinfo);
 			if (error != System.IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(error);
@@ -98,7 +98,7 @@ namespace Calrito.Dts
 			get
 			{
 				StringArray_Struct theNames = new StringArray_Struct();
-				IntPtr error = CSWrap.CSNIDTS_DtsNamedCollection_getNames(@Handle, out theNames);
+				IntPtr error = CSWrap.CSNIDTS_DtsNamedCollection_getNames(Handle, out theNames);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -119,7 +119,7 @@ namespace Calrito.Dts
 			get
 			{
 				UInt32 theCount;
-				IntPtr error = CSWrap.CSNIDTS_DtsCollection_getCount(@Handle, out theCount);
+				IntPtr error = CSWrap.CSNIDTS_DtsCollection_getCount(Handle, out theCount);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -138,7 +138,7 @@ namespace Calrito.Dts
 			ObjectInfo_Struct objectOinfo = new ObjectInfo_Struct();
 			// This is the untyped counterpart of GetItemByIndex and returns the item as a
 			// DtsObject.
-			IntPtr error = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(@Handle, index, out objectOinfo);
+			IntPtr error = CSWrap.CSNIDTS_DtsCollection_getObjectItemByIndex(Handle, index, out objectOinfo);
 			if (error != System.IntPtr.Zero)
 			{
 				throw DTS_ObjectMapper.createException(error);
@@ -158,7 +158,7 @@ namespace Calrito.Dts
 			get
 			{
 				MCDObjectType theObjectType;
-				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(@Handle, out theObjectType);
+				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectType(Handle, out theObjectType);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);
@@ -176,7 +176,7 @@ namespace Calrito.Dts
 			get
 			{
 				UInt32 theObjectID;
-				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(@Handle, out theObjectID);
+				IntPtr error = CSWrap.CSNIDTS_DtsObject_getObjectID(Handle, out theObjectID);
 				if (error != System.IntPtr.Zero)
 				{
 					throw DTS_ObjectMapper.createException(error);

@@ -31,7 +31,7 @@ namespace Calrito.Dts
 			// after an explicit Dispose, therefore does nothing.
 			if (Handle != IntPtr.Zero)
 			{
-				#region __PrimitiveBufferOverflow
+				#region event listener
 				// The listener is shared by all events, not only PrimitiveBufferOverflow, so this
 				// releases it for every remaining subscriber. A failed release is discarded rather
 				// than thrown, so disposal always goes on to unregister the handle.
