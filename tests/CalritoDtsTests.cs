@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Calrito.Dts;
@@ -564,6 +565,31 @@ public class CalritoDtsRules
         MCDDbProjectDescriptions descriptions = runtime.System.DbProjectDescriptions;
         Assert.Equal(MCDErrorCodes.ePAR_INDEX_OUT_OF_RANGE, Assert.ThrowsAny<MCDParameterizationException>(() => descriptions.GetItemByIndex(1)).Error.Code);
         Assert.Equal(MCDErrorCodes.ePAR_ITEM_NOT_FOUND, Assert.ThrowsAny<MCDParameterizationException>(() => descriptions.GetItemByName("Bus")).Error.Code);
+    }
+
+    [Fact]
+    public void ADisposedExceptionIsLetGo()
+    {
+        using var runtime = new Runtime();
+        MCDLogicalLink link = runtime.OpenLink();
+        WeakReference[] disposed =
+        {
+            ThrowAndDispose<MCDParameterizationException>(() => link.CreateDiagComPrimitiveByName("Reverse")),
+            ThrowAndDispose<MCDCommunicationException>(() => link.CreateDiagComPrimitiveByName("Stall").ExecuteSync()),
+            ThrowAndDispose<MCDDatabaseException>(() => _ = runtime.Project.DbProject.DbFunctionalGroups),
+            ThrowAndDispose<MCDSystemException>(() => runtime.Project.DbProject.DbFlashContainers.AddItemByPath("missing.flash")),
+        };
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        Assert.All(disposed, exception => Assert.False(exception.IsAlive));
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    static WeakReference ThrowAndDispose<T>(Action call) where T : MCDException
+    {
+        T exception = Assert.ThrowsAny<T>(call);
+        exception.Dispose();
+        return new WeakReference(exception);
     }
 }
 

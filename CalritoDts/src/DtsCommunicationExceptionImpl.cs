@@ -25,6 +25,7 @@ namespace Calrito.Dts
         {
             if (Handle != IntPtr.Zero)
             {
+                DTS_ObjectMapper.unregisterObject(Handle);
                 Handle = IntPtr.Zero;
             }//end if 
         }

@@ -30,13 +30,14 @@ namespace Calrito.Dts
         }
                
         /// <summary>
-        /// Only Handle is cleared here. After this, getters such as Error pass a zero handle to the
-        /// native side.
+        /// The mapper entry is removed and Handle cleared here. After this, getters such as Error pass
+        /// a zero handle to the native side.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (Handle != System.IntPtr.Zero)
             {
+                DTS_ObjectMapper.unregisterObject(Handle);
                 Handle = System.IntPtr.Zero;
             }
         }

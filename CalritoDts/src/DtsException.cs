@@ -46,10 +46,11 @@ namespace Calrito.Dts
         /// <param name="disposing">Perform also destruction steps on instance variables.</param>
         protected override void Dispose(bool disposing)
         {
-            // Only the stored handle is cleared here. Once it is zero, a repeated call does
-            // nothing.
+            // The mapper entry is removed and the stored handle cleared here. Once it is zero, a
+            // repeated call does nothing.
             if (Handle != IntPtr.Zero)
             {
+                DTS_ObjectMapper.unregisterObject(Handle);
                 Handle = IntPtr.Zero;
             }
         }

@@ -21,6 +21,7 @@ namespace Calrito.Dts
         {
             if (Handle != System.IntPtr.Zero)
             {
+                DTS_ObjectMapper.unregisterObject(Handle);
                 Handle = System.IntPtr.Zero;
             }
         }

@@ -16,10 +16,11 @@ namespace Calrito.Dts
 
 		protected override void Dispose(bool disposing)
 		{
-			// Only the stored handle is cleared; afterwards the getters pass IntPtr.Zero to the
-			// native calls.
+			// The mapper entry is removed and the stored handle cleared; afterwards the getters pass
+			// IntPtr.Zero to the native calls.
 			if (this.Handle != IntPtr.Zero)
 			{
+				DTS_ObjectMapper.unregisterObject(this.Handle);
 				this.Handle = IntPtr.Zero;
 			}
 		}

@@ -39,13 +39,14 @@ namespace Calrito.Dts
 
         #region Dispose
         /// <summary>
-        /// Only clears Handle. Unlike DtsServiceImpl, it makes no native call and does not remove
-        /// the DTS_ObjectMapper entry.
+        /// Removes the DTS_ObjectMapper entry and clears Handle. Unlike DtsServiceImpl, it makes no
+        /// native call.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (Handle != IntPtr.Zero)
             {
+                DTS_ObjectMapper.unregisterObject(Handle);
                 Handle = IntPtr.Zero;
             }
         }

@@ -49,6 +49,7 @@ namespace Calrito.Dts
 		{
 			if (Handle != IntPtr.Zero)
 			{
+				DTS_ObjectMapper.unregisterObject(Handle);
 				Handle = IntPtr.Zero;
 			}
 		}
